@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using Crownwood.DotNetMagic.Menus;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Common;

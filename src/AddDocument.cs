@@ -9,7 +9,6 @@ using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Forms;
 using FirebirdSql.Data.FirebirdClient;
-using FarsiLibrary.Utils;
 
 namespace renlevik
 {
@@ -348,8 +347,8 @@ namespace renlevik
             }
 
             // Folder add buttons are shown only to "admin" on a full remote install, or on a local
-            // install that is not Limited.
-            if ((UserData.sUserLogin == "admin" && DB.sDatabaseLocalization == "Remote" && Program.CheckIfProgramIsFull()) || (DB.sDatabaseLocalization == "Local" && Program.ProgramVersion != Program.Version.Limited))
+            // install that is not Home.
+            if ((UserData.sUserLogin == "admin" && DB.sDatabaseLocalization == "Remote" && Program.CheckIfProgramIsFull()) || (DB.sDatabaseLocalization == "Local" && Program.ProgramVersion != Program.ProgramVer.Home))
             {
                 bwsAddFolder1.Visible = true;
                 bwsAddFolder2.Visible = true;
@@ -1195,8 +1194,8 @@ namespace renlevik
             bwsAddFolder2.BackColor = Color.Transparent;
             tlpDescription.Controls.Add(bwsAddFolder2, 8, 1);
 
-            // A Limited program version hides both folder pickers and their add buttons.
-            if (Program.ProgramVersion == Program.Version.Limited)
+            // The Home program version hides both folder pickers and their add buttons.
+            if (Program.ProgramVersion == Program.ProgramVer.Home)
             {
                 lblFolder1.Visible = false;
                 lblFolder2.Visible = false;
@@ -3106,7 +3105,7 @@ namespace renlevik
                     names[iOffset + iICounter] = faDateAdd[iICounter].Name;
                     // Persian picker text is converted to Gregorian before formatting, so the
                     // database always holds Gregorian dates.
-                    DateTime dtTemp = DateTime.Parse(FarsiLibrary.Utils.PersianDateConverter.ToGregorianDate(new FarsiLibrary.Utils.PersianDate(faDateAdd[iICounter].Text)));
+                    DateTime dtTemp = DateTime.Parse(FarsiLibrary.Utils.PersianDateConverter.ToGregorianDate(new FarsiLibrary.Utils.PersianDate(faDateAdd[iICounter].Text)), System.Globalization.CultureInfo.InvariantCulture);
                     String sDateTemp = dtTemp.Year.ToString() + "-" + dtTemp.Month.ToString() + "-" + dtTemp.Day.ToString();
                     values[iOffset + iICounter] = sDateTemp;
                 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-using EBDocSigner;
 using Excel = Microsoft.Office.Interop.Excel;
 
 

@@ -8,9 +8,6 @@ using Crownwood.DotNetMagic.Controls;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using renlevik;
-using zaldarel_dll;
-using zaldarel_dll.Library;
-using VintaSoft.Twain;
 using System.Collections.Generic;
 
 namespace renlevik
@@ -493,7 +490,7 @@ namespace renlevik
         {
             InitializeComponent();
 
-            bool bRightToLeft = Program.rightLeft;
+            bool bRightToLeft = Program.rightLeft == RightToLeft.Yes;
         }
 
         private void ChangeAdminPassword_Load(object sender, EventArgs e)

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Crownwood.DotNetMagic.Controls;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace renlevik
 {
@@ -531,6 +532,9 @@ namespace renlevik
             // The column stays a text column, but its header cell type is swapped so the header
             // can show an image; the body cells are replaced per row later.
             imgCol.DefaultHeaderCellType = typeof(DataGridViewImageColumnHeaderCell);
+            // Mono creates the header cell with the column and ignores DefaultHeaderCellType,
+            // so the image header cell is set directly.
+            imgCol.HeaderCell = new DataGridViewImageColumnHeaderCell();
             imgCol.HeaderText = "";
             DataGridViewImageColumnHeaderCell cell = imgCol.HeaderCell as DataGridViewImageColumnHeaderCell;
             cell.Image = image;

@@ -510,7 +510,7 @@ namespace renlevik
         {
             // ServerType=1 opens the file directly through the embedded engine, so sDatabaseName
             // is the full file path, and sServerName is not used in this string.
-            string sNewConnectionStr = " Pooling=false;Dialect=3; Charset=UTF8; Database=" + sDatabaseName + "; Port=" + DB.sPort + "; ServerType=1;";
+            string sNewConnectionStr = " Pooling=false;Dialect=3; Charset=UTF8; Database=" + DB.LocalPath(sDatabaseName) + "; Port=" + DB.sPort + "; ServerType=1;";
 
             //3. Tworzenie tablic
             List<string> lSQLTables = new List<string>();

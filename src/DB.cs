@@ -25,9 +25,32 @@ namespace renlevik
 
         public static FbConnection fbConnectionTEST = null;
 
+        /// <summary>
+        /// The embedded engine opens a local file by its exact name, while the code writes paths
+        /// with backslashes and in any letter case (stdbase.dat, STDBASE.DAT). Where the
+        /// directory separator is not a backslash, the path is given that separator and the
+        /// letter case of the file that is on disk.
+        /// </summary>
+        public static string LocalPath(string sPath)
+        {
+            if (System.IO.Path.DirectorySeparatorChar == '\\' || string.IsNullOrEmpty(sPath))
+                return sPath;
+            string sLocal = sPath.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+            string sDir = System.IO.Path.GetDirectoryName(sLocal);
+            if (sDir != null && System.IO.Directory.Exists(sDir))
+            {
+                foreach (string sFile in System.IO.Directory.GetFiles(sDir))
+                {
+                    if (string.Equals(System.IO.Path.GetFileName(sFile), System.IO.Path.GetFileName(sLocal), StringComparison.OrdinalIgnoreCase))
+                        return sFile;
+                }
+            }
+            return sLocal;
+        }
+
         public static bool CheckLocalUTF8DB(string sPath, DataBase.DataBaseType dbType)
         {
-            string sConnectionString = "ServerType = 1; User = SYSDBA; Password = " + sPassword + "; Dialect=3; Database = " + sPath;
+            string sConnectionString = "ServerType = 1; User = SYSDBA; Password = " + sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath);
             FbConnectionStringBuilder fbbSConnectionString = new FbConnectionStringBuilder(sConnectionString + "; CHARSET = UTF8");
             fbbSConnectionString.Pooling = false;
             FbConnection fb;

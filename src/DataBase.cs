@@ -142,7 +142,7 @@ namespace renlevik
                 {
                     if (DB.fbConnectionDbConfig == null)
                     {
-                        FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                        FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                         constr.Pooling = false;
 
                         DB.fbConnectionDbConfig = new FbConnection(constr.ToString());
@@ -154,7 +154,7 @@ namespace renlevik
                 {
                     if (DB.fbConnectionDbRecent == null)
                     {
-                        FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                        FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                         constr.Pooling = false;
 
                         DB.fbConnectionDbRecent = new FbConnection(constr.ToString());
@@ -166,7 +166,7 @@ namespace renlevik
                 {
                     if (DB.fbConnectionDbScanDB== null)
                     {
-                        FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                        FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                         constr.Pooling = false;
 
                         DB.fbConnectionDbScanDB = new FbConnection(constr.ToString());
@@ -176,7 +176,7 @@ namespace renlevik
                 }
                 else if (dataBaseType == DataBaseType.LangDB)
                 {
-                    FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                    FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                     constr.Pooling = false;
 
                     if (DB.fbConnectionDbLangDB == null)
@@ -202,9 +202,9 @@ namespace renlevik
                     {
                         if (DB.fbConnectionDbDocument == null || DB.fbConnectionDbDocument.State == System.Data.ConnectionState.Closed)
                         {
-                            FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                            FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                             constr.Pooling = false;
-                            DB.TryConnectUTF8("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                            DB.TryConnectUTF8("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                             DB.fbConnectionDbDocument = DB.fbConnectionDbDocumentTMP;
                         }
                     }
@@ -227,9 +227,9 @@ namespace renlevik
                     {
                         if (DB.fbConnectionDbDocumentThread == null || DB.fbConnectionDbDocumentThread.State == System.Data.ConnectionState.Closed)
                         {
-                            FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                            FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                             constr.Pooling = false;
-                            DB.TryConnectUTF8("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                            DB.TryConnectUTF8("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                             DB.fbConnectionDbDocumentThread = DB.fbConnectionDbDocumentTMP;
                         }
                     }
@@ -259,7 +259,7 @@ namespace renlevik
                 }
                 else if (dataBaseType == DataBaseType.LocalUsers)
                 {
-                    FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                    FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                     constr.Pooling = false;
 
                     if (DB.fbConnectionDbUser == null)
@@ -271,7 +271,7 @@ namespace renlevik
                 }
                 else if (dataBaseType == DataBaseType.Other)
                 {
-                    FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                    FbConnectionStringBuilder constr = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                     constr.Pooling = false;
                     try
                     {

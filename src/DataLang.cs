@@ -34,7 +34,7 @@ namespace renlevik
                 // The connection and command are built once and reused on later language switches.
                 if (fbConnectionStringBuilder == null && fbConnection == null && fbCommand == null)
                 {
-                    fbConnectionStringBuilder = new FbConnectionStringBuilder(@"ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + sPath);
+                    fbConnectionStringBuilder = new FbConnectionStringBuilder(@"ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(sPath));
                     fbConnectionStringBuilder.Pooling = false;
                     try
                     {

@@ -5,7 +5,6 @@ using System.IO;
 using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Services;
 
-using PersonalDocumentArchive;
 
 
 
@@ -109,10 +108,10 @@ namespace renlevik
                 restoreSvc.Verbose = true;
 
                 restoreSvc.PageSize = 4096;
-                // Replace overwrites an existing database at the target path and CreateNewDB
+                // Replace overwrites an existing database at the target path and Create
                 // creates it if absent, so the current data is lost once the restore starts.
                 restoreSvc.Options = FbRestoreFlags.Replace |
-                                        FbRestoreFlags.CreateNewDB;
+                                        FbRestoreFlags.Create;
             }
             catch
             {
@@ -140,7 +139,7 @@ namespace renlevik
             {
                 
                 FbBackup backupSvc = new FbBackup();
-                FbConnectionStringBuilder cs = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + database);
+                FbConnectionStringBuilder cs = new FbConnectionStringBuilder("ServerType = 1; User = SYSDBA; Password = " + DB.sPassword + "; Dialect=3; Database = " + DB.LocalPath(database));
 
                 backupSvc.ConnectionString = cs.ConnectionString;
                 backupSvc.BackupFiles.Add(new FbBackupFile(file, 2048));
@@ -226,7 +225,7 @@ namespace renlevik
                 restoreSvc.Verbose = true;
                 restoreSvc.PageSize = 4096;
                 restoreSvc.Options = FbRestoreFlags.Replace |
-                                        FbRestoreFlags.CreateNewDB;
+                                        FbRestoreFlags.Create;
             }
             catch
             {

@@ -1,5 +1,3 @@
-using DotNetMagic.Common;
-using DotNetMagic.Controls;
 using Personal_Archive;
 using Personal_Archive.Properties;
 using System;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FarsiLibrary.Win;
 using FarsiLibrary.Win.Controls;
 
 namespace renlevik

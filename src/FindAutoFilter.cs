@@ -68,7 +68,7 @@ namespace renlevik
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             this.ilFolderIcons = new System.Windows.Forms.ImageList(this.components);
             this.panel = new System.Windows.Forms.Panel();
-            this.bwsBrowse = new Crownwood.DotNetMagic.Common.PimpedButton();
+            this.bwsBrowse = new PimpedButton();
             this.dgvSearchFilter = new System.Windows.Forms.DataGridView();
             this.FilterName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.FilterUsername = new System.Windows.Forms.DataGridViewTextBoxColumn();

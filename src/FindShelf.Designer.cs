@@ -81,7 +81,7 @@ namespace renlevik {
             DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
             this.ilFolderIcons = new System.Windows.Forms.ImageList(this.components);
             this.panel = new System.Windows.Forms.Panel();
-            this.bwsBrowse = new Crownwood.DotNetMagic.Controls.PimpedButton();
+            this.bwsBrowse = new PimpedButton();
             this.dgvSearchShelf = new System.Windows.Forms.DataGridView();
             this.BinderName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ShelfUserName = new System.Windows.Forms.DataGridViewTextBoxColumn();

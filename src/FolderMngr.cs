@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Crownwood.DotNetMagic.Menus;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Common;
 

@@ -4,11 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using ver2;
 
 using System.Data.OleDb;
-using zaldarel_utility;
-using FarsiLibrary.Utils;
 using FirebirdSql.Data.FirebirdClient;
 
 namespace renlevik

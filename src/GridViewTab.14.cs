@@ -398,17 +398,6 @@ namespace renlevik
         }
         #endregion
 
-        /// <summary>
-        /// Экранирует значение для строкового литерала SQL
-        /// </summary>
-        private static string QuoteSqlValue(string value)
-        {
-            // Doubles each single quote so the value can sit inside a quoted SQL literal. For
-            // example, O'Neil becomes O''Neil. Null comes back as null. Side numbers are not
-            // passed through this because they come from integers.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
     }
 }
     #endregion

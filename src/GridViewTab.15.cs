@@ -3,15 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Crownwood.DotNetMagic.Controls;
-using Crownwood.DotNetMagic.Win32;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
 using Crownwood.DotNetMagic.Common;
 
-using VintaSoft.Twain;
 
-using listRoutines;
-using EBDocSigner.scanner;
 
 namespace renlevik
 {

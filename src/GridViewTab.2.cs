@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Crownwood.DotNetMagic.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
-using Events;
 
 namespace renlevik
 {

@@ -4,11 +4,11 @@ using System.Windows.Forms;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Common;
 using System.IO;
-using EBDocSigner;
 
 using System.Drawing;
 using System.Threading;
 using System.Data;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace renlevik
 {

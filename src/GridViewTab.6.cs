@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using EBDocSigner;
 using renlevik;
 using Personal_Archive;
 using Personal_Archive.Properties;

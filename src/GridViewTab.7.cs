@@ -343,6 +343,9 @@ namespace renlevik
 
                     var iconSigned = new DataGridViewTextBoxColumn();
                     iconSigned.DefaultHeaderCellType = typeof(DataGridViewImageColumnHeaderCell);
+                    // Mono creates the header cell with the column and ignores DefaultHeaderCellType,
+                    // so the image header cell is set directly.
+                    iconSigned.HeaderCell = new DataGridViewImageColumnHeaderCell();
                     iconSigned.HeaderText = "";
                     var sivd = iconSigned.HeaderCell as DataGridViewImageColumnHeaderCell;
                     sivd.Image = imgSign;
@@ -352,6 +355,9 @@ namespace renlevik
 
                     var iconAtt = new DataGridViewTextBoxColumn();
                     iconAtt.DefaultHeaderCellType = typeof(DataGridViewImageColumnHeaderCell);
+                    // Mono creates the header cell with the column and ignores DefaultHeaderCellType,
+                    // so the image header cell is set directly.
+                    iconAtt.HeaderCell = new DataGridViewImageColumnHeaderCell();
                     iconAtt.HeaderText = "";
                     var d = iconAtt.HeaderCell as DataGridViewImageColumnHeaderCell;
                     d.Image = imgAtt;
@@ -366,6 +372,9 @@ namespace renlevik
 
                     DataGridViewTextBoxColumn iconAtt = new DataGridViewTextBoxColumn();
                     iconAtt.DefaultHeaderCellType = typeof(DataGridViewImageColumnHeaderCell);
+                    // Mono creates the header cell with the column and ignores DefaultHeaderCellType,
+                    // so the image header cell is set directly.
+                    iconAtt.HeaderCell = new DataGridViewImageColumnHeaderCell();
                     iconAtt.HeaderText = "";
                     DataGridViewImageColumnHeaderCell d = (iconAtt.HeaderCell as DataGridViewImageColumnHeaderCell);
                     d.Image = imgAtt;

@@ -10,16 +10,12 @@ using System.Drawing;
 using System.Drawing.Imaging;
 
 using System.Data;
-using renlevik.ClassGlobal.Files;
-using renlevik.ClassGlobal.DataBases;
 using FirebirdSql.Data.FirebirdClient;
-using VintaSoft.Twain;
 
 using System.Runtime.InteropServices;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using FarsiLibrary.Utils;
-using renlevik.Signing;
 #endregion using clauses
 
 namespace renlevik
@@ -85,9 +81,9 @@ namespace renlevik
                 // These lookups use their own DataBase objects because SelectRows replaces the
                 // caller's dtTable. Running them on dbDataBase would overwrite the row the loop is
                 // reading.
-                DataBase dbQueryDocument = new DataBase(DBName.sDBPath, renlevik.ClassGlobal.DataBases.DataBase.DataBaseType.Document);
-                DataBase dbQueryLang = new DataBase(Program.AppDir + "\\LANGDB.DAT", renlevik.ClassGlobal.DataBases.DataBase.DataBaseType.LangDB);
-                DataBase dbQueryContrahents = new DataBase(DBName.sDBPath, renlevik.ClassGlobal.DataBases.DataBase.DataBaseType.Document);
+                DataBase dbQueryDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+                DataBase dbQueryLang = new DataBase(Program.AppDir + "\\LANGDB.DAT", DataBase.DataBaseType.LangDB);
+                DataBase dbQueryContrahents = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
                 // Wpisanie wartości zapytania do pól w DataGridView
                 for (int i = 0; i < dbDataBase.dtTable.Columns.Count; i++)
@@ -525,7 +521,7 @@ namespace renlevik
         {
             // The file counts as signed only when its SIGN records outnumber its DELETE records in
             // this document. For example, 1/0 is true, 1/1 is false, and no records is false.
-            DataBase DB = new DataBase(DBName.sDBPath, renlevik.ClassGlobal.DataBases.DataBase.DataBaseType.Document);
+            DataBase DB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             int iBackEnd = DB.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='DELETE'");
             int iCount = DB.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='SIGN'");
             DB.Dispose();

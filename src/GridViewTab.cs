@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Common;
-using FindYourFiles.Properties;
 namespace renlevik
 {
 	/// <summary>

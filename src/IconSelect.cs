@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Forms;
-using FarsiLibrary;
 
 namespace renlevik
 {

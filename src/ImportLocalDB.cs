@@ -336,7 +336,7 @@ namespace renlevik
             CreateRemoteDataBase.CreateUserDataBase(server);
             if (!DB.TryConnectToDatabase(server + ":" + DB.sDirectory + "USERGROUP", DataBase.DataBaseType.UserGroup))
             {
-                AIMsg.Show(AIMsg.AIMsgIcons.OK, DataLang.SelectLang("SaveDatabaseOption","CantConnectP1") + " " + server + ". " + DataLang.SelectLang("SaveDatabaseOption","CantConnectP2"), AIMsg.AIMsgButtons.Ok);
+                AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("SaveDatabaseOption","CantConnectP1") + " " + server + ". " + DataLang.SelectLang("SaveDatabaseOption","CantConnectP2"), AIMsg.AIMsgButtons.Ok);
                 return;
             }
             var strMd5Hash = HashPassword.getMd5Hash(tbxAdminPassword.Text);

@@ -7,7 +7,6 @@ using Crownwood.DotNetMagic.Forms;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
 
-using renlevik.Dialogs;
 
 namespace renlevik
 {

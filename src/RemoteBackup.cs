@@ -148,7 +148,7 @@ namespace renlevik
                 }
                 else
                 {
-                    AIMsg.Show(AIMsg.AIMsgIcons.Info,
+                    AIMsg.Show(AIMsg.AIMsgIcons.Information,
                         DataLang.SelectLang("RemoteBackup", "BackupSuccessful") + " " + sPath + tmp[tmp.Length - 1] + sToday,
                         AIMsg.AIMsgButtons.Ok);
 

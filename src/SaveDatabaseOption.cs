@@ -790,7 +790,7 @@ namespace renlevik
                     }
                     else
                     {
-                        AIMsg.Show(AIMsg.AIMsgIcons.warning, DataLang.SelectLang("SaveDatabaseOption", "CantConnectP1") + " " + sServerName + ". " + DataLang.SelectLang("SaveDatabaseOption", "CantConnectP2"), AIMsg.AIMsgButtons.Ok);
+                        AIMsg.Show(AIMsg.AIMsgIcons.Warning, DataLang.SelectLang("SaveDatabaseOption", "CantConnectP1") + " " + sServerName + ". " + DataLang.SelectLang("SaveDatabaseOption", "CantConnectP2"), AIMsg.AIMsgButtons.Ok);
                     }
                 }
             }

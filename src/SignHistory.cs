@@ -70,6 +70,9 @@ namespace renlevik
             dgvHistory.Columns.Add("USER", DataLang.SelectLang("SignHistory", "shUser"));
             DataGridViewTextBoxColumn tbxColumn = new DataGridViewTextBoxColumn();
             tbxColumn.DefaultHeaderCellType = typeof(DataGridViewImageColumnHeaderCell);
+            // Mono creates the header cell with the column and ignores DefaultHeaderCellType,
+            // so the image header cell is set directly.
+            tbxColumn.HeaderCell = new DataGridViewImageColumnHeaderCell();
             tbxColumn.HeaderText = "";
             DataGridViewImageColumnHeaderCell myHeaderImage = (DataGridViewImageColumnHeaderCell)tbxColumn.HeaderCell;
             dgvHistory.Columns.Add(tbxColumn);

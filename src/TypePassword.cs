@@ -11,7 +11,6 @@ using Crownwood.DotNetMagic.Forms;
 using Crownwood.DotNetMagic.Docking;
 
 using FirebirdSql.Data.FirebirdClient;
-using VintaSoft.Twain;
 
 #endregion // Using directives
 

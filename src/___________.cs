@@ -5,14 +5,8 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using System.Drawing;
 using FirebirdSql.Data.FirebirdClient;
-using DotNetMagic.Controls;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using EBDocSigner;
-using VSTwainClient;
-using VintaSoft.Twain;
-using FarsiLibrary.Win;
-using EBDocRenderer;
 using System.ServiceProcess;
 using System.Xml.XPath;
 using PdfSharp.Pdf.IO;
@@ -323,14 +317,6 @@ namespace renlevik
             #endregion
         }
 
-        /// <summary>
-        /// Doubles single quotes so the value stays inside its SQL string literal, e.g. a'b becomes
-        /// a''b. Null is returned unchanged.
-        /// </summary>
-        static string EscapeSqlLiteral(string sValue)
-        {
-            return sValue == null ? null : sValue.Replace("'", "''");
-        }
         #endregion
     }
 

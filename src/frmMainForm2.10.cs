@@ -10,24 +10,8 @@ using System.Windows.Forms;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
-using Crownwood.DotNetMagic.Menus;
 
-using VintaSoft.Imaging.Twain;
-using VintaSoft.Imaging;
-using VintaSoft.Imaging.Modules.Annotation;
-using VintaSoft.Imaging.Codecs.Decoders;
-using VintaSoft.Imaging.Codecs.Encoders;
-using VintaSoft.Imaging.Codecs.Pdf;
-using VintaSoft.Imaging.Document.Filters;
-using VintaSoft.Imaging.ImageProcessing;
-using VintaSoft.Imaging.ImageProcessing.Rotate;
-using VintaSoft.Imaging.UI;
-using VintaSoft.Imaging.UI.VisualTools;
-using VintaSoft.Imaging.UI.VisualTools.WinForms;
-using VintaSoft.Imaging.Printing.WinForms;
 
-using FarsiLibrary.Win;
-using Microsoft.Office.Interop.Excel;
 using System.ComponentModel.Design;
 using PdfSharp;
 using PdfSharp.Pdf;

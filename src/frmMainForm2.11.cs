@@ -4,7 +4,6 @@ using System.Security.Principal;
 using System.Resources;
 using System.Security.Cryptography;
 using FirebirdSql.Data.FirebirdClient;
-using FarsiLibrary.Win.Controls;
 
 namespace renlevik
 {

@@ -1,12 +1,9 @@
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Forms;
-using Crownwood.DotNetMagic.TabStrips;
-using Firebird;
 using FirebirdSql.Data.FirebirdClient;
 using Microsoft.Win32;
 using Personal_Archive;
 using Personal_Archive.Properties;
-using Personal_Archive.Windows;
 using System.Resources;
 using System;
 using System.Collections.Generic;

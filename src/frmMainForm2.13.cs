@@ -1,20 +1,15 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Compression;
-using EBDocSigner;
 
 using FirebirdSql.Data.FirebirdClient;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
 using System.Drawing.Imaging;
-using FarsiLibrary.Win;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
 using PdfSharp.Drawing;
-using FakturaGerman;
-using FormsLot.UserControl;
-using Winforms;
 
 
 
@@ -33,8 +28,6 @@ namespace renlevik
         public static VerticalLabel vlBinderSelected = null;
         public static string sLang = "ENGLISH";
         public static bool bFitToScreen = true;
-        public static System.Collections.Generic.List<string> lstExtensions = new System.Collections.Generic.List<string>();
-        public static System.Collections.Generic.List<GridViewTab> lstGrids = new System.Collections.Generic.List<GridViewTab>();
 
 
 

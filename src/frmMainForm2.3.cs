@@ -6,11 +6,8 @@ using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Common;
 using System.IO;
 using System.Xml.Linq;
-using DataBase;
 using System.Collections.Generic;
 using System.Data;
-using Crownwood.DotNetMagic.Menus;
-using AdvancedFilteringControl;
 using System.Drawing.Drawing2D;
 using Microsoft.Win32;
 
@@ -60,13 +57,13 @@ namespace renlevik
             if (File.Exists(sDBPath))
             {
                 CloseDatabase();
-                DB.CheckLocalUTF8DB(sDBPath, DB.DataBaseType.Document);
+                DB.CheckLocalUTF8DB(sDBPath, DataBase.DataBaseType.Document);
                 DB.sDatabaseLocalization = "Local";
                 DBName.sDBPath = sDBPath;
             }
             else
             {
-                if (DB.TryConnectToDatabase(sDBPath, DB.DataBaseType.Document))
+                if (DB.TryConnectToDatabase(sDBPath, DataBase.DataBaseType.Document))
                 {
                     CloseDatabase();
                     //Connection to DB updates and variables are set
@@ -84,7 +81,7 @@ namespace renlevik
             }
 
             //Checking if DB is Correct DB
-            DataBase.DataBase dbCheck = new DataBase.DataBase(sDBPath, DB.DataBaseType.Document);
+            DataBase dbCheck = new DataBase(sDBPath, DataBase.DataBaseType.Document);
             // A DataBase that marks itself disposed on construction is not a usable archive. The
             // previous database is already closed at this point, so the window is left with none
             // open.
@@ -143,7 +140,7 @@ namespace renlevik
             //main thing - openning DB
             this.Cursor = Cursors.WaitCursor;
 
-            DataBase.DataBase dbTMP = new DataBase.DataBase(DBName.sDBPath, DB.DataBaseType.Document);
+            DataBase dbTMP = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
 
 
@@ -223,7 +220,7 @@ namespace renlevik
                 // CloseDatabase empties the path, so language loading is skipped when the open
                 // ended with no database.
                 if (DBName.sDBPath != "" && DBName.sDBPath != null)
-                    LoadLangToTypeField(Language.GetLanguage(), new DataBase.DataBase(DBName.sDBPath, DB.DataBaseType.Document));
+                    LoadLangToTypeField(Language.GetLanguage(), new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document));
             }
         }
 
@@ -320,7 +317,7 @@ namespace renlevik
             {
                 if (DBName.sDBPath != "" && DBName.sDBPath != null)
                 {
-                    DataBase.DataBase dbTmp = new DataBase.DataBase(DBName.sDBPath, DB.DataBaseType.Document);
+                    DataBase dbTmp = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
                     dbTmp.UpdateTable("LOGGED_USERS", "IS_LOGGED", "0",
                         "LOGIN='" + EscapeSql(sPreviousUser) + "'");
                     dbTmp.Dispose();
@@ -337,9 +334,9 @@ namespace renlevik
 
             if (DB.sDatabaseLocalization == "Remote")
             {
-                DataBase.DataBase dbTmp = new DataBase.DataBase(DBName.sDBPath, DB.DataBaseType.Document);
+                DataBase dbTmp = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
-                DataBase.DataBase dbTimeTmp = new DataBase.DataBase(DBName.sDBPath, DB.DataBaseType.Document);
+                DataBase dbTimeTmp = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
                 //geting users count
                 Int32 iUserCount = dbTmp.SelectRows("LOGIN", "LOGGED_USERS", "LOGIN='" + EscapeSql(UserData.sUserLogin) + "'");
@@ -363,7 +360,7 @@ namespace renlevik
         /// </summary>
         private void CheckRecent()
         {
-            DataBase.DataBase db = new DataBase.DataBase(Program.AppDir + "\\RECENT.DAT", DB.DataBaseType.Recent);
+            DataBase db = new DataBase(Program.AppDir + "\\RECENT.DAT", DataBase.DataBaseType.Recent);
 
             if (!AddTableField(db, "RECENT_DATABASES", "NAME"))
             {
@@ -385,7 +382,7 @@ namespace renlevik
         {
             CheckRecent();
             tsmiRecentOpen.DropDownItems.Clear();
-            DataBase.DataBase db = new DataBase.DataBase(Program.AppDir + "\\RECENT.DAT", DB.DataBaseType.Recent);
+            DataBase db = new DataBase(Program.AppDir + "\\RECENT.DAT", DataBase.DataBaseType.Recent);
 
             ToolStripMenuItem tsmiTemp;
             // If program is not full, do not show remote databases
@@ -430,7 +427,7 @@ namespace renlevik
 
         private void SaveWindowPosition()
         {
-            DataBase.DataBase dbConfig = new DataBase.DataBase(Program.AppDir + "\\config", DB.DataBaseType.config);
+            DataBase dbConfig = new DataBase(Program.AppDir + "\\config", DataBase.DataBaseType.config);
 
 
             iWindowLeft = this.Location.X;
@@ -467,7 +464,7 @@ namespace renlevik
             string sFrom = "";
 
             string sTmpPath = DBName.sDBPath;
-            DataBase.DataBase dbTmp = new DataBase.DataBase(sTmpPath, DB.DataBaseType.Document);
+            DataBase dbTmp = new DataBase(sTmpPath, DataBase.DataBaseType.Document);
             Int32 iTmp = dbTmp.SelectRows("BACKUPFILE", "DBPARAMS");
             if (iTmp > 0)
                 sFrom = dbTmp.dtTable.Rows[0].ItemArray[0].ToString();
@@ -524,7 +521,7 @@ namespace renlevik
             this.Cursor = Cursors.WaitCursor;
             try
             {
-                DataBase.DataBase db = new DataBase.DataBase(DBName.sDBPath, DB.DataBaseType.Document);
+                DataBase db = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
                 // Written before the copy, so the backup file carries the same BACKUPFILE value.
                 db.UpdateTable("DBPARAMS", "BACKUPFILE", sBackupFile);
@@ -551,7 +548,7 @@ namespace renlevik
         private bool BackupNow()
         {
             if (!bDbIsLocal == true) return false;
-            DataBase.DataBase dbTmp = new DataBase.DataBase(DBName.sDBPath, DB.DataBaseType.Document);
+            DataBase dbTmp = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             dbTmp.SelectRows("BACKUPDAYS, BACKUPDIR", "PARAMS");
 
             string sBackupDir = dbTmp.dtTable.Rows[0].ItemArray[1].ToString();
@@ -604,7 +601,7 @@ namespace renlevik
         private void AutoBackup()
         {
             if (DBName.sDBPath == "" || DBName.sDBPath == null || !bShowBackup) return;
-            DataBase.DataBase dbTmp = new DataBase.DataBase(DBName.sDBPath, DB.DataBaseType.Document);
+            DataBase dbTmp = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             AddTableField(dbTmp, "PARAMS", "BACKUPDAYS", "1", "VARCHAR(256)");
             AddTableField(dbTmp, "PARAMS", "BACKUPDIR", "1", "VARCHAR(512)");
             AddTableField(dbTmp, "PARAMS", "RECENT_BACKUP_TIME", "", "TIMESTAMP");
@@ -824,7 +821,6 @@ namespace renlevik
             lstExtensions.Add(".tiff");
             lstExtensions.Add(".png");
         }
-        public static List<GridViewTab> lstGrids = new List<GridViewTab>();
 
         /// <summary>
         /// Fits the image into iWidth x iHeight keeping its aspect ratio and centers it. Images at

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FarsiLibrary.Win;
 using System.ServiceProcess;
 using System.Net.Sockets;
 using Crownwood.DotNetMagic.Docking;

@@ -15,22 +15,17 @@ using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
 using Crownwood.DotNetMagic.Docking;
 
-using VintaSoft.Imaging;
 
 
-using Process = VintaSoft.Imaging.Process;
 using Environment = System.Environment;
 using Application = System.Windows.Forms.Application;
 using System.Security.Cryptography;
 using PdfSharp.Pdf;
 using System.Windows;
 using PdfSharp.Drawing;
-using FarsiLibrary.Controls;
 //Excel
 using Excel = Microsoft.Office.Interop.Excel;
 using Path = System.IO.Path;
-using library;
-using InclMainProgram.Search_Replace;
 
 namespace renlevik
 {
@@ -55,7 +50,7 @@ namespace renlevik
         public void RemoveDocumentPreviewTabs(string sDocId)
         {
 
-            for (int i = 0; i < this.lstGrids.Count; i++)
+            for (int i = 0; i < lstGrids.Count; i++)
             {
             }
         }
@@ -81,7 +76,7 @@ namespace renlevik
                         break;
                     }
                 }
-                for (int iGrids = 0; iGrids < this.lstGrids.Count; iGrids++)
+                for (int iGrids = 0; iGrids < lstGrids.Count; iGrids++)
                 {
                     if (lstGrids[iGrids].Name == sName)
                     {
@@ -277,13 +272,6 @@ namespace renlevik
                 }
             }
             return false;
-        }
-
-        private static string EscapeSql(string sValue)
-        {
-            // Doubles single quotes for use inside a single-quoted SQL literal, so it's becomes
-            // it''s. Null becomes an empty string. Values placed outside quotes are not covered.
-            return sValue == null ? "" : sValue.Replace("'", "''");
         }
 
         //--------------------Wczytywanie ikon

@@ -7,11 +7,8 @@ using System.ServiceProcess;
 using System.Collections.Generic;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Docking;
-using Crownwood.DotNetMagic.Menus;
 using System.Security.Cryptography;
 using Crownwood.DotNetMagic.Controls;
-using VintaSoft.Twain;
-using Archive;
 
 
 namespace renlevik
@@ -21,10 +18,6 @@ namespace renlevik
     /// </summary>
     public partial class frmMainForm2 : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Stores current application language
-        /// </summary>
-        public static string sLang;
 
         /// <summary>
         /// Used in Binders explorer only to handle display the backup (or recover saved data) settings when needed

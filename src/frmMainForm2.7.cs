@@ -11,9 +11,6 @@ using System.Threading;
 using System.Globalization;
 using System.ComponentModel;
 using System.Resources;
-using VintaSoft.Imaging.Twain.Cameras;
-using NativeTwainCamera0100;
-using _try;
 
 namespace renlevik
 {

@@ -13,8 +13,6 @@ namespace renlevik
 {
     public partial class frmMainForm2 : Form
     {
-        public static string sLang;
-        public static List<GridViewTab> lstGrids;
         
         
         #region MENU ELEMENTS CLICK

@@ -3,19 +3,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
 
-using Crownwood.Magic.Menus;
 using Crownwood.DotNetMagic.Docking;
 using Crownwood.DotNetMagic.Common;
 using Crownwood.DotNetMagic.Controls;
-using Crownwood.DotNetMagic.Controls.ContentDialogs;
 
 
 namespace renlevik
 {
     public partial class frmMainForm2 : System.Windows.Forms.Form
     {
-        Panel panelLeftTop;
-
         /// <summary>
         /// Fills the tab page with a 3 x 5 grid of stretched image tiles forming an open binder:
         /// corners and edges on the outside, a fixed 105 px spine column in the middle, and two

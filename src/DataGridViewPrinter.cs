@@ -1,0 +1,345 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Printing;
+
+namespace renlevik
+{
+    /// <summary>
+    /// Prints the visible columns and rows of a DataGridView, one page per call of
+    /// DrawDataGridView from a PrintPage handler. Columns keep their on-screen widths and are
+    /// scaled down together when they are wider than the page.
+    /// </summary>
+    class DataGridViewPrinter
+    {
+        DataGridView dgvGrid;
+        PrintDocument pdPrintDocument;
+
+        bool IsCenterOnPage;
+
+        bool IsWithTitle;
+        string TheTitleText;
+        Font TheTitleFont;
+        Color TheTitleColor;
+
+        bool IsWithPaging;
+        /// <summary>
+        /// Kept as the callers pass it (both pass false); the printout does not depend on it.
+        /// </summary>
+        bool IsContacts;
+
+        int PageWidth;
+        int PageHeight;
+
+        int LeftMargin;
+        int TopMargin;
+
+        int RightMargin;
+        int BottomMargin;
+
+        float CurrentY;
+
+        /// <summary>
+        /// Index into lstRows of the first row not yet printed. It goes back to 0 when the last
+        /// page is done, so the same printer can run again (print after a preview).
+        /// </summary>
+        int iCurrentRow;
+        int iPageNumber;
+
+        List<DataGridViewColumn> lstColumns;
+        List<float> ColumnsWidth;
+        List<DataGridViewRow> lstRows;
+        float fHeaderHeight;
+        float fRowHeight;
+        float fGridWidth;
+
+        public DataGridViewPrinter(DataGridView aDataGridView,
+            PrintDocument aPrintDocument,
+            bool CenterOnPage,
+            bool WithTitle, string aTitleText, Font aTitleFont, Color aTitleColor,
+            bool WithPaging
+            , bool IsContacts
+            )
+        {
+            dgvGrid = aDataGridView;
+            pdPrintDocument = aPrintDocument;
+            IsCenterOnPage = CenterOnPage;
+
+            IsWithTitle = WithTitle;
+            TheTitleText = aTitleText;
+            TheTitleFont = aTitleFont;
+            TheTitleColor = aTitleColor;
+
+            IsWithPaging = WithPaging;
+            this.IsContacts = IsContacts;
+
+            iCurrentRow = 0;
+            iPageNumber = 0;
+
+            // Page sizes are in hundredths of an inch
+            PageWidth = 827;
+            PageHeight = 1169;
+            LeftMargin = TopMargin = RightMargin = BottomMargin = 40;
+            try
+            {
+                if (!pdPrintDocument.DefaultPageSettings.Landscape)
+                {
+                    PageWidth = pdPrintDocument.DefaultPageSettings.PaperSize.Width;
+                    PageHeight = pdPrintDocument.DefaultPageSettings.PaperSize.Height;
+                }
+                else
+                {
+                    PageHeight = pdPrintDocument.DefaultPageSettings.PaperSize.Width;
+                    PageWidth = pdPrintDocument.DefaultPageSettings.PaperSize.Height;
+                }
+
+                LeftMargin = pdPrintDocument.DefaultPageSettings.Margins.Left;
+                TopMargin = pdPrintDocument.DefaultPageSettings.Margins.Top;
+
+                RightMargin = pdPrintDocument.DefaultPageSettings.Margins.Right;
+                BottomMargin = pdPrintDocument.DefaultPageSettings.Margins.Bottom;
+            }
+            catch (InvalidPrinterException e)
+            {
+                // Without an installed printer the page settings cannot be read; an A4 portrait
+                // page with the callers' 40 margins is assumed (enough for a print preview).
+                LogManager.Write(e);
+            }
+        }
+
+        /// <summary>
+        /// Collects the visible columns in display order and the visible rows, and works out the
+        /// column widths and the header and row heights for this page's Graphics.
+        /// </summary>
+        private void Calculate(Graphics g)
+        {
+            lstColumns = new List<DataGridViewColumn>();
+            ColumnsWidth = new List<float>();
+            lstRows = new List<DataGridViewRow>();
+
+            foreach (DataGridViewColumn dgvcColumn in dgvGrid.Columns)
+            {
+                if (dgvcColumn.Visible)
+                {
+                    lstColumns.Add(dgvcColumn);
+                }
+            }
+            lstColumns.Sort(delegate(DataGridViewColumn c1, DataGridViewColumn c2) { return c1.DisplayIndex.CompareTo(c2.DisplayIndex); });
+
+            foreach (DataGridViewRow dgvrRow in dgvGrid.Rows)
+            {
+                if (dgvrRow.Visible && !dgvrRow.IsNewRow)
+                {
+                    lstRows.Add(dgvrRow);
+                }
+            }
+
+            Font fontHeader = dgvGrid.ColumnHeadersDefaultCellStyle.Font ?? dgvGrid.Font;
+            Font fontCell = dgvGrid.DefaultCellStyle.Font ?? dgvGrid.Font;
+
+            fHeaderHeight = 0;
+            fGridWidth = 0;
+            foreach (DataGridViewColumn dgvc in lstColumns)
+            {
+                SizeF sizeHeader = g.MeasureString(dgvc.HeaderText, fontHeader);
+                float fWidth = Math.Max(dgvc.Width, 10);
+                ColumnsWidth.Add(fWidth);
+                fGridWidth += fWidth;
+                fHeaderHeight = Math.Max(fHeaderHeight, sizeHeader.Height + 4);
+            }
+            fRowHeight = g.MeasureString("Ag", fontCell).Height + 4;
+
+            // Columns wider than the printable width are shrunk in proportion
+            float fPrintableWidth = PageWidth - LeftMargin - RightMargin;
+            if (fGridWidth > fPrintableWidth && fGridWidth > 0)
+            {
+                float fScale = fPrintableWidth / fGridWidth;
+                for (int i = 0; i < ColumnsWidth.Count; i++)
+                {
+                    ColumnsWidth[i] = ColumnsWidth[i] * fScale;
+                }
+                fGridWidth = fPrintableWidth;
+            }
+        }
+
+        private void DrawHeader(Graphics g, float fStartX)
+        {
+            Pen pen = new Pen(dgvGrid.GridColor, 1);
+            Font fontHeader = dgvGrid.ColumnHeadersDefaultCellStyle.Font ?? dgvGrid.Font;
+            Color colorHeaderBack = dgvGrid.ColumnHeadersDefaultCellStyle.BackColor;
+            if (colorHeaderBack.IsEmpty || colorHeaderBack == Color.Transparent)
+            {
+                colorHeaderBack = SystemColors.Control;
+            }
+            SolidBrush brushBack = new SolidBrush(colorHeaderBack);
+            SolidBrush brushFore = new SolidBrush(Color.Black);
+
+            StringFormat sfHeader = new StringFormat();
+            sfHeader.Trimming = StringTrimming.EllipsisCharacter;
+            sfHeader.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.LineLimit;
+            sfHeader.LineAlignment = StringAlignment.Center;
+
+            float CurrentX = fStartX;
+            for (int i = 0; i < lstColumns.Count; i++)
+            {
+                RectangleF rectCell = new RectangleF(CurrentX, CurrentY, ColumnsWidth[i], fHeaderHeight);
+                g.FillRectangle(brushBack, rectCell);
+                g.DrawString(lstColumns[i].HeaderText, fontHeader, brushFore, rectCell, sfHeader);
+                g.DrawRectangle(pen, CurrentX, CurrentY, ColumnsWidth[i], fHeaderHeight);
+                CurrentX += ColumnsWidth[i];
+            }
+            CurrentY += fHeaderHeight;
+
+            pen.Dispose();
+            brushBack.Dispose();
+            brushFore.Dispose();
+            sfHeader.Dispose();
+        }
+
+        /// <summary>
+        /// Draws rows from iCurrentRow until the page is full. Returns true when rows are left.
+        /// </summary>
+        private bool DrawRows(Graphics g, float fStartX)
+        {
+            Pen pen = new Pen(dgvGrid.GridColor, 1);
+            Font fontCell = dgvGrid.DefaultCellStyle.Font ?? dgvGrid.Font;
+            SolidBrush brushFore = new SolidBrush(Color.Black);
+
+            StringFormat sfCell = new StringFormat();
+            sfCell.Trimming = StringTrimming.EllipsisCharacter;
+            sfCell.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.LineLimit;
+            sfCell.LineAlignment = StringAlignment.Center;
+
+            float fBottom = PageHeight - BottomMargin;
+            if (IsWithPaging)
+            {
+                fBottom -= fRowHeight;
+            }
+
+            bool bResult = false;
+            int iRowsOnPage = 0;
+            while (iCurrentRow < lstRows.Count)
+            {
+                // At least one row goes on every page, so a tiny page cannot loop forever
+                if (CurrentY + fRowHeight > fBottom && iRowsOnPage > 0)
+                {
+                    bResult = true;
+                    break;
+                }
+
+                DataGridViewRow dgvrRow = lstRows[iCurrentRow];
+                float CurrentX = fStartX;
+                for (int i = 0; i < lstColumns.Count; i++)
+                {
+                    RectangleF rectCell = new RectangleF(CurrentX, CurrentY, ColumnsWidth[i], fRowHeight);
+                    DataGridViewCell dgvCell = dgvrRow.Cells[lstColumns[i].Index];
+                    object oValue = dgvCell.FormattedValue;
+
+                    if (oValue is Image)
+                    {
+                        Image img = (Image)oValue;
+                        float fScale = Math.Min((rectCell.Width - 2) / img.Width, (rectCell.Height - 2) / img.Height);
+                        if (fScale > 1)
+                        {
+                            fScale = 1;
+                        }
+                        if (fScale > 0)
+                        {
+                            float fW = img.Width * fScale;
+                            float fH = img.Height * fScale;
+                            g.DrawImage(img, rectCell.X + (rectCell.Width - fW) / 2, rectCell.Y + (rectCell.Height - fH) / 2, fW, fH);
+                        }
+                    }
+                    else if (oValue != null)
+                    {
+                        g.DrawString(oValue.ToString(), fontCell, brushFore, rectCell, sfCell);
+                    }
+
+                    g.DrawRectangle(pen, CurrentX, CurrentY, ColumnsWidth[i], fRowHeight);
+                    CurrentX += ColumnsWidth[i];
+                }
+
+                CurrentY += fRowHeight;
+                iCurrentRow++;
+                iRowsOnPage++;
+            }
+
+            pen.Dispose();
+            brushFore.Dispose();
+            sfCell.Dispose();
+            return bResult;
+        }
+
+        /// <summary>
+        /// Draws one page (title, column headers, as many rows as fit, page number) and returns
+        /// true when more pages follow.
+        /// </summary>
+        public bool DrawDataGridView(Graphics g)
+        {
+            try
+            {
+                if (iCurrentRow == 0 && iPageNumber == 0)
+                {
+                    Calculate(g);
+                }
+                iPageNumber++;
+
+                float fStartX = LeftMargin;
+                if (IsCenterOnPage)
+                {
+                    fStartX = (PageWidth - fGridWidth) / 2;
+                }
+
+                CurrentY = TopMargin;
+
+                if (IsWithTitle && !string.IsNullOrEmpty(TheTitleText))
+                {
+                    StringFormat sfTitle = new StringFormat();
+                    sfTitle.Trimming = StringTrimming.Word;
+                    sfTitle.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.LineLimit | StringFormatFlags.NoClip;
+                    sfTitle.Alignment = IsCenterOnPage ? StringAlignment.Center : StringAlignment.Near;
+
+                    SizeF sizeTitle = g.MeasureString(TheTitleText, TheTitleFont);
+                    RectangleF rectTitle = new RectangleF(LeftMargin, CurrentY, PageWidth - LeftMargin - RightMargin, sizeTitle.Height);
+                    SolidBrush brushTitle = new SolidBrush(TheTitleColor);
+                    g.DrawString(TheTitleText, TheTitleFont, brushTitle, rectTitle, sfTitle);
+                    brushTitle.Dispose();
+                    sfTitle.Dispose();
+
+                    CurrentY += sizeTitle.Height + 5;
+                }
+
+                DrawHeader(g, fStartX);
+                bool bResult = DrawRows(g, fStartX);
+
+                if (IsWithPaging)
+                {
+                    Font fontCell = dgvGrid.DefaultCellStyle.Font ?? dgvGrid.Font;
+                    StringFormat sfPage = new StringFormat();
+                    sfPage.Alignment = StringAlignment.Center;
+                    RectangleF rectPage = new RectangleF(LeftMargin, PageHeight - BottomMargin - fRowHeight, PageWidth - LeftMargin - RightMargin, fRowHeight);
+                    g.DrawString(iPageNumber.ToString(), fontCell, Brushes.Black, rectPage, sfPage);
+                    sfPage.Dispose();
+                }
+
+                if (!bResult)
+                {
+                    // Last page done: the next print run starts again from the first row
+                    iCurrentRow = 0;
+                    iPageNumber = 0;
+                }
+
+                return bResult;
+            }
+            catch (Exception e)
+            {
+                AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("ERROR", "CANNOTMAKEOPERATION"), AIMsg.AIMsgButtons.Ok);
+                LogManager.Write(e);
+                iCurrentRow = 0;
+                iPageNumber = 0;
+                return false;
+            }
+        }
+    }
+}
