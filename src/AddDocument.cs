@@ -716,7 +716,7 @@ namespace renlevik
             tlpDocument.Dock = DockStyle.Fill;
             tlpDocument.Padding = new Padding(0, 0, 0, 0);
             tlpDocument.BorderStyle = BorderStyle.Fixed3D;
-            tlpDocument.AutoScroll = true;
+            tlpDocument.AutoScroll = false;
 
             //title bar Document
             tbarDocument.Location = new Point(0, 0);
@@ -3438,7 +3438,7 @@ namespace renlevik
                 tlpAttachments.Controls.Add(checkSign, 0, iRow + 1);
             }
             lvAttachments.SelectedIndexChanged += new EventHandler(lvAttachments_SelectedIndexChanged);
-            tlpAddDocument.Controls.Add(tlpAttachments, 2, 3);
+            tlpAddDocument.Controls.Add(tlpAttachments, 0, 3);
             tlpAttachments.Visible = true;
             bShowAttachments = true;
         }

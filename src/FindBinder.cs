@@ -111,7 +111,7 @@ namespace renlevik
 
             // Column 0 holds the internal binder name. It is kept for lookups but never shown.
             dgvSearchBinder.Columns[0].Visible = false;
-            dgvSearchBinder.Columns[0].Width = 0;
+            dgvSearchBinder.Columns[0].Width = dgvSearchBinder.Columns[0].MinimumWidth;
 
         }
         #endregion

@@ -193,7 +193,7 @@ namespace renlevik
                     // Column 4 is a text box column with an image header, so its cell is replaced
                     // with an image cell before an Image is stored. Right "1" shows the read icon
                     // and "2" the full icon. Any other value leaves the new cell without a value.
-                    dgvGrid.Rows[row].Cells[4] = new DataGridViewImageCell();
+                    ReplaceCell(dgvGrid.Rows[row], 4, new DataGridViewImageCell());
                     if (dgvGrid.Rows[row].Cells["RIGHT"].Value.ToString() == "1")
                         dgvGrid.Rows[row].Cells[4].Value = imgReadLock;
                     else if (dgvGrid.Rows[row].Cells["RIGHT"].Value.ToString() == "2")
@@ -409,7 +409,7 @@ namespace renlevik
             Image imgReadLock = Resources.grid_accessRead;
             Image imgFullLock = Resources.grid_accessFull;
 
-            dgvGrid.Rows[iRows].Cells[4] = new DataGridViewImageCell();
+            ReplaceCell(dgvGrid.Rows[iRows], 4, new DataGridViewImageCell());
             if (dgvGrid.Rows[iRows].Cells["RIGHT"].Value.ToString() == "1")
                 dgvGrid.Rows[iRows].Cells[4].Value = imgReadLock;
             else if (dgvGrid.Rows[iRows].Cells["RIGHT"].Value.ToString() == "2")
@@ -424,12 +424,12 @@ namespace renlevik
             {
                 if (dbBinder.SelectRows("ID", "BIN", "ID='" + EscapeSql(sDocId) + "'") > 0)
                 {
-                    dgvGrid.Rows[iRows].Cells[6] = new DataGridViewImageCell();
+                    ReplaceCell(dgvGrid.Rows[iRows], 6, new DataGridViewImageCell());
                     dgvGrid.Rows[iRows].Cells[6].Value = imgAttach;
                 }
                 else
                 {
-                    dgvGrid.Rows[iRows].Cells[6] = new DataGridViewTextBoxCell();
+                    ReplaceCell(dgvGrid.Rows[iRows], 6, new DataGridViewTextBoxCell());
                     dgvGrid.Rows[iRows].Cells[6].Value = "";
                 }
             }
@@ -437,12 +437,12 @@ namespace renlevik
             {
                 if (dbBinder.SelectRows("ID", "BIN", "ID='" + EscapeSql(sDocId) + "'") > 0)
                 {
-                    dgvGrid.Rows[iRows].Cells[5] = new DataGridViewImageCell();
+                    ReplaceCell(dgvGrid.Rows[iRows], 5, new DataGridViewImageCell());
                     dgvGrid.Rows[iRows].Cells[5].Value = imgAttach;
                 }
                 else
                 {
-                    dgvGrid.Rows[iRows].Cells[5] = new DataGridViewTextBoxCell();
+                    ReplaceCell(dgvGrid.Rows[iRows], 5, new DataGridViewTextBoxCell());
                     dgvGrid.Rows[iRows].Cells[5].Value = "";
                 }
             }

@@ -288,6 +288,20 @@ namespace renlevik
         }
 
         /// <summary>
+        /// Puts dgvCell in place of the row's cell iIndex. Mono's cell indexer inserts the cell
+        /// instead of replacing, so the old cell, moved one place on, is removed.
+        /// </summary>
+        private static void ReplaceCell(DataGridViewRow dgvRow, int iIndex, DataGridViewCell dgvCell)
+        {
+            int iCount = dgvRow.Cells.Count;
+            dgvRow.Cells[iIndex] = dgvCell;
+            if (dgvRow.Cells.Count > iCount)
+            {
+                dgvRow.Cells.RemoveAt(iIndex + 1);
+            }
+        }
+
+        /// <summary>
         /// Add record into grid.
         /// </summary>
         /// <param name="dgvGrid">Grid with columns and rows.</param>
@@ -633,12 +647,12 @@ namespace renlevik
                 {
                     if (dgvGrid.Rows[n].Cells[2].Value.ToString() == "1")
                     {
-                        dgvGrid.Rows[n].Cells[4] = new DataGridViewImageCell();
+                        ReplaceCell(dgvGrid.Rows[n], 4, new DataGridViewImageCell());
                         dgvGrid.Rows[n].Cells[4].Value = imgReadedRow;
                     }
                     else if (dgvGrid.Rows[n].Cells[2].Value.ToString() == "2")
                     {
-                        dgvGrid.Rows[n].Cells[4] = new DataGridViewImageCell();
+                        ReplaceCell(dgvGrid.Rows[n], 4, new DataGridViewImageCell());
                         dgvGrid.Rows[n].Cells[4].Value = imgModifyedRow;
                     }
 
@@ -646,7 +660,7 @@ namespace renlevik
                     {
                         if (dctBin.ContainsKey(dgvGrid.Rows[n].Cells["DOC_ID"].Value.ToString()))
                         {
-                            dgvGrid.Rows[n].Cells[6] = new DataGridViewImageCell();
+                            ReplaceCell(dgvGrid.Rows[n], 6, new DataGridViewImageCell());
                             dgvGrid.Rows[n].Cells[6].Value = imgAtt;
                         }
                         else
@@ -655,7 +669,7 @@ namespace renlevik
                         }
                         if (dctSign.ContainsKey(dgvGrid.Rows[n].Cells["DOC_ID"].Value.ToString()))
                         {
-                            dgvGrid.Rows[n].Cells[5] = new DataGridViewImageCell();
+                            ReplaceCell(dgvGrid.Rows[n], 5, new DataGridViewImageCell());
                             dgvGrid.Rows[n].Cells[5].Value = imgSign;
                         }
                         else
@@ -667,7 +681,7 @@ namespace renlevik
                     {
                         if (dctBin.ContainsKey(dgvGrid.Rows[n].Cells["DOC_ID"].Value.ToString()))
                         {
-                            dgvGrid.Rows[n].Cells[5] = new DataGridViewImageCell();
+                            ReplaceCell(dgvGrid.Rows[n], 5, new DataGridViewImageCell());
                             dgvGrid.Rows[n].Cells[5].Value = imgAtt;
                         }
                     }

@@ -52,12 +52,12 @@ namespace renlevik
                         // The cell is replaced, not just given a new value, because an image cell
                         // needs an Image and a text cell a string. No attachments means an empty
                         // text cell.
-                        dgvGrid.SelectedRows[0].Cells[6] = new System.Windows.Forms.DataGridViewImageCell();
+                        ReplaceCell(dgvGrid.SelectedRows[0], 6, new System.Windows.Forms.DataGridViewImageCell());
                         dgvGrid.SelectedRows[0].Cells[6].Value = btmIcon;
                     }
                     else
                     {
-                        dgvGrid.SelectedRows[0].Cells[6] = new System.Windows.Forms.DataGridViewTextBoxCell();
+                        ReplaceCell(dgvGrid.SelectedRows[0], 6, new System.Windows.Forms.DataGridViewTextBoxCell());
                         dgvGrid.SelectedRows[0].Cells[6].Value = "";
                     }
                 }
@@ -65,12 +65,12 @@ namespace renlevik
                 {
                     if (adAddDocument.lvAttachments.Items.Count > 0)
                     {
-                        dgvGrid.SelectedRows[0].Cells[5] = new System.Windows.Forms.DataGridViewImageCell();
+                        ReplaceCell(dgvGrid.SelectedRows[0], 5, new System.Windows.Forms.DataGridViewImageCell());
                         dgvGrid.SelectedRows[0].Cells[5].Value = btmIcon;
                     }
                     else
                     {
-                        dgvGrid.SelectedRows[0].Cells[5] = new System.Windows.Forms.DataGridViewTextBoxCell();
+                        ReplaceCell(dgvGrid.SelectedRows[0], 5, new System.Windows.Forms.DataGridViewTextBoxCell());
                         dgvGrid.SelectedRows[0].Cells[5].Value = "";
                     }
                 }
@@ -670,7 +670,7 @@ namespace renlevik
             // cell.
             if (lvAttList.Items.Count == 0)
             {
-                dgvGrid.SelectedRows[0].Cells[5] = new System.Windows.Forms.DataGridViewTextBoxCell();
+                ReplaceCell(dgvGrid.SelectedRows[0], 5, new System.Windows.Forms.DataGridViewTextBoxCell());
                 dgvGrid.SelectedRows[0].Cells[5].Value = "";
             }
         }

@@ -68,6 +68,10 @@ namespace renlevik
         /// </summary>
         private const string SPACER_TYPE = "P";
 
+        private VerticalLabel vlLastClicked = null;
+
+        private DateTime dtLastClick = DateTime.MinValue;
+
         private const int BINDER_WIDTH = 46;
 
         private const int BINDER_HEIGHT = 138;
@@ -304,7 +308,6 @@ namespace renlevik
             SetBinderLook(vl, false);
 
             vl.MouseDown += vlBinder_MouseDown;
-            vl.DoubleClick += vlBinder_DoubleClick;
             return vl;
         }
 
@@ -435,14 +438,31 @@ namespace renlevik
         {
             VerticalLabel vl = sender as VerticalLabel;
             SelectBinder(vl);
+            if (e.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            // The double click is worked out here from the two presses: the first press resizes
+            // the selected binder, and not every platform then reports the second press as a
+            // double click.
+            DateTime dtNow = DateTime.Now;
+            if (e.Clicks >= 2 || (vl == vlLastClicked && (dtNow - dtLastClick).TotalMilliseconds <= SystemInformation.DoubleClickTime))
+            {
+                vlLastClicked = null;
+                OpenBinder(vl);
+            }
+            else
+            {
+                vlLastClicked = vl;
+                dtLastClick = dtNow;
+            }
         }
 
         /// <summary>
         /// Opens the binder's documents in a grid tab, as FindDocument and the find dialogs do.
         /// </summary>
-        private void vlBinder_DoubleClick(object sender, EventArgs e)
+        private void OpenBinder(VerticalLabel vl)
         {
-            VerticalLabel vl = sender as VerticalLabel;
             if (vl == null || IsSpacer(vl) || !UserData.IsBinderEnabled(vl.Name))
             {
                 return;

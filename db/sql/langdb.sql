@@ -51,6 +51,11 @@ SET TERM ; ^
 COMMIT;
 
 
+/* About */
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('About', 'lblEdition', 'Edition:', NULL, 'Edizione:', 'Edition:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('About', 'lblVersion', 'Version:', NULL, 'Versione:', 'Version:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('About', 'lblVersionDate', 'Release date:', NULL, 'Data di rilascio:', _UTF8 'Veröffentlichungsdatum:', NULL);
+
 /* addAttachment */
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('addAttachment', 'question', 'Do you want to delete the original file after attaching it?', NULL, 'Vuoi eliminare il file originale dopo averlo allegato?', _UTF8 'Möchten Sie die Originaldatei nach dem Anhängen löschen?', NULL);
 
@@ -229,7 +234,11 @@ INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALU
 
 /* Binder */
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Binder', 'Binder', 'Binder', NULL, 'Raccoglitore', 'Aktenordner', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Binder', 'BinderCannotRemoveLast', 'The last binder on a shelf cannot be removed.', NULL, _UTF8 'Non è possibile rimuovere l''ultimo raccoglitore di uno scaffale.', 'Der letzte Aktenordner eines Regals kann nicht entfernt werden.', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Binder', 'BinderRemove', 'Do you want to remove the selected binder?', NULL, 'Vuoi rimuovere il raccoglitore selezionato?', _UTF8 'Möchten Sie den ausgewählten Aktenordner entfernen?', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Binder', 'BinderRemoveStart', 'All documents in this binder will be deleted. Do you want to continue?', NULL, 'Tutti i documenti di questo raccoglitore verranno eliminati. Vuoi continuare?', _UTF8 'Alle Dokumente in diesem Aktenordner werden gelöscht. Möchten Sie fortfahren?', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Binder', 'NewBinder', 'New binder', NULL, 'Nuovo raccoglitore', 'Neuer Aktenordner', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Binder', 'SelectBinder', 'Please select a binder first.', NULL, 'Seleziona prima un raccoglitore.', _UTF8 'Bitte wählen Sie zuerst einen Aktenordner aus.', NULL);
 
 /* BindersRP */
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('BindersRP', 'lblBinderTitle', 'Binders', NULL, 'Raccoglitori', 'Aktenordner', NULL);
@@ -772,6 +781,12 @@ INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALU
 /* QuickFind */
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('QuickFind', 'Find', 'Quick search', NULL, 'Ricerca rapida', 'Schnellsuche', NULL);
 
+/* RegisterForm */
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('RegisterForm', 'lblCode', 'Registration code:', NULL, 'Codice di registrazione:', 'Registrierungscode:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('RegisterForm', 'lblId', 'Computer ID:', NULL, 'ID computer:', 'Computer-ID:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('RegisterForm', 'lblName', 'Name:', NULL, 'Nome:', 'Name:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('RegisterForm', 'RegisterRefused', 'The registration code could not be verified.', NULL, 'Impossibile verificare il codice di registrazione.', _UTF8 'Der Registrierungscode konnte nicht überprüft werden.', NULL);
+
 /* RemoteBackup */
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('RemoteBackup', 'BackupFailed', 'The backup could not be created.', NULL, 'Impossibile creare il backup.', 'Die Sicherung konnte nicht erstellt werden.', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('RemoteBackup', 'BackupSuccessful', 'The backup was saved as', NULL, _UTF8 'Il backup è stato salvato come', 'Die Sicherung wurde gespeichert als', NULL);
@@ -826,11 +841,19 @@ INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALU
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('SaveDatabaseOptions', 'SaveDatabaseOptions', 'New database', NULL, 'Nuovo database', 'Neue Datenbank', NULL);
 
 /* ScanForm */
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'bwsCancel', 'Cancel', NULL, 'Annulla', 'Abbrechen', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'bwsSave', 'Save', NULL, 'Salva', 'Speichern', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'bwsScan', 'Scan', NULL, 'Scansiona', 'Scannen', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'lblPages', 'Pages:', NULL, 'Pagine:', 'Seiten:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'lblProfile', 'Profile:', NULL, 'Profilo:', 'Profil:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'lblResolution', 'Resolution (dpi):', NULL, 'Risoluzione (dpi):', _UTF8 'Auflösung (dpi):', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'lblScanner', 'Scanner:', NULL, 'Scanner:', 'Scanner:', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'MSG_ADDDOC_NOTUNIQUE_ID', 'A document with this number already exists. Do you want to save it anyway?', NULL, _UTF8 'Esiste già un documento con questo numero. Vuoi salvarlo comunque?', _UTF8 'Ein Dokument mit dieser Nummer existiert bereits. Möchten Sie es trotzdem speichern?', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'MSG_ADDDOC_NULL_ID', 'Please enter the document number.', NULL, 'Inserisci il numero del documento.', 'Bitte geben Sie die Dokumentnummer ein.', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'profile_another_options', 'Other settings', NULL, 'Altre impostazioni', 'Andere Einstellungen', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'profile_color_image', 'Color image', NULL, 'Immagine a colori', 'Farbbild', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'profile_text_document', 'Text document', NULL, 'Documento di testo', 'Textdokument', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ScanForm', 'ScanForm', 'Scan', NULL, 'Scansione', 'Scannen', NULL);
 
 /* SendMessage */
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('SendMessage', 'bwsCancel', 'Cancel', NULL, 'Annulla', 'Abbrechen', NULL);
@@ -909,6 +932,11 @@ INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALU
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('SplashScreen', 'Trial2', ' days left', NULL, ' giorni rimasti', _UTF8 ' Tage übrig', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('SplashScreen', 'UpdateNeeded', 'This version is out of date. Please update the program.', NULL, _UTF8 'Questa versione non è aggiornata. Aggiorna il programma.', 'Diese Version ist veraltet. Bitte aktualisieren Sie das Programm.', NULL);
 
+/* StoredProceduresForm */
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('StoredProceduresForm', 'chDescription', 'Description', NULL, 'Descrizione', 'Beschreibung', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('StoredProceduresForm', 'chName', 'Name', NULL, 'Nome', 'Name', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('StoredProceduresForm', 'StoredProceduresForm', 'Stored procedures', NULL, 'Procedure memorizzate', 'Gespeicherte Prozeduren', NULL);
+
 /* ToolStripDocument */
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ToolStripDocument', 'tsbDocumentAdd_tooltip', 'Add document', NULL, 'Aggiungi documento', _UTF8 'Dokument hinzufügen', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('ToolStripDocument', 'tsbDocumentAddAttachment_tooltip', 'Add attachment', NULL, 'Aggiungi allegato', _UTF8 'Anhang hinzufügen', NULL);
@@ -934,21 +962,21 @@ INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALU
 
 /* Tutorial */
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'btnCloseTutorial', 'Close', NULL, 'Chiudi', _UTF8 'Schließen', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'cbxShowTutorial', 'Show this guide at startup', NULL, 'Mostra questa guida all''avvio', 'Diese Anleitung beim Start anzeigen', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep1', 'Step 1', NULL, 'Passo 1', 'Schritt 1', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'cbxShowTutorial', 'Don''t show this guide again', NULL, _UTF8 'Non mostrare più questa guida', 'Diese Anleitung nicht mehr anzeigen', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep1', '1', NULL, '1', '1', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep1Body', 'Create a new database for your documents or keep working in the default one.', NULL, 'Crea un nuovo database per i tuoi documenti o continua a lavorare in quello predefinito.', _UTF8 'Legen Sie eine neue Datenbank für Ihre Dokumente an oder arbeiten Sie in der Standarddatenbank weiter.', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep1Head', 'Create an archive', NULL, 'Crea un archivio', 'Archiv anlegen', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep2', 'Step 2', NULL, 'Passo 2', 'Schritt 2', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep2', '2', NULL, '2', '2', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep2Body', 'Add users and groups and decide who may see which documents.', NULL, _UTF8 'Aggiungi utenti e gruppi e decidi chi può vedere quali documenti.', _UTF8 'Fügen Sie Benutzer und Gruppen hinzu und legen Sie fest, wer welche Dokumente sehen darf.', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep2Head', 'Create users and groups', NULL, 'Crea utenti e gruppi', 'Benutzer und Gruppen anlegen', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep2Parenthesis', '(network edition only)', NULL, '(solo versione di rete)', '(nur Netzwerkversion)', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep3', 'Step 3', NULL, 'Passo 3', 'Schritt 3', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep3', '3', NULL, '3', '3', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep3Body', 'Add documents, scan paper originals and attach files.', NULL, 'Aggiungi documenti, scansiona gli originali cartacei e allega file.', _UTF8 'Fügen Sie Dokumente hinzu, scannen Sie Papiervorlagen und hängen Sie Dateien an.', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep3Head', 'Add documents', NULL, 'Aggiungi documenti', _UTF8 'Dokumente hinzufügen', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep4', 'Step 4', NULL, 'Passo 4', 'Schritt 4', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep4', '4', NULL, '4', '4', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep4Body', 'Arrange your archive on shelves, just like in a real office.', NULL, 'Organizza il tuo archivio su scaffali, come in un vero ufficio.', _UTF8 'Ordnen Sie Ihr Archiv in Regalen an, wie in einem echten Büro.', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep4Head', 'Create shelves', NULL, 'Crea scaffali', 'Regale anlegen', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep5', 'Step 5', NULL, 'Passo 5', 'Schritt 5', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep5', '5', NULL, '5', '5', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep5Body', 'Put binders on the shelves and file your documents in them.', NULL, 'Metti i raccoglitori sugli scaffali e archivia in essi i tuoi documenti.', 'Stellen Sie Aktenordner in die Regale und legen Sie Ihre Dokumente darin ab.', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblStep5Head', 'Create binders', NULL, 'Crea raccoglitori', 'Aktenordner anlegen', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Tutorial', 'lblTutorial0', 'Getting started', NULL, 'Per iniziare', 'Erste Schritte', NULL);
