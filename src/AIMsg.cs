@@ -147,6 +147,7 @@ namespace renlevik
             fMessage.ShowInTaskbar = false;
 
             pMessagePanel = new Panel();
+            pMessagePanel.Bounds = fMessage.DisplayRectangle; // Mono does not dock it in an AutoSize form before it shows
             pMessagePanel.Dock = DockStyle.Fill;
             pMessagePanel.BorderStyle = BorderStyle.FixedSingle;
             fMessage.Controls.Add(pMessagePanel);

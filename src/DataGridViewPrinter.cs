@@ -29,6 +29,12 @@ namespace renlevik
         /// </summary>
         bool IsContacts;
 
+        /// <summary>
+        /// Pages are drawn in points: page sizes, margins and column widths (hundredths of an inch,
+        /// widths in pixels taken as such) are multiplied by this.
+        /// </summary>
+        const float fToPoints = 72f / 100f;
+
         int PageWidth;
         int PageHeight;
 
@@ -143,7 +149,7 @@ namespace renlevik
             foreach (DataGridViewColumn dgvc in lstColumns)
             {
                 SizeF sizeHeader = g.MeasureString(dgvc.HeaderText, fontHeader);
-                float fWidth = Math.Max(dgvc.Width, 10);
+                float fWidth = Math.Max(dgvc.Width, 10) * fToPoints;
                 ColumnsWidth.Add(fWidth);
                 fGridWidth += fWidth;
                 fHeaderHeight = Math.Max(fHeaderHeight, sizeHeader.Height + 4);
@@ -151,7 +157,7 @@ namespace renlevik
             fRowHeight = g.MeasureString("Ag", fontCell).Height + 4;
 
             // Columns wider than the printable width are shrunk in proportion
-            float fPrintableWidth = PageWidth - LeftMargin - RightMargin;
+            float fPrintableWidth = (PageWidth - LeftMargin - RightMargin) * fToPoints;
             if (fGridWidth > fPrintableWidth && fGridWidth > 0)
             {
                 float fScale = fPrintableWidth / fGridWidth;
@@ -172,8 +178,14 @@ namespace renlevik
             {
                 colorHeaderBack = SystemColors.Control;
             }
+            // The header text keeps the grid's header colours, so it stays readable on its fill
+            Color colorHeaderFore = dgvGrid.ColumnHeadersDefaultCellStyle.ForeColor;
+            if (colorHeaderFore.IsEmpty || colorHeaderFore == colorHeaderBack)
+            {
+                colorHeaderFore = Color.Black;
+            }
             SolidBrush brushBack = new SolidBrush(colorHeaderBack);
-            SolidBrush brushFore = new SolidBrush(Color.Black);
+            SolidBrush brushFore = new SolidBrush(colorHeaderFore);
 
             StringFormat sfHeader = new StringFormat();
             sfHeader.Trimming = StringTrimming.EllipsisCharacter;
@@ -211,7 +223,7 @@ namespace renlevik
             sfCell.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.LineLimit;
             sfCell.LineAlignment = StringAlignment.Center;
 
-            float fBottom = PageHeight - BottomMargin;
+            float fBottom = (PageHeight - BottomMargin) * fToPoints;
             if (IsWithPaging)
             {
                 fBottom -= fRowHeight;
@@ -279,19 +291,23 @@ namespace renlevik
         {
             try
             {
+                // Mono's printer (PostScript) graphics place text in points whatever the page unit,
+                // so the page is drawn in points for text and lines to meet
+                g.PageUnit = GraphicsUnit.Point;
+
                 if (iCurrentRow == 0 && iPageNumber == 0)
                 {
                     Calculate(g);
                 }
                 iPageNumber++;
 
-                float fStartX = LeftMargin;
+                float fStartX = LeftMargin * fToPoints;
                 if (IsCenterOnPage)
                 {
-                    fStartX = (PageWidth - fGridWidth) / 2;
+                    fStartX = (PageWidth * fToPoints - fGridWidth) / 2;
                 }
 
-                CurrentY = TopMargin;
+                CurrentY = TopMargin * fToPoints;
 
                 if (IsWithTitle && !string.IsNullOrEmpty(TheTitleText))
                 {
@@ -301,7 +317,7 @@ namespace renlevik
                     sfTitle.Alignment = IsCenterOnPage ? StringAlignment.Center : StringAlignment.Near;
 
                     SizeF sizeTitle = g.MeasureString(TheTitleText, TheTitleFont);
-                    RectangleF rectTitle = new RectangleF(LeftMargin, CurrentY, PageWidth - LeftMargin - RightMargin, sizeTitle.Height);
+                    RectangleF rectTitle = new RectangleF(LeftMargin * fToPoints, CurrentY, (PageWidth - LeftMargin - RightMargin) * fToPoints, sizeTitle.Height);
                     SolidBrush brushTitle = new SolidBrush(TheTitleColor);
                     g.DrawString(TheTitleText, TheTitleFont, brushTitle, rectTitle, sfTitle);
                     brushTitle.Dispose();
@@ -318,7 +334,7 @@ namespace renlevik
                     Font fontCell = dgvGrid.DefaultCellStyle.Font ?? dgvGrid.Font;
                     StringFormat sfPage = new StringFormat();
                     sfPage.Alignment = StringAlignment.Center;
-                    RectangleF rectPage = new RectangleF(LeftMargin, PageHeight - BottomMargin - fRowHeight, PageWidth - LeftMargin - RightMargin, fRowHeight);
+                    RectangleF rectPage = new RectangleF(LeftMargin * fToPoints, (PageHeight - BottomMargin) * fToPoints - fRowHeight, (PageWidth - LeftMargin - RightMargin) * fToPoints, fRowHeight);
                     g.DrawString(iPageNumber.ToString(), fontCell, Brushes.Black, rectPage, sfPage);
                     sfPage.Dispose();
                 }

@@ -121,6 +121,8 @@ namespace renlevik
             flpButtonBar.WrapContents = false;
             flpButtonBar.BackgroundImage = Personal_Archive.Properties.Resources.panelSysBar;
             flpButtonBar.BackgroundImageLayout = ImageLayout.Tile;
+            // The bar colour shows where the background image does not cover it
+            flpButtonBar.BackColor = Color.FromArgb(46, 61, 92);
             flpButtonBar.Visible = false;
 
             cbAttachments = new ComboBox();
@@ -167,6 +169,7 @@ namespace renlevik
             bwsSave = new Button();
             bwsSave.FlatStyle = FlatStyle.Popup;
             bwsSave.BackgroundImage = Personal_Archive.Properties.Resources.gorny_panel;
+            bwsSave.BackColor = Color.FromArgb(46, 61, 92);
             bwsSave.ForeColor = Color.White;
             bwsSave.Font = new Font("Tahoma", 9F);
             bwsSave.Image = Personal_Archive.Properties.Resources.btn_save23x23;
@@ -217,6 +220,7 @@ namespace renlevik
             bwsSaveFile = new Button();
             bwsSaveFile.FlatStyle = FlatStyle.Popup;
             bwsSaveFile.BackgroundImage = Personal_Archive.Properties.Resources.gorny_panel;
+            bwsSaveFile.BackColor = Color.FromArgb(46, 61, 92);
             bwsSaveFile.ForeColor = Color.White;
             bwsSaveFile.Font = new Font("Tahoma", 9F);
             bwsSaveFile.Image = Personal_Archive.Properties.Resources.btn_save23x23;

@@ -297,6 +297,12 @@ namespace renlevik
             }
 
             DataGridView.HitTestInfo hit = dgvGrid.HitTest(e.X, e.Y);
+            // Mono neither shows a header cell's ContextMenuStrip nor raises CellMouseEnter for
+            // headers, so a click on a column header switches the grid's own menu
+            if (hit.Type == DataGridViewHitTestType.ColumnHeader)
+            {
+                dgvGrid.ContextMenuStrip = cmsGridHeaderMenu;
+            }
             if (hit.Type == DataGridViewHitTestType.Cell)
             {
                 // Column 1 holds the document ID and column 2 its status. A null cell value throws

@@ -223,6 +223,7 @@ namespace renlevik
         {
             Button bws = new Button();
             bws.BackgroundImage = Personal_Archive.Properties.Resources.gorny_panel;
+            bws.BackColor = Color.FromArgb(46, 61, 92);
             bws.FlatStyle = FlatStyle.Popup;
             bws.Font = new Font("Tahoma", 9F);
             bws.ForeColor = Color.White;
@@ -520,13 +521,34 @@ namespace renlevik
             return bmpThumb;
         }
 
+        /// <summary>
+        /// JPEG bytes of the image, carrying its resolution. Mono's encoder writes the JFIF header
+        /// with density units 0 (aspect ratio only), which reads back as 0 dpi, so the units and
+        /// densities are set to the image's dots per inch.
+        /// </summary>
         private static byte[] ToJpeg(Image img)
         {
+            byte[] bJpeg;
             using (MemoryStream ms = new MemoryStream())
             {
                 img.Save(ms, ImageFormat.Jpeg);
-                return ms.ToArray();
+                bJpeg = ms.ToArray();
             }
+
+            // FF D8, then the APP0 segment FF E0 with "JFIF": units at 13, X density at 14, Y at 16
+            int iDpiX = (int)Math.Round(img.HorizontalResolution);
+            int iDpiY = (int)Math.Round(img.VerticalResolution);
+            if (bJpeg.Length > 18 && bJpeg[2] == 0xFF && bJpeg[3] == 0xE0 && bJpeg[6] == 'J' && bJpeg[7] == 'F' &&
+                bJpeg[8] == 'I' && bJpeg[9] == 'F' && bJpeg[13] == 0 &&
+                iDpiX > 0 && iDpiX <= 0xFFFF && iDpiY > 0 && iDpiY <= 0xFFFF)
+            {
+                bJpeg[13] = 1;
+                bJpeg[14] = (byte)(iDpiX >> 8);
+                bJpeg[15] = (byte)(iDpiX & 0xFF);
+                bJpeg[16] = (byte)(iDpiY >> 8);
+                bJpeg[17] = (byte)(iDpiY & 0xFF);
+            }
+            return bJpeg;
         }
         #endregion
 

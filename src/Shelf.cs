@@ -506,7 +506,8 @@ namespace renlevik
 
         /// <summary>
         /// Called when shelf sShelfName gets selected: a binder selected on another shelf is
-        /// unselected, because the binder actions work on the selected shelf's binders.
+        /// unselected, because the binder actions work on the selected shelf's binders. Shelfs
+        /// passes "" when the selected shelf is deleted, which drops any selected binder.
         /// </summary>
         public void UnselectBinder(string sShelfName)
         {

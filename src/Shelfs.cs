@@ -840,6 +840,7 @@ namespace renlevik
                 }
             }
 
+            dctShelfs[lblShelfSelected.Name].UnselectBinder("");
             dctShelfs.Remove(lblShelfSelected.Name);
             
             if (bIsLastShelf)

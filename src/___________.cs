@@ -230,23 +230,23 @@ namespace renlevik
                     // signature icon. In the branch without signing, column 5 holds the attachment
                     // icon. A fresh DataGridViewImageCell lets the cell show an Image whatever the
                     // column's own cell type is.
-                    dgvGrid.Rows[iRow].Cells[6] = new DataGridViewImageCell();
+                    ReplaceCell(dgvGrid.Rows[iRow], 6, new DataGridViewImageCell());
                     dgvGrid.Rows[iRow].Cells[6].Value = icoAttach;
                 }
                 else
                 {
-                    dgvGrid.Rows[iRow].Cells[6] = new DataGridViewImageCell();
+                    ReplaceCell(dgvGrid.Rows[iRow], 6, new DataGridViewImageCell());
                     dgvGrid.Rows[iRow].Cells[6].Value = gridEmpty;
                 }
 
                 if (dctSign.ContainsKey(dgvGrid.Rows[iRow].Cells["DOC_ID"].Value.ToString()))
                 {
-                    dgvGrid.Rows[iRow].Cells[5] = new DataGridViewImageCell();
+                    ReplaceCell(dgvGrid.Rows[iRow], 5, new DataGridViewImageCell());
                     dgvGrid.Rows[iRow].Cells[5].Value = icoSignature;
                 }
                 else
                 {
-                    dgvGrid.Rows[iRow].Cells[5] = new DataGridViewImageCell();
+                    ReplaceCell(dgvGrid.Rows[iRow], 5, new DataGridViewImageCell());
                     dgvGrid.Rows[iRow].Cells[5].Value = gridEmpty;
                 }
 
@@ -305,12 +305,12 @@ namespace renlevik
 
                 if (dctBin.ContainsKey(dgvGrid.Rows[iRow].Cells["DOC_ID"].Value.ToString()))
                 {
-                    dgvGrid.Rows[iRow].Cells[5] = new DataGridViewImageCell();
+                    ReplaceCell(dgvGrid.Rows[iRow], 5, new DataGridViewImageCell());
                     dgvGrid.Rows[iRow].Cells[5].Value = icoAttach;
                 }
                 else
                 {
-                    dgvGrid.Rows[iRow].Cells[5] = new DataGridViewImageCell();
+                    ReplaceCell(dgvGrid.Rows[iRow], 5, new DataGridViewImageCell());
                     dgvGrid.Rows[iRow].Cells[5].Value = gridEmpty;
                 }
             }

@@ -832,7 +832,7 @@ namespace renlevik
             this.btAddDocument.ForeColor = System.Drawing.Color.White;
             this.btAddDocument.Location = new System.Drawing.Point(5, 5);
             this.btAddDocument.Name = "btAddDocument";
-            this.btAddDocument.Size = new System.Drawing.Size(150, 30);
+            this.btAddDocument.Size = new System.Drawing.Size(178, 30);
             this.btAddDocument.TabIndex = 0;
             this.btAddDocument.UseVisualStyleBackColor = false;
             this.btAddDocument.Click += new System.EventHandler(this.btAddDocument_Click);
@@ -845,7 +845,7 @@ namespace renlevik
             this.btFindDocument.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btFindDocument.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btFindDocument.ForeColor = System.Drawing.Color.White;
-            this.btFindDocument.Location = new System.Drawing.Point(160, 5);
+            this.btFindDocument.Location = new System.Drawing.Point(188, 5);
             this.btFindDocument.Name = "btFindDocument";
             this.btFindDocument.Size = new System.Drawing.Size(150, 30);
             this.btFindDocument.TabIndex = 1;
@@ -860,9 +860,9 @@ namespace renlevik
             this.btFindBinder.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btFindBinder.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btFindBinder.ForeColor = System.Drawing.Color.White;
-            this.btFindBinder.Location = new System.Drawing.Point(315, 5);
+            this.btFindBinder.Location = new System.Drawing.Point(343, 5);
             this.btFindBinder.Name = "btFindBinder";
-            this.btFindBinder.Size = new System.Drawing.Size(140, 30);
+            this.btFindBinder.Size = new System.Drawing.Size(162, 30);
             this.btFindBinder.TabIndex = 2;
             this.btFindBinder.UseVisualStyleBackColor = false;
             this.btFindBinder.Click += new System.EventHandler(this.btFindBinder_Click);
@@ -875,9 +875,9 @@ namespace renlevik
             this.btFindFolder.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btFindFolder.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.btFindFolder.ForeColor = System.Drawing.Color.White;
-            this.btFindFolder.Location = new System.Drawing.Point(460, 5);
+            this.btFindFolder.Location = new System.Drawing.Point(510, 5);
             this.btFindFolder.Name = "btFindFolder";
-            this.btFindFolder.Size = new System.Drawing.Size(140, 30);
+            this.btFindFolder.Size = new System.Drawing.Size(126, 30);
             this.btFindFolder.TabIndex = 3;
             this.btFindFolder.UseVisualStyleBackColor = false;
             this.btFindFolder.Click += new System.EventHandler(this.btFindFolder_Click);
@@ -888,20 +888,20 @@ namespace renlevik
             // 
             this.tableLayoutPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.tableLayoutPanel1.ColumnCount = 4;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 23F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 26F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 18F));
             this.tableLayoutPanel1.Controls.Add(this.panelBindersTop, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.panelFoldersTop, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.panelContactsTop, 2, 0);
             this.tableLayoutPanel1.Controls.Add(this.panelFiltersTop, 3, 0);
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(605, 5);
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(641, 5);
             this.tableLayoutPanel1.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 1;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(336, 30);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(300, 30);
             this.tableLayoutPanel1.TabIndex = 4;
             // 
             // panelBindersTop
@@ -1117,6 +1117,7 @@ namespace renlevik
             // panelBindersUp
             // 
             this.panelBindersUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelBindersUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
             this.panelBindersUp.BackgroundImage = global::Personal_Archive.Properties.Resources.panelDark_up;
             this.panelBindersUp.Location = new System.Drawing.Point(990, 0);
             this.panelBindersUp.Name = "panelBindersUp";
@@ -1191,8 +1192,8 @@ namespace renlevik
             // 
             // panel36
             // 
-            this.panel36.Controls.Add(this.lblShelfAddUp);
             this.panel36.Controls.Add(this.lblShelfAddUpText);
+            this.panel36.Controls.Add(this.lblShelfAddUp);
             this.panel36.Location = new System.Drawing.Point(30, 34);
             this.panel36.Name = "panel36";
             this.panel36.Size = new System.Drawing.Size(160, 22);
@@ -1218,8 +1219,8 @@ namespace renlevik
             // 
             // panel35
             // 
-            this.panel35.Controls.Add(this.lblShelfAddDown);
             this.panel35.Controls.Add(this.lblShelfAddDownText);
+            this.panel35.Controls.Add(this.lblShelfAddDown);
             this.panel35.Location = new System.Drawing.Point(30, 58);
             this.panel35.Name = "panel35";
             this.panel35.Size = new System.Drawing.Size(160, 22);
@@ -1245,8 +1246,8 @@ namespace renlevik
             // 
             // panel34
             // 
-            this.panel34.Controls.Add(this.lblShelfMoveUp);
             this.panel34.Controls.Add(this.lblShelfMoveUpText);
+            this.panel34.Controls.Add(this.lblShelfMoveUp);
             this.panel34.Location = new System.Drawing.Point(30, 82);
             this.panel34.Name = "panel34";
             this.panel34.Size = new System.Drawing.Size(160, 22);
@@ -1272,8 +1273,8 @@ namespace renlevik
             // 
             // panel33
             // 
-            this.panel33.Controls.Add(this.lblShelfMoveDown);
             this.panel33.Controls.Add(this.lblShelfMoveDownText);
+            this.panel33.Controls.Add(this.lblShelfMoveDown);
             this.panel33.Location = new System.Drawing.Point(30, 106);
             this.panel33.Name = "panel33";
             this.panel33.Size = new System.Drawing.Size(160, 22);
@@ -1299,8 +1300,8 @@ namespace renlevik
             // 
             // panel4
             // 
-            this.panel4.Controls.Add(this.lblShelfRename);
             this.panel4.Controls.Add(this.lblShelfRenameText);
+            this.panel4.Controls.Add(this.lblShelfRename);
             this.panel4.Location = new System.Drawing.Point(30, 130);
             this.panel4.Name = "panel4";
             this.panel4.Size = new System.Drawing.Size(160, 22);
@@ -1326,8 +1327,8 @@ namespace renlevik
             // 
             // panel30
             // 
-            this.panel30.Controls.Add(this.lblShelfDel);
             this.panel30.Controls.Add(this.lblShelfDelText);
+            this.panel30.Controls.Add(this.lblShelfDel);
             this.panel30.Location = new System.Drawing.Point(30, 154);
             this.panel30.Name = "panel30";
             this.panel30.Size = new System.Drawing.Size(160, 22);
@@ -1353,8 +1354,8 @@ namespace renlevik
             // 
             // panel32
             // 
-            this.panel32.Controls.Add(this.lblShelfFind);
             this.panel32.Controls.Add(this.lblShelfFindText);
+            this.panel32.Controls.Add(this.lblShelfFind);
             this.panel32.Location = new System.Drawing.Point(30, 178);
             this.panel32.Name = "panel32";
             this.panel32.Size = new System.Drawing.Size(160, 22);
@@ -1380,8 +1381,8 @@ namespace renlevik
             // 
             // panel31
             // 
-            this.panel31.Controls.Add(this.lblShelfFindDoc);
             this.panel31.Controls.Add(this.lblShelfFindDocText);
+            this.panel31.Controls.Add(this.lblShelfFindDoc);
             this.panel31.Location = new System.Drawing.Point(30, 202);
             this.panel31.Name = "panel31";
             this.panel31.Size = new System.Drawing.Size(160, 22);
@@ -1424,8 +1425,8 @@ namespace renlevik
             // 
             // panel6
             // 
-            this.panel6.Controls.Add(this.lblTabAdd);
             this.panel6.Controls.Add(this.lblTabAddText);
+            this.panel6.Controls.Add(this.lblTabAdd);
             this.panel6.Location = new System.Drawing.Point(30, 262);
             this.panel6.Name = "panel6";
             this.panel6.Size = new System.Drawing.Size(160, 22);
@@ -1451,8 +1452,8 @@ namespace renlevik
             // 
             // panel23
             // 
-            this.panel23.Controls.Add(this.lblSegAddLeft);
             this.panel23.Controls.Add(this.lblSegAddLeftText);
+            this.panel23.Controls.Add(this.lblSegAddLeft);
             this.panel23.Location = new System.Drawing.Point(30, 286);
             this.panel23.Name = "panel23";
             this.panel23.Size = new System.Drawing.Size(160, 22);
@@ -1478,8 +1479,8 @@ namespace renlevik
             // 
             // panel24
             // 
-            this.panel24.Controls.Add(this.lblSegAddRight);
             this.panel24.Controls.Add(this.lblSegAddRightText);
+            this.panel24.Controls.Add(this.lblSegAddRight);
             this.panel24.Location = new System.Drawing.Point(30, 310);
             this.panel24.Name = "panel24";
             this.panel24.Size = new System.Drawing.Size(160, 22);
@@ -1505,8 +1506,8 @@ namespace renlevik
             // 
             // panel25
             // 
-            this.panel25.Controls.Add(this.lblSegMoveLeft);
             this.panel25.Controls.Add(this.lblSegMoveLeftText);
+            this.panel25.Controls.Add(this.lblSegMoveLeft);
             this.panel25.Location = new System.Drawing.Point(30, 334);
             this.panel25.Name = "panel25";
             this.panel25.Size = new System.Drawing.Size(160, 22);
@@ -1532,8 +1533,8 @@ namespace renlevik
             // 
             // panel26
             // 
-            this.panel26.Controls.Add(this.lblSegMoveRight);
             this.panel26.Controls.Add(this.lblSegMoveRightText);
+            this.panel26.Controls.Add(this.lblSegMoveRight);
             this.panel26.Location = new System.Drawing.Point(30, 358);
             this.panel26.Name = "panel26";
             this.panel26.Size = new System.Drawing.Size(160, 22);
@@ -1559,8 +1560,8 @@ namespace renlevik
             // 
             // panel5
             // 
-            this.panel5.Controls.Add(this.lblSegEdit);
             this.panel5.Controls.Add(this.lblSegEditText);
+            this.panel5.Controls.Add(this.lblSegEdit);
             this.panel5.Location = new System.Drawing.Point(30, 382);
             this.panel5.Name = "panel5";
             this.panel5.Size = new System.Drawing.Size(160, 22);
@@ -1586,8 +1587,8 @@ namespace renlevik
             // 
             // panel29
             // 
-            this.panel29.Controls.Add(this.lblSegDel);
             this.panel29.Controls.Add(this.lblSegDelText);
+            this.panel29.Controls.Add(this.lblSegDel);
             this.panel29.Location = new System.Drawing.Point(30, 406);
             this.panel29.Name = "panel29";
             this.panel29.Size = new System.Drawing.Size(160, 22);
@@ -1613,8 +1614,8 @@ namespace renlevik
             // 
             // panel27
             // 
-            this.panel27.Controls.Add(this.lblSegFind);
             this.panel27.Controls.Add(this.lblSegFindText);
+            this.panel27.Controls.Add(this.lblSegFind);
             this.panel27.Location = new System.Drawing.Point(30, 430);
             this.panel27.Name = "panel27";
             this.panel27.Size = new System.Drawing.Size(160, 22);
@@ -1640,8 +1641,8 @@ namespace renlevik
             // 
             // panel28
             // 
-            this.panel28.Controls.Add(this.lblSegFindDoc);
             this.panel28.Controls.Add(this.lblSegFindDocText);
+            this.panel28.Controls.Add(this.lblSegFindDoc);
             this.panel28.Location = new System.Drawing.Point(30, 454);
             this.panel28.Name = "panel28";
             this.panel28.Size = new System.Drawing.Size(160, 22);
@@ -1698,6 +1699,7 @@ namespace renlevik
             // panelFoldersUp
             // 
             this.panelFoldersUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelFoldersUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
             this.panelFoldersUp.BackgroundImage = global::Personal_Archive.Properties.Resources.panelDark_up;
             this.panelFoldersUp.Location = new System.Drawing.Point(990, 0);
             this.panelFoldersUp.Name = "panelFoldersUp";
@@ -1758,8 +1760,8 @@ namespace renlevik
             // 
             // panelFolAdd
             // 
-            this.panelFolAdd.Controls.Add(this.lblFolAdd);
             this.panelFolAdd.Controls.Add(this.lblFolAddText);
+            this.panelFolAdd.Controls.Add(this.lblFolAdd);
             this.panelFolAdd.Location = new System.Drawing.Point(30, 34);
             this.panelFolAdd.Name = "panelFolAdd";
             this.panelFolAdd.Size = new System.Drawing.Size(160, 22);
@@ -1785,8 +1787,8 @@ namespace renlevik
             // 
             // panelFolEdit
             // 
-            this.panelFolEdit.Controls.Add(this.lblFolEdit);
             this.panelFolEdit.Controls.Add(this.lblFolEditText);
+            this.panelFolEdit.Controls.Add(this.lblFolEdit);
             this.panelFolEdit.Location = new System.Drawing.Point(30, 58);
             this.panelFolEdit.Name = "panelFolEdit";
             this.panelFolEdit.Size = new System.Drawing.Size(160, 22);
@@ -1812,8 +1814,8 @@ namespace renlevik
             // 
             // panelFolDel
             // 
-            this.panelFolDel.Controls.Add(this.lblFolDel);
             this.panelFolDel.Controls.Add(this.lblFolDelText);
+            this.panelFolDel.Controls.Add(this.lblFolDel);
             this.panelFolDel.Location = new System.Drawing.Point(30, 82);
             this.panelFolDel.Name = "panelFolDel";
             this.panelFolDel.Size = new System.Drawing.Size(160, 22);
@@ -1839,8 +1841,8 @@ namespace renlevik
             // 
             // panelFolSearch
             // 
-            this.panelFolSearch.Controls.Add(this.lblFolSearch);
             this.panelFolSearch.Controls.Add(this.lblFolSearchText);
+            this.panelFolSearch.Controls.Add(this.lblFolSearch);
             this.panelFolSearch.Location = new System.Drawing.Point(30, 106);
             this.panelFolSearch.Name = "panelFolSearch";
             this.panelFolSearch.Size = new System.Drawing.Size(160, 22);
@@ -1877,6 +1879,7 @@ namespace renlevik
             this.lblFolExportText.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lblFolExportText.ForeColor = System.Drawing.Color.White;
             this.lblFolExportText.Name = "lblFolExportText";
+            this.lblFolExportText.Padding = new System.Windows.Forms.Padding(22, 0, 0, 0);
             this.lblFolExportText.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblFolExportText.Click += new System.EventHandler(this.lblFolExportText_Click);
             // 
@@ -1913,6 +1916,7 @@ namespace renlevik
             // panelContactsUp
             // 
             this.panelContactsUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelContactsUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
             this.panelContactsUp.BackgroundImage = global::Personal_Archive.Properties.Resources.panelDark_up;
             this.panelContactsUp.Location = new System.Drawing.Point(990, 0);
             this.panelContactsUp.Name = "panelContactsUp";
@@ -1970,8 +1974,8 @@ namespace renlevik
             // 
             // panel10
             // 
-            this.panel10.Controls.Add(this.lblAddContactIco);
             this.panel10.Controls.Add(this.lblAddContactTxt);
+            this.panel10.Controls.Add(this.lblAddContactIco);
             this.panel10.Location = new System.Drawing.Point(30, 34);
             this.panel10.Name = "panel10";
             this.panel10.Size = new System.Drawing.Size(160, 22);
@@ -1997,8 +2001,8 @@ namespace renlevik
             // 
             // panel9
             // 
-            this.panel9.Controls.Add(this.lblEditContactIco);
             this.panel9.Controls.Add(this.lblEditContactTxt);
+            this.panel9.Controls.Add(this.lblEditContactIco);
             this.panel9.Location = new System.Drawing.Point(30, 58);
             this.panel9.Name = "panel9";
             this.panel9.Size = new System.Drawing.Size(160, 22);
@@ -2024,8 +2028,8 @@ namespace renlevik
             // 
             // panel12
             // 
-            this.panel12.Controls.Add(this.lblDelContactIco);
             this.panel12.Controls.Add(this.lblDelContactTxt);
+            this.panel12.Controls.Add(this.lblDelContactIco);
             this.panel12.Location = new System.Drawing.Point(30, 82);
             this.panel12.Name = "panel12";
             this.panel12.Size = new System.Drawing.Size(160, 22);
@@ -2051,8 +2055,8 @@ namespace renlevik
             // 
             // panel7
             // 
-            this.panel7.Controls.Add(this.lblFindContactIco);
             this.panel7.Controls.Add(this.lblFindContactTxt);
+            this.panel7.Controls.Add(this.lblFindContactIco);
             this.panel7.Location = new System.Drawing.Point(30, 106);
             this.panel7.Name = "panel7";
             this.panel7.Size = new System.Drawing.Size(160, 22);
@@ -2078,8 +2082,8 @@ namespace renlevik
             // 
             // panel11
             // 
-            this.panel11.Controls.Add(this.lblContactDocsIco);
             this.panel11.Controls.Add(this.lblContactDocsTxt);
+            this.panel11.Controls.Add(this.lblContactDocsIco);
             this.panel11.Location = new System.Drawing.Point(30, 130);
             this.panel11.Name = "panel11";
             this.panel11.Size = new System.Drawing.Size(160, 22);
@@ -2105,8 +2109,8 @@ namespace renlevik
             // 
             // panelImport
             // 
-            this.panelImport.Controls.Add(this.lblImportContactIco);
             this.panelImport.Controls.Add(this.lblImportContactTxt);
+            this.panelImport.Controls.Add(this.lblImportContactIco);
             this.panelImport.Location = new System.Drawing.Point(30, 154);
             this.panelImport.Name = "panelImport";
             this.panelImport.Size = new System.Drawing.Size(160, 22);
@@ -2132,8 +2136,8 @@ namespace renlevik
             // 
             // panelExport
             // 
-            this.panelExport.Controls.Add(this.lblExportContactIco);
             this.panelExport.Controls.Add(this.lblExportContactTxt);
+            this.panelExport.Controls.Add(this.lblExportContactIco);
             this.panelExport.Location = new System.Drawing.Point(30, 178);
             this.panelExport.Name = "panelExport";
             this.panelExport.Size = new System.Drawing.Size(160, 22);
@@ -2189,6 +2193,7 @@ namespace renlevik
             // panelFiltersUp
             // 
             this.panelFiltersUp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.panelFiltersUp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
             this.panelFiltersUp.BackgroundImage = global::Personal_Archive.Properties.Resources.panelDark_up;
             this.panelFiltersUp.Location = new System.Drawing.Point(990, 0);
             this.panelFiltersUp.Name = "panelFiltersUp";
@@ -2247,8 +2252,8 @@ namespace renlevik
             // 
             // panel15
             // 
-            this.panel15.Controls.Add(this.lblAddFilterIco);
             this.panel15.Controls.Add(this.lblAddFilter);
+            this.panel15.Controls.Add(this.lblAddFilterIco);
             this.panel15.Location = new System.Drawing.Point(30, 34);
             this.panel15.Name = "panel15";
             this.panel15.Size = new System.Drawing.Size(160, 22);
@@ -2274,8 +2279,8 @@ namespace renlevik
             // 
             // panel16
             // 
-            this.panel16.Controls.Add(this.lblRenameFilterIco);
             this.panel16.Controls.Add(this.lblRenameFilter);
+            this.panel16.Controls.Add(this.lblRenameFilterIco);
             this.panel16.Location = new System.Drawing.Point(30, 58);
             this.panel16.Name = "panel16";
             this.panel16.Size = new System.Drawing.Size(160, 22);
@@ -2301,8 +2306,8 @@ namespace renlevik
             // 
             // panel13
             // 
-            this.panel13.Controls.Add(this.lblDelFilterIco);
             this.panel13.Controls.Add(this.lblDelFilter);
+            this.panel13.Controls.Add(this.lblDelFilterIco);
             this.panel13.Location = new System.Drawing.Point(30, 82);
             this.panel13.Name = "panel13";
             this.panel13.Size = new System.Drawing.Size(160, 22);
@@ -2328,8 +2333,8 @@ namespace renlevik
             // 
             // panel8
             // 
-            this.panel8.Controls.Add(this.lblFindFiltrIco);
             this.panel8.Controls.Add(this.lblFindFilter);
+            this.panel8.Controls.Add(this.lblFindFiltrIco);
             this.panel8.Location = new System.Drawing.Point(30, 106);
             this.panel8.Name = "panel8";
             this.panel8.Size = new System.Drawing.Size(160, 22);

@@ -192,8 +192,8 @@ INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALU
 
 /* Backup */
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Backup', 'BackupFileNotExist', 'The backup file does not exist.', NULL, 'Il file di backup non esiste.', 'Die Sicherungsdatei existiert nicht.', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Backup', 'lblDays', 'Remind me again in (days):', NULL, 'Ricordamelo di nuovo tra (giorni):', 'Erneut erinnern in (Tagen):', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Backup', 'lblReminder', 'It is time to back up your database.', NULL, _UTF8 'È ora di eseguire il backup del database.', 'Es ist Zeit, Ihre Datenbank zu sichern.', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Backup', 'lblDays', 'days', NULL, 'giorni', 'Tagen', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Backup', 'lblReminder', 'Remind me in', NULL, 'Ricordamelo tra', 'Erinnern in', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Backup', 'Question', 'Do you want to make a backup copy of the database', NULL, 'Vuoi creare una copia di backup del database', _UTF8 'Möchten Sie eine Sicherungskopie dieser Datenbank erstellen:', NULL);
 
 /* BackupAndRestore */
