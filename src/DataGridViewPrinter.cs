@@ -30,10 +30,11 @@ namespace renlevik
         bool IsContacts;
 
         /// <summary>
-        /// Pages are drawn in points: page sizes, margins and column widths (hundredths of an inch,
-        /// widths in pixels taken as such) are multiplied by this.
+        /// Printed pages are drawn in points, previews in the page's own unit (hundredths of an
+        /// inch): page sizes, margins and column widths (hundredths, widths in pixels taken as
+        /// such) are multiplied by this. Set on the first page of a run.
         /// </summary>
-        const float fToPoints = 72f / 100f;
+        float fToPoints = 1f;
 
         int PageWidth;
         int PageHeight;
@@ -291,9 +292,17 @@ namespace renlevik
         {
             try
             {
-                // Mono's printer (PostScript) graphics place text in points whatever the page unit,
-                // so the page is drawn in points for text and lines to meet
-                g.PageUnit = GraphicsUnit.Point;
+                if (iCurrentRow == 0 && iPageNumber == 0)
+                {
+                    // Mono's printer (PostScript) graphics place text in points whatever the page
+                    // unit, so a printed page is drawn in points for text and lines to meet; its
+                    // preview graphics keep to the page unit
+                    fToPoints = pdPrintDocument.PrintController.IsPreview ? 1f : 72f / 100f;
+                }
+                if (fToPoints != 1f)
+                {
+                    g.PageUnit = GraphicsUnit.Point;
+                }
 
                 if (iCurrentRow == 0 && iPageNumber == 0)
                 {

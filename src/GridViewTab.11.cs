@@ -520,6 +520,11 @@ namespace renlevik
         {
             if (GridMakePrintPage())
             {
+                // Mono's print preview leaves its preview controller on the document
+                if (pdGrid.PrintController.IsPreview)
+                {
+                    pdGrid.PrintController = new StandardPrintController();
+                }
                 pdGrid.Print();
             }
         }

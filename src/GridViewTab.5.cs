@@ -543,6 +543,9 @@ namespace renlevik
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
+            // The grid outlives this object until its tab is removed, and removing the tab enters
+            // a row, whose handler reads the handles released here.
+            dgvGrid.RowEnter -= new DataGridViewCellEventHandler(dgvGrid_RowEnter);
             dbDataBase.Dispose();
             dbDataBase = null;
 

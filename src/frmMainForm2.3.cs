@@ -58,6 +58,7 @@ namespace renlevik
             {
                 CloseDatabase();
                 DB.CheckLocalUTF8DB(sDBPath, DataBase.DataBaseType.Document);
+                DB.fbConnectionDbDocument = DB.fbConnectionDbDocumentTMP;
                 DB.sDatabaseLocalization = "Local";
                 DBName.sDBPath = sDBPath;
             }

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Personal_Archive.Tests
 {
+    [Collection("program")]
     public class ProgramTests
     {
         [Fact]

@@ -9,6 +9,7 @@ namespace Personal_Archive.Tests
     /// <summary>
     /// Starts the program itself, as the README's start command does, on a fresh profile.
     /// </summary>
+    [Collection("program")]
     public class StartupTests
     {
         [Fact]

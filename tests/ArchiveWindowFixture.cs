@@ -1,0 +1,277 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using renlevik;
+using Xunit;
+
+namespace Personal_Archive.Tests
+{
+    /// <summary>
+    /// Builds the main window the way SplashScreen does, on its own UI thread, over a temp copy of
+    /// the program's data files and of db/stdbase.dat. Every test runs its UI work through Run, so
+    /// the window, its dialogs and the dialog closer all live on that one thread.
+    /// </summary>
+    public class ArchiveWindowFixture : IDisposable
+    {
+        public string sAppDir;
+        public string sDatabasePath;
+        public frmMainForm2 frmMain;
+
+        /// <summary>Texts of the modal dialogs the closer answered, oldest first.</summary>
+        public List<string> lstDialogTexts = new List<string>();
+
+        private readonly Queue<Action<Form>> queAnswers = new Queue<Action<Form>>();
+        private Thread threadUi;
+        private Form formInvoker;
+        private SplashScreen splash;
+        private readonly ManualResetEvent mreReady = new ManualResetEvent(false);
+        private Exception exStartup;
+        private Exception exHandler;
+
+        public ArchiveWindowFixture()
+        {
+            string sTestDir = Path.GetDirectoryName(typeof(ArchiveWindowFixture).Assembly.Location);
+            sAppDir = Path.Combine(Path.GetTempPath(), "pa-archive-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sAppDir);
+            foreach (string sFile in new[] { "config", "archiveit.ini" })
+                File.Copy(Path.Combine(sTestDir, sFile), Path.Combine(sAppDir, sFile));
+            foreach (string sFile in Directory.GetFiles(Path.Combine(sTestDir, "db")))
+                File.Copy(sFile, Path.Combine(sAppDir, Path.GetFileName(sFile)));
+            sDatabasePath = Path.Combine(sAppDir, "stdbase.dat");
+
+            threadUi = new Thread(UiThread);
+            threadUi.SetApartmentState(ApartmentState.STA);
+            threadUi.IsBackground = true;
+            threadUi.Start();
+            mreReady.WaitOne(TimeSpan.FromSeconds(120));
+            if (exStartup != null)
+                throw new InvalidOperationException("main window did not start", exStartup);
+            Assert.NotNull(frmMain);
+        }
+
+        private void UiThread()
+        {
+            try
+            {
+                formInvoker = new Form();
+                IntPtr hHandle = formInvoker.Handle;
+                System.Windows.Forms.Timer timerCloser = new System.Windows.Forms.Timer();
+                timerCloser.Interval = 100;
+                timerCloser.Tick += TimerCloser_Tick;
+                timerCloser.Start();
+
+                SetStatics();
+                splash = new SplashScreen(sDatabasePath);
+                frmMain = new frmMainForm2(splash, sDatabasePath);
+                frmMain.Show();
+                Application.DoEvents();
+            }
+            catch (Exception x)
+            {
+                exStartup = x;
+            }
+            mreReady.Set();
+            Application.Run();
+        }
+
+        /// <summary>Sets the statics Program.Main sets before the splash opens the window.</summary>
+        public void SetStatics()
+        {
+            Program.AppDir = sAppDir;
+            DB.sPassword = "masterkey";
+            DB.sDatabaseLocalization = "Local";
+            DBName.sDBPath = sDatabasePath;
+        }
+
+        /// <summary>
+        /// Answers every modal dialog (AIMsg and the like) with the next queued answer, Cancel when
+        /// none is queued, and keeps its text.
+        /// </summary>
+        private void TimerCloser_Tick(object sender, EventArgs e)
+        {
+            foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+            {
+                if (form.Modal && form.Visible)
+                {
+                    lstDialogTexts.Add(form.GetType().Name + ": " + CollectText(form));
+                    try
+                    {
+                        if (queAnswers.Count > 0)
+                            queAnswers.Dequeue()(form);
+                        else
+                            form.DialogResult = DialogResult.Cancel;
+                    }
+                    catch (Exception x)
+                    {
+                        // A failing handler closes its dialog; Run rethrows the failure.
+                        exHandler = x;
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                }
+            }
+        }
+
+        private static string CollectText(Control control)
+        {
+            string sText = control.Text;
+            foreach (Control child in control.Controls)
+                sText += " " + CollectText(child);
+            return sText.Trim();
+        }
+
+        /// <summary>Queues answers for the next modal dialogs.</summary>
+        public void Answer(params DialogResult[] answers)
+        {
+            foreach (DialogResult answer in answers)
+                queAnswers.Enqueue(form => form.DialogResult = answer);
+        }
+
+        /// <summary>Queues work on the next modal dialog (fill it in, press its button).</summary>
+        public void Handle(Action<Form> handler)
+        {
+            queAnswers.Enqueue(handler);
+        }
+
+        /// <summary>True when a dialog answered so far showed the text.</summary>
+        public bool DialogShown(string sText)
+        {
+            foreach (string sDialog in lstDialogTexts)
+                if (sDialog.Contains(sText))
+                    return true;
+            return false;
+        }
+
+        /// <summary>Runs the action on the window's UI thread and rethrows what it throws.</summary>
+        public void Run(Action action)
+        {
+            Exception exThrown = null;
+            formInvoker.Invoke((MethodInvoker)delegate
+            {
+                try
+                {
+                    SetStatics();
+                    exHandler = null;
+                    action();
+                    if (exHandler != null)
+                        exThrown = exHandler;
+                }
+                catch (Exception x)
+                {
+                    exThrown = x;
+                }
+            });
+            if (exThrown != null)
+                throw new InvalidOperationException("UI action failed", exThrown);
+        }
+
+        /// <summary>Forgets the dialogs answered so far and the answers not used.</summary>
+        public void ResetDialogs()
+        {
+            formInvoker.Invoke((MethodInvoker)delegate
+            {
+                lstDialogTexts.Clear();
+                queAnswers.Clear();
+            });
+        }
+
+        public T Run<T>(Func<T> func)
+        {
+            T result = default(T);
+            Run(() => { result = func(); });
+            return result;
+        }
+
+        /// <summary>Rows of a query on the temp archive.</summary>
+        public System.Data.DataTable Query(string sColumns, string sTable, string sWhere)
+        {
+            System.Data.DataTable dtResult = null;
+            Run(() =>
+            {
+                DataBase db = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+                if (sWhere == null)
+                    db.SelectRows(sColumns, sTable);
+                else
+                    db.SelectRows(sColumns, sTable, sWhere);
+                dtResult = db.dtTable.Copy();
+                db.Dispose();
+            });
+            return dtResult;
+        }
+
+        /// <summary>A private field of one of the program's objects.</summary>
+        public static T Field<T>(object target, string sName)
+        {
+            Type type = target is Type ? (Type)target : target.GetType();
+            BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(sName, flags);
+                if (field != null)
+                    return (T)field.GetValue(target is Type ? null : target);
+            }
+            throw new MissingFieldException(sName);
+        }
+
+        /// <summary>Calls a (private) method of one of the program's objects, as its own handlers do.</summary>
+        public static object Call(object target, string sName, params object[] args)
+        {
+            Type type = target is Type ? (Type)target : target.GetType();
+            BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            foreach (MethodInfo method in type.GetMethods(flags))
+            {
+                if (method.Name == sName && method.GetParameters().Length == args.Length)
+                {
+                    try
+                    {
+                        return method.Invoke(target is Type ? null : target, args);
+                    }
+                    catch (TargetInvocationException x)
+                    {
+                        System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(x.InnerException).Throw();
+                    }
+                }
+            }
+            throw new MissingMethodException(type.Name, sName);
+        }
+
+        /// <summary>Calls a click handler of the main window with an empty event.</summary>
+        public void Click(string sHandler)
+        {
+            Call(frmMain, sHandler, frmMain, EventArgs.Empty);
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                formInvoker.Invoke((MethodInvoker)delegate
+                {
+                    frmMain.Hide();
+                    Application.ExitThread();
+                });
+                threadUi.Join(TimeSpan.FromSeconds(10));
+                Directory.Delete(sAppDir, true);
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+
+    internal static class FormCollectionExtensions
+    {
+        public static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form form in forms)
+                yield return form;
+        }
+    }
+
+    [CollectionDefinition("program")]
+    public class ProgramCollection : ICollectionFixture<ArchiveWindowFixture>
+    {
+    }
+}
