@@ -437,7 +437,7 @@ namespace renlevik
             // Called through Invoke; it always writes to the last row, which is the one just
             // added.
             dgvGrid.Rows.Add(sRows);
-            dgvGrid.Rows[dgvGrid.Rows.Count - 1].Cells[0] = new DataGridViewImageCell();
+            GridViewTab.ReplaceCell(dgvGrid.Rows[dgvGrid.Rows.Count - 1], 0, new DataGridViewImageCell());
             dgvGrid.Rows[dgvGrid.Rows.Count - 1].Cells[0].Value = image;
         }
 
@@ -497,7 +497,7 @@ namespace renlevik
                 else
                 {
                     dgvGrid.Rows.Add(sRow);
-                    dgvGrid.Rows[rowIndex - 1].Cells[0] = new DataGridViewImageCell();
+                    GridViewTab.ReplaceCell(dgvGrid.Rows[rowIndex - 1], 0, new DataGridViewImageCell());
                     dgvGrid.Rows[rowIndex - 1].Cells[0].Value = image;
                 }
             }
@@ -605,7 +605,7 @@ namespace renlevik
                 dgvGrid.Rows.Add(sRow);
                 // The first cell is replaced by an image cell after the row is added, because the
                 // column itself is a text column.
-                dgvGrid.Rows[rowIndex-1].Cells[0] = new DataGridViewImageCell();
+                GridViewTab.ReplaceCell(dgvGrid.Rows[rowIndex-1], 0, new DataGridViewImageCell());
                 dgvGrid.Rows[rowIndex-1].Cells[0].Value = imageCell;
             }
 

@@ -14,6 +14,10 @@ namespace renlevik
         /// </summary>
         Rectangle CheckBoxRegion;
         bool checkAll;
+        /// <summary>
+        /// Grid whose MouseDown this cell listens to.
+        /// </summary>
+        DataGridView dgvHooked;
 
         protected override void Paint(System.Drawing.Graphics graphics,
         System.Drawing.Rectangle clipBounds, System.Drawing.Rectangle cellBounds,
@@ -23,6 +27,17 @@ namespace renlevik
         DataGridViewAdvancedBorderStyle advancedBorderStyle,
         DataGridViewPaintParts paintParts)
         {
+            // The box is clicked through the grid's MouseDown, hooked once the cell is painted
+            if (dgvHooked != this.DataGridView && this.DataGridView != null)
+            {
+                if (dgvHooked != null)
+                {
+                    dgvHooked.MouseDown -= new MouseEventHandler(DataGridView_MouseDown);
+                }
+                dgvHooked = this.DataGridView;
+                dgvHooked.MouseDown += new MouseEventHandler(DataGridView_MouseDown);
+            }
+
             // Paint the base content without the header text; the box takes its place
             base.Paint(graphics, clipBounds, cellBounds, rowIndex,
             dataGridViewElementState, "", "", errorText, cellStyle,
@@ -50,30 +65,27 @@ namespace renlevik
         }
 
         /// <summary>
-        /// The event's coordinates are relative to the cell, so the box is moved to the cell origin
-        /// before the test.
+        /// A press on the box flips the state. The grid's MouseDown is used because Mono passes no
+        /// mouse events to header cells; it comes before the grid's ColumnHeaderMouseClick, whose
+        /// handlers then read the new state.
         /// </summary>
-        protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
+        private void DataGridView_MouseDown(object sender, MouseEventArgs e)
         {
-            // The box is centred the same way as in Paint, measured from the cell origin
-            int iCellWidth = this.OwningColumn.Width;
-            int iCellHeight = this.DataGridView.ColumnHeadersHeight;
-            Rectangle boxInCell = new Rectangle(
-                (iCellWidth - CheckBoxRegion.Width) / 2,
-                (iCellHeight - CheckBoxRegion.Height) / 2,
-                CheckBoxRegion.Width,
-                CheckBoxRegion.Height);
-
-            // A click beside the box leaves the state alone
-            if (!boxInCell.Contains(e.Location))
+            DataGridView dgv = (DataGridView)sender;
+            if (e.Button != MouseButtons.Left || dgv != this.DataGridView)
             {
-                base.OnMouseClick(e);
+                return;
+            }
+
+            // CheckBoxRegion is in the grid's coordinates, as the event's location is
+            DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
+            if (hit.Type != DataGridViewHitTestType.ColumnHeader || hit.ColumnIndex != this.ColumnIndex || !CheckBoxRegion.Contains(e.Location))
+            {
                 return;
             }
 
             checkAll = !checkAll;
-            this.DataGridView.InvalidateCell(this);
-            base.OnMouseClick(e);
+            dgv.InvalidateCell(this);
         }
 
         /// <summary>

@@ -291,7 +291,7 @@ namespace renlevik
         /// Puts dgvCell in place of the row's cell iIndex. Mono's cell indexer inserts the cell
         /// instead of replacing, so the old cell, moved one place on, is removed.
         /// </summary>
-        private static void ReplaceCell(DataGridViewRow dgvRow, int iIndex, DataGridViewCell dgvCell)
+        internal static void ReplaceCell(DataGridViewRow dgvRow, int iIndex, DataGridViewCell dgvCell)
         {
             int iCount = dgvRow.Cells.Count;
             dgvRow.Cells[iIndex] = dgvCell;
