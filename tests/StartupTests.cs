@@ -13,7 +13,7 @@ namespace Personal_Archive.Tests
     public class StartupTests
     {
         [Fact]
-        public void FreshProfileStartCopiesDataAndOpensDefaultArchive()
+        public void FreshProfileStartOpensDefaultArchiveAndMainWindowInTrial()
         {
             string sDir = Path.GetDirectoryName(typeof(renlevik.DataBase).Assembly.Location);
             string sHome = Path.Combine(Path.GetTempPath(), "pa-home-" + Guid.NewGuid().ToString("N"));
@@ -41,6 +41,17 @@ namespace Personal_Archive.Tests
                 Assert.EndsWith("stdbase.dat", sText.Replace('\\', '/'));
                 foreach (string sFile in new[] { "config", "RECENT.DAT", "SCANDB.DAT", "USER.DAT", "LANGDB.DAT", "archiveit.ini", "standart" })
                     Assert.True(File.Exists(Path.Combine(sAppDir, sFile)), sFile);
+                // The splash stores the trial's data only after the main window has been shown.
+                string sTrialKeys = Path.Combine(sHome, ".mono", "registry", "CurrentUser", "software", "archive it");
+                bool bTrialStored = false;
+                for (int i = 0; i < 120 && !bTrialStored; i++)
+                {
+                    Thread.Sleep(500);
+                    if (Directory.Exists(sTrialKeys))
+                        foreach (string sValues in Directory.GetFiles(sTrialKeys, "values.xml", SearchOption.AllDirectories))
+                            bTrialStored |= File.ReadAllText(sValues).Contains("bin3");
+                }
+                Assert.True(bTrialStored);
                 Assert.False(app.HasExited);
             }
             finally
