@@ -3427,7 +3427,6 @@ namespace renlevik
                 lvAttachments.CheckBoxes = true;
             }
 
-            tlpAttachments.SetRowSpan(lvAttachments, 15);
             tlpAttachments.SetColumnSpan(lvAttachments, 7);
             tlpAttachments.Controls.Add(lvAttachments, 0, iRow);
             checkSign.Text = DataLang.SelectLang("AddDocument", "checkSign");
