@@ -1239,8 +1239,6 @@ namespace renlevik
 
                 if (bAdd)
                 {
-                    AddContactPanel(contact);
-
                     // Column 11 is the raw LOGO blob from the source archive. An empty value
                     // stores no logo.
                     if (dr[11].ToString() == "")
@@ -1251,6 +1249,8 @@ namespace renlevik
                     {
                         saveContactToDB(contact, (byte[])dr[11]);
                     }
+                    // The panel is added once the save has given the contact its new ID.
+                    AddContactPanel(contact);
                 }
             }
 

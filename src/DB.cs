@@ -26,7 +26,7 @@ namespace renlevik
         public static FbConnection fbConnectionTEST = null;
 
         /// <summary>
-        /// The embedded engine opens a local file by its exact name, while the code writes paths
+        /// Native code (the embedded engine, GDI+) opens a local file by its exact name, while the code writes paths
         /// with backslashes and in any letter case (stdbase.dat, STDBASE.DAT). Where the
         /// directory separator is not a backslash, the path is given that separator and the
         /// letter case of the file that is on disk.

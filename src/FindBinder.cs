@@ -178,7 +178,7 @@ namespace renlevik
             // shelf entries. The ContainsKey check in the handler guards that call.
             cbxShelfName.SelectedIndex = 0;
 
-            dctShelf.Add("Wszystkie", "*");
+            dctShelf.Add(DataLang.SelectLang("ALL", "ALL"), "*");
 
             foreach (DataRow row in db.dtTable.Rows)
             {

@@ -291,7 +291,7 @@ namespace renlevik
             {
                 // The rotated image is saved to a cache file to get its encoded bytes for the
                 // database.
-                imageRot.Save(Program.AppDir + @"\cache\rsimg");
+                imageRot.Save(DB.LocalPath(Program.AppDir + @"\cache\rsimg"));
             }
             catch (Exception er)
             {
@@ -322,7 +322,7 @@ namespace renlevik
             Bitmap imageSmallRot = ImagePosition(imageRot, 60, 80);
             try
             {
-                imageSmallRot.Save(Program.AppDir + @"\cache\rsimg");
+                imageSmallRot.Save(DB.LocalPath(Program.AppDir + @"\cache\rsimg"));
             }
             catch (Exception err)
             {
