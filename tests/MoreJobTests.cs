@@ -489,8 +489,11 @@ namespace Personal_Archive.Tests
                 db.SelectRows("OWNER", "CONTRAHENTS", "COMPANY IN ('Lis Sp', 'Nomail Co')");
                 Assert.Equal(3, db.dtTable.Rows.Count);
                 Assert.All(db.dtTable.Rows.Cast<DataRow>(), row => Assert.Equal(UserData.sUserLogin, row[0].ToString().Trim()));
+                // The contacts on show carry the IDs their rows got in this archive.
+                db.SelectRows("ID", "CONTRAHENTS", "COMPANY IN ('Lis Sp', 'Nomail Co')");
+                string[] arrRowIds = db.dtTable.Rows.Cast<DataRow>().Select(row => row[0].ToString()).OrderBy(sId => sId).ToArray();
                 db.Dispose();
-                Assert.Equal(3, Field<Dictionary<string, Contact>>(form.contacts, "dctContacts").Values.Count(contact => contact.sCompany == "Lis Sp" || contact.sCompany == "Nomail Co"));
+                Assert.Equal(arrRowIds, Field<Dictionary<string, Contact>>(form.contacts, "dctContacts").Values.Where(contact => contact.sCompany == "Lis Sp" || contact.sCompany == "Nomail Co").Select(contact => contact.sId).OrderBy(sId => sId).ToArray());
             });
         }
 
@@ -587,6 +590,11 @@ namespace Personal_Archive.Tests
             Assert.Equal(1, fixture.Query("SIDE", "BIN_SMALL", "ID='" + sKey + "' AND SIDE='1'").Rows.Count);
             Assert.Equal(1, fixture.Query("SIDE", "BIN_SMALL", "ID='" + sKey + "'").Rows.Count);
             Assert.Equal(sizeSecond, PageSize(sKey, 1));
+
+            // Rotating the page turns the stored image a quarter round.
+            string sScanName = fixture.Query("NAME", "BIN", "ID='" + sKey + "' AND EXT='!scan'").Rows[0][0].ToString();
+            fixture.Run(() => Call(grid, "RotateImage", sKey, "1", sScanName, RotateFlipType.Rotate90FlipNone));
+            Assert.Equal(new Size(sizeSecond.Height, sizeSecond.Width), PageSize(sKey, 1));
 
             // Save to disk: the file as it was attached, the scan as a PDF of its pages.
             string sOutDir = Path.Combine(fixture.sAppDir, "out-" + Guid.NewGuid().ToString("N"));
