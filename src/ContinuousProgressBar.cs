@@ -7,9 +7,10 @@ namespace renlevik
 {
     /// <summary>
     /// Small window with a running progress bar, shown while a long export runs. The exporter shows
-    /// it on its own thread, which has no message loop, and calls Refresh every 150 ms; each
-    /// Refresh moves the bar one step and repaints the window. The exporter ends that thread with
-    /// Abort; the window then closes, as a window goes away with the thread that made it.
+    /// it from its own thread, which has no message loop, and calls Refresh every 150 ms; each
+    /// Refresh moves the bar one step. The window lives on a thread of its own with a message
+    /// loop, so it keeps painting while the exporter's main window is busy. The exporter ends its
+    /// thread with Abort; the window then closes.
     /// </summary>
     public class ContinuousProgressBar : Form
     {
@@ -33,17 +34,29 @@ namespace renlevik
         }
 
         /// <summary>
+        /// Shows the window on a thread of its own with a message loop. A window made on the
+        /// exporter's thread would stay on the screen after that thread ends under Mono, where
+        /// nothing but its own thread can take it away.
+        /// </summary>
+        public new void Show()
+        {
+            Thread thWindow = new Thread(delegate () { Application.Run(this); });
+            thWindow.IsBackground = true;
+            thWindow.Start();
+        }
+
+        /// <summary>
         /// Closes the window once the thread that made it has ended.
         /// </summary>
         private void WatchOwner(object oState)
         {
-            if (thOwner.IsAlive)
+            if (thOwner.IsAlive || !IsHandleCreated)
                 return;
 
             tmWatchOwner.Dispose();
             try
             {
-                Dispose();
+                BeginInvoke((MethodInvoker)Close);
             }
             catch (Exception ex)
             {
@@ -56,6 +69,13 @@ namespace renlevik
         /// </summary>
         public override void Refresh()
         {
+            if (!IsHandleCreated)
+                return;
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)Refresh);
+                return;
+            }
             if (pbProgress.Value + STEP <= pbProgress.Maximum)
                 pbProgress.Value = pbProgress.Value + STEP;
             else

@@ -253,15 +253,15 @@ public partial class GridViewTab : IDisposable
             dnmTabPage.Controls.Add(panelRightWys);
             panelRightWys.BackColor = Color.FromArgb(46, 61, 92);
             panelRightWys.Margin = new Padding(0);
-            // The height depends on bSign. 296 fits the seven rows ending with delete attachment
-            // at y = 259. 365 adds room for the sign and verify rows at y = 295 and 330.
+            // The height depends on bSign. 331 fits the eight rows ending with export binder at
+            // y = 295. 400 puts the sign and verify rows at y = 295 and 330, and export at 365.
             if (Program.bSign)
             {
-                panelRightWys.Size = new Size(162, 365);
+                panelRightWys.Size = new Size(162, 400);
             }
             else
             {
-                panelRightWys.Size = new Size(162, 296);
+                panelRightWys.Size = new Size(162, 331);
             }
             panelRightWys.TabIndex = 0;
             // The panel is brought to front after it is added, so it draws over the page's table
@@ -511,7 +511,8 @@ public partial class GridViewTab : IDisposable
 
             Panel panelExport = new Panel();
             panelExport.Size = new Size(151, 22);
-            panelExport.Location = new Point(32, 295);
+            panelRightWys.Controls.Add(panelExport);
+            panelExport.Location = new Point(32, Program.bSign ? 365 : 295);
             lblExportBinder = new Label();
             lblExportBinder.Image = Personal_Archive.Properties.Resources.icoSegExport;
             lblExportBinder.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -664,9 +665,9 @@ public partial class GridViewTab : IDisposable
             panelUp.Location = new Point(dnmTabPage.Size.Width - smallPanelWidth, 0);
             panelMid1.Location = new Point(dnmTabPage.Size.Width - smallPanelWidth, panelUp.Size.Height);
             // An odd remainder gives the extra pixel to panelMid1, so the stack ends exactly at
-            // the page bottom. For example, a 600-pixel page without signing leaves 600 - 81 - 296
-            // = 223. panelMid1 then gets 112 and tlpMid3 gets 111 + 40 = 151, and 41 + 112 + 296 +
-            // 151 = 600.
+            // the page bottom. For example, a 600-pixel page without signing leaves 600 - 81 - 331
+            // = 188. panelMid1 then gets 94 and tlpMid3 gets 94 + 40 = 134, and 41 + 94 + 331 +
+            // 134 = 600.
             if ((panelUpHeight % 2) == 0)
             {
                 panelMid1.Size = new Size(24, panelUpHeight / 2);

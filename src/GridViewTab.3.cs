@@ -438,15 +438,18 @@ namespace renlevik
                     app.Workbooks[j].Close(false, Type.Missing, Type.Missing);
                 }
                 app.Quit();
-                // The COM references are released and collected after Quit. Otherwise the Excel
-                // process can stay alive after the export.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(ws1);
-                GC.Collect();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
-                GC.Collect();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
+                // The COM references (where they are COM objects) are released and collected
+                // after Quit. Otherwise the Excel process can stay alive after the export.
+                if (System.Runtime.InteropServices.Marshal.IsComObject(app))
+                {
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(ws1);
+                    GC.Collect();
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                    GC.Collect();
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                }
                 Cursor.Current = Cursors.Arrow;
             }
             catch { 

@@ -76,6 +76,42 @@ namespace Personal_Archive.Tests
             return dt.Rows[0][0].ToString();
         }
 
+        /// <summary>Text of the one new book that showing Excel wrote to ~/Excel during the export.</summary>
+        private string ExcelBookText(Action export)
+        {
+            string sFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Excel");
+            Directory.CreateDirectory(sFolder);
+            string[] asBefore = Directory.GetFiles(sFolder);
+            fixture.Run(export);
+            string sBook = Directory.GetFiles(sFolder).Except(asBefore).Single();
+            try
+            {
+                return SheetText(sBook);
+            }
+            finally
+            {
+                File.Delete(sBook);
+            }
+        }
+
+        /// <summary>True while the display shows a top-level window with the title (xdotool).</summary>
+        private static bool WindowShown(string sTitle)
+        {
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool",
+                "search --maxdepth 1 --onlyvisible --name \"^" + sTitle + "$\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string sOutput = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return sOutput.Trim().Length > 0;
+            }
+        }
+
+        private static string SheetText(string sBook)
+        {
+            using (DocumentFormat.OpenXml.Packaging.SpreadsheetDocument document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(sBook, false))
+                return string.Join(" ", document.WorkbookPart.WorksheetParts.Select(part => part.Worksheet.InnerText));
+        }
+
         /// <summary>Opens the binder's grid tab as a binder double-click does, and selects the document's row.</summary>
         private GridViewTab OpenBinderGrid(string sBinder, string sDocumentKey)
         {
@@ -183,21 +219,25 @@ namespace Personal_Archive.Tests
             string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='INV-200'").Rows[0][0].ToString();
             GridViewTab grid = OpenBinderGrid(sBinder, sKey);
 
-            // Export: every attachment into a folder per document, plus an Excel index.
+            // Export from the right panel's entry: every attachment into a folder per document,
+            // plus an Excel index.
             string sExportDir = Path.Combine(fixture.sAppDir, "binder-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sExportDir);
-            fixture.Run(() => grid.ExportBinderWithExcel(sExportDir));
+            Assert.Same(ArchiveWindowFixture.Field<Panel>(grid, "panelRightWys"), ArchiveWindowFixture.Field<Label>(grid, "lblExportBinderText").Parent.Parent);
+            fixture.Handle(form =>
+            {
+                ((ExportBinderToFolders)form).sDirectoryName = sExportDir;
+                form.DialogResult = DialogResult.OK;
+            });
+            fixture.Run(() => ArchiveWindowFixture.Call(grid, "lblExportBinder_Click", grid, EventArgs.Empty));
             string[] asFiles = Directory.GetFiles(sExportDir, "*", SearchOption.AllDirectories);
             string sAttachment = asFiles.Single(sFile => Path.GetFileName(sFile) == "contract.txt");
             Assert.Equal("signed copy", File.ReadAllText(sAttachment));
-            string sIndex = asFiles.Single(sFile => sFile.EndsWith(".xlsx"));
-            using (DocumentFormat.OpenXml.Packaging.SpreadsheetDocument document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(sIndex, false))
-            {
-                string sText = string.Join(" ", document.WorkbookPart.WorksheetParts.Select(part => part.Worksheet.InnerText));
-                if (document.WorkbookPart.SharedStringTablePart != null)
-                    sText += document.WorkbookPart.SharedStringTablePart.SharedStringTable.InnerText;
-                Assert.Contains("INV-200", sText);
-            }
+            Assert.Contains("INV-200", SheetText(asFiles.Single(sFile => sFile.EndsWith(".xlsx"))));
+            Assert.False(fixture.DialogShown(fixture.Run(() => DataLang.SelectLang("EXCEL", "ExportError"))), string.Join("; ", fixture.lstDialogTexts));
+            // The export's progress window leaves the screen once the export has ended.
+            string sProgressTitle = fixture.Run(() => DataLang.SelectLang("ExportBinder", "ExportBinder"));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => !WindowShown(sProgressTitle), 5000));
 
             // Print: the printer dialog is answered OK, then a page is drawn the way the print
             // document's PrintPage event draws it (this machine has no printer to print to).
@@ -501,6 +541,19 @@ namespace Personal_Archive.Tests
     
 
         [Fact]
+        public void ContactsAreExportedToAnExcelBook()
+        {
+            fixture.Handle(form => FillContact(form, "Ewa", "Lis", "Export One"));
+            fixture.Run(() => fixture.Click("lblAddContactTxt_Click"));
+            fixture.Handle(form => FillContact(form, "Olaf", "Berg", "Export Two"));
+            fixture.Run(() => fixture.Click("lblAddContactTxt_Click"));
+
+            string sBook = ExcelBookText(() => fixture.Click("lblExportContactTxt_Click"));
+            foreach (string sField in new[] { "Ewa", "Lis", "Export One", "Olaf", "Berg", "Export Two" })
+                Assert.Contains(sField, sBook);
+        }
+
+        [Fact]
         public void DocumentListIsExportedToTextAndExcel()
         {
             AddInvoice("INV-800", null);
@@ -521,9 +574,10 @@ namespace Personal_Archive.Tests
             Assert.Contains(fixture.Run(() => DataLang.SelectLang("DefaultFields", "ID")) + " | ", asLines[0]);
             Assert.Contains(asLines, sLine => sLine.StartsWith("INV-800 | "));
 
-            // Excel: the list goes to a worksheet without the clipboard fallback's message.
+            // Excel: the list goes to a shown book without the clipboard fallback's message.
             fixture.ResetDialogs();
-            fixture.Run(() => ArchiveWindowFixture.Call(grid, "tsmiGridHeaderExportToExcel_Click", grid, EventArgs.Empty));
+            string sBook = ExcelBookText(() => ArchiveWindowFixture.Call(grid, "tsmiGridHeaderExportToExcel_Click", grid, EventArgs.Empty));
+            Assert.Contains("INV-800", sBook);
             Assert.False(fixture.DialogShown(fixture.Run(() => DataLang.SelectLang("EXCEL", "ExportError"))), string.Join("; ", fixture.lstDialogTexts));
         }
     }

@@ -1,9 +1,11 @@
 // Stand-in for Microsoft.Office.Interop.Excel (the Excel COM interop assembly; Excel itself is a
 // host program): Application, ApplicationClass and Workbooks, only the members the program's
 // exports call. It starts no Excel: workbooks live in memory, keep the cell values written to
-// them, and Workbook.SaveCopyAs writes them to a real .xlsx file (see Workbook.cs).
+// them, and Workbook.SaveCopyAs writes them to a real .xlsx file (see Workbook.cs). Showing the
+// application (Visible = true) writes the active workbook to ~/Excel/BookN.xlsx.
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -74,12 +76,27 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Only remembered: no Excel window exists to show.
+        /// No Excel window exists to show: when Visible becomes true, the active workbook is written
+        /// instead to a new file ~/Excel/BookN.xlsx (the first N not taken) that the user can open.
         /// </summary>
         public bool Visible
         {
             get { return bVisible; }
-            set { bVisible = value; }
+            set
+            {
+                if (value && !bVisible && ActiveWorkbook != null)
+                {
+                    string sFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Excel");
+                    Directory.CreateDirectory(sFolder);
+                    int iBook = 1;
+                    while (File.Exists(Path.Combine(sFolder, "Book" + iBook + ".xlsx")))
+                    {
+                        iBook++;
+                    }
+                    ActiveWorkbook.SaveCopyAs(Path.Combine(sFolder, "Book" + iBook + ".xlsx"));
+                }
+                bVisible = value;
+            }
         }
 
         /// <summary>
