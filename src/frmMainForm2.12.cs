@@ -145,16 +145,16 @@ public partial class frmMainForm2 : System.Windows.Forms.Form
 			// the English guide.
 			if(Language.GetLanguage() == "POLISH")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak tworzyć archiwum.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak tworzyć archiwum.pdf");
 			}
 			else
 			if(Language.GetLanguage() == "GERMAN")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 1.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 1.pdf");
 			}
 			else
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Create an archive.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Create an archive.pdf");
 			}
 		}
 		catch(Exception ex)
@@ -171,16 +171,16 @@ public partial class frmMainForm2 : System.Windows.Forms.Form
 		{
 			if(Language.GetLanguage() == "POLISH")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak tworzyć grupy użytkowników.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak tworzyć grupy użytkowników.pdf");
 			}
 			else
 			if(Language.GetLanguage() == "GERMAN")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 2.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 2.pdf");
 			}
 			else
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Users group.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Users group.pdf");
 			}
 		}
 		catch(Exception ex)
@@ -195,16 +195,16 @@ public partial class frmMainForm2 : System.Windows.Forms.Form
 		{
 			if(Language.GetLanguage() == "POLISH")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak zarządzać typami dokumentów.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak zarządzać typami dokumentów.pdf");
 			}
 			else
 			if(Language.GetLanguage() == "GERMAN")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 3.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 3.pdf");
 			}
 			else
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Manage document types.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Manage document types.pdf");
 			}
 		}
 		catch(Exception ex)
@@ -219,16 +219,16 @@ public partial class frmMainForm2 : System.Windows.Forms.Form
 		{
 			if(Language.GetLanguage() == "POLISH")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak tworzyć półki.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak tworzyć półki.pdf");
 			}
 			else
 			if(Language.GetLanguage() == "GERMAN")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 4.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 4.pdf");
 			}
 			else
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Create shelfs.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Create shelfs.pdf");
 			}
 		}
 		catch(Exception ex)
@@ -243,16 +243,16 @@ public partial class frmMainForm2 : System.Windows.Forms.Form
 		{
 			if(Language.GetLanguage() == "POLISH")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak tworzyć segregatory.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialpl" + "\\" + "Jak tworzyć segregatory.pdf");
 			}
 			else
 			if(Language.GetLanguage() == "GERMAN")
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 5.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialde" + "\\" + "Handbuch zu Schritt 5.pdf");
 			}
 			else
 			{
-				System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Create binder.pdf");
+				OpenDocument(Application.StartupPath + "\\" + "tutorialeng" + "\\" + "Create binder.pdf");
 			}
 		}
 		catch(Exception ex)

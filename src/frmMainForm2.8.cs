@@ -304,9 +304,18 @@ namespace renlevik
         private void tsbMTSHelp_Click(object sender, EventArgs e)
         {
             if (Language.GetLanguage() == "POLISH")
-                Process.Start(Application.StartupPath + "\\helppl\\archiveit.CHM");
+                OpenDocument(Application.StartupPath + "\\helppl\\archiveit.CHM");
             else
-                Process.Start(Application.StartupPath + "\\helpeng\\FindYourFiles.CHM");
+                OpenDocument(Application.StartupPath + "\\helpeng\\FindYourFiles.CHM");
+        }
+        // Opens the help's and the tutorial's documents. Off Windows, Process.Start would try to run
+        // the document itself, so the desktop's opener (xdg-open) gets it and reports a missing one.
+        private static void OpenDocument(string sPath)
+        {
+            if (System.IO.Path.DirectorySeparatorChar == '\\')
+                Process.Start(sPath);
+            else
+                Process.Start("xdg-open", "\"" + DB.LocalPath(sPath) + "\"");
         }
         private void frmMainForm2_SizeChanged(object sender, EventArgs e)
         {
