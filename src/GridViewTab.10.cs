@@ -290,8 +290,11 @@ namespace renlevik
             try
             {
                 // The rotated image is saved to a cache file to get its encoded bytes for the
-                // database.
-                imageRot.Save(DB.LocalPath(Program.AppDir + @"\cache\rsimg"));
+                // database; a JPEG page through ScanForm.ToJpeg, which keeps its dpi.
+                if (imageRot.RawFormat.Equals(ImageFormat.Jpeg))
+                    File.WriteAllBytes(DB.LocalPath(Program.AppDir + @"\cache\rsimg"), ScanForm.ToJpeg(imageRot));
+                else
+                    imageRot.Save(DB.LocalPath(Program.AppDir + @"\cache\rsimg"));
             }
             catch (Exception er)
             {

@@ -526,7 +526,7 @@ namespace renlevik
         /// with density units 0 (aspect ratio only), which reads back as 0 dpi, so the units and
         /// densities are set to the image's dots per inch.
         /// </summary>
-        private static byte[] ToJpeg(Image img)
+        internal static byte[] ToJpeg(Image img)
         {
             byte[] bJpeg;
             using (MemoryStream ms = new MemoryStream())

@@ -591,9 +591,8 @@ namespace Personal_Archive.Tests
             Assert.Equal(1, fixture.Query("SIDE", "BIN_SMALL", "ID='" + sKey + "'").Rows.Count);
             Assert.Equal(sizeSecond, PageSize(sKey, 1));
 
-            // Rotating the page turns the stored image a quarter round.
-            string sScanName = fixture.Query("NAME", "BIN", "ID='" + sKey + "' AND EXT='!scan'").Rows[0][0].ToString();
-            fixture.Run(() => Call(grid, "RotateImage", sKey, "1", sScanName, RotateFlipType.Rotate90FlipNone));
+            // Rotate right on the big preview turns the stored page a quarter round and shows it again.
+            fixture.Run(() => Call(grid, "tsmiPBoxBigRotRight_Click", grid, EventArgs.Empty));
             Assert.Equal(new Size(sizeSecond.Height, sizeSecond.Width), PageSize(sKey, 1));
 
             // Save to disk: the file as it was attached, the scan as a PDF of its pages.
