@@ -220,6 +220,8 @@ namespace renlevik
                 foundRecords = dbFolders.ExecIntQuery("SELECT MAX(TNAME) FROM " + sFolderFilter + " GROUP BY TNAME");
                 string sSelectedTab = "";
                 bool addColumns = true;
+                // The folder's columns are read under its name (AddToGrid), and saved under it.
+                sNameToSaveGridOptions = stringName;
                 for (int n = 0; n < dbFolders.dtTable.Rows.Count; n++)
                 {
                     AddToGrid(dgvGrid, dbFolders.dtTable.Rows[n].ItemArray[0].ToString(), sSelectedTab, true, "", stringName, addColumns, sFolderFilter);
