@@ -160,10 +160,6 @@ namespace renlevik
         private static void CheckDirs()
         {
 
-            // Each edition family (Network, Basic, Home) gets its own folder under the user's
-            // application data; the Sign editions share their base edition's folder.
-            AppDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\ArchiveIt\\" + ProgramVerToStringSmallL();
-
             // This flag ends up true only when the folder and all nine data files already exist;
             // any missing file triggers the copy step below.
             bool bReinstallation = true;
@@ -286,6 +282,7 @@ namespace renlevik
 
 
         private static bool bLog;
+        private static FileStream fsLock;
 
         /// <summary>
         /// Главная точка входа для приложения.
@@ -313,8 +310,23 @@ namespace renlevik
 
             bool mutexCreated;
             // The named mutex is held for the whole of Main; if another process already owns it,
-            // this instance shows a message and returns before touching any files.
+            // this instance shows a message and returns before touching the data files. Mono's
+            // named mutex does not reach other processes, so the lock on AppDir's "lock" file,
+            // held by fsLock while the program runs, refuses a second start there too.
             Mutex mutex = new Mutex(true, "ArchiveIt", out mutexCreated);
+            // Each edition family (Network, Basic, Home) gets its own folder under the user's
+            // application data; the Sign editions share their base edition's folder.
+            AppDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\ArchiveIt\\" + ProgramVerToStringSmallL();
+            Directory.CreateDirectory(AppDir);
+            fsLock = new FileStream(AppDir + "\\lock", FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                fsLock.Lock(0, 1);
+            }
+            catch (IOException)
+            {
+                mutexCreated = false;
+            }
             if (!mutexCreated)
             {
                 if (Language.GetLanguage() == "POLISH")
@@ -330,8 +342,8 @@ namespace renlevik
                 LogManager.Write("CheckDirs()");
 
             CheckDirs();
-            // Runs after CheckDirs because CheckDirs sets AppDir and copies archiveit.ini into it
-            // when missing.
+            // Runs after CheckDirs because CheckDirs copies archiveit.ini into AppDir when
+            // missing.
             LoadIniSettings();
 
             //-----------------------------------
