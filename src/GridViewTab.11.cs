@@ -508,7 +508,7 @@ namespace renlevik
             if (GridMakePrintPage())
             {
                 PrintPreviewDialog pre = new PrintPreviewDialog();
-                pre.Document = pdGrid;
+                pre.Document = FreshPrint(pdGrid);
                 pre.ShowDialog();
             }
         }
@@ -520,13 +520,18 @@ namespace renlevik
         {
             if (GridMakePrintPage())
             {
-                // Mono's print preview leaves its preview controller on the document
-                if (pdGrid.PrintController.IsPreview)
-                {
-                    pdGrid.PrintController = new StandardPrintController();
-                }
-                pdGrid.Print();
+                FreshPrint(pdGrid).Print();
             }
+        }
+
+        /// <summary>
+        /// Gives the document a new print controller: Mono's preview and print dialogs leave their
+        /// own on it, which the next preview or print of the document would use again.
+        /// </summary>
+        private PrintDocument FreshPrint(PrintDocument pdDocument)
+        {
+            pdDocument.PrintController = new StandardPrintController();
+            return pdDocument;
         }
 
         /// <summary>
@@ -558,7 +563,7 @@ namespace renlevik
         public void ScanPrintPreview()
         {
             PrintPreviewDialog dlgSettings = new PrintPreviewDialog();
-            dlgSettings.Document = pdScan;
+            dlgSettings.Document = FreshPrint(pdScan);
             dlgSettings.ShowDialog();
         }
 
@@ -568,7 +573,7 @@ namespace renlevik
         public void ScanPrint()
         {
             PrintDialog dlgSettings = new PrintDialog();
-            dlgSettings.Document = pdScan;
+            dlgSettings.Document = FreshPrint(pdScan);
             if (dlgSettings.ShowDialog() == DialogResult.OK)
             {
                 pdScan.Print();

@@ -864,14 +864,14 @@ namespace renlevik
                 intPrintSide = 1;
             }
             PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();
-            printPreviewDialog.Document = pdSmallScan;
+            printPreviewDialog.Document = FreshPrint(pdSmallScan);
             printPreviewDialog.ShowDialog();
         }
 
         private void tsmiPBoxBigPrintImage_Click(object sender, EventArgs e)
         {
             PrintDialog dialog = new PrintDialog();
-            dialog.Document= pdSmallScan;
+            dialog.Document= FreshPrint(pdSmallScan);
             if (dialog.ShowDialog() == DialogResult.OK)
             { pdSmallScan.Print(); }
         }

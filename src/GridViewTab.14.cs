@@ -45,13 +45,13 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             intPrintSide = dSmallCurrentScan[sName] - 2;
             PrintPreviewDialog ppd = new PrintPreviewDialog();
-            ppd.Document = this.pdSmallScan;
+            ppd.Document = FreshPrint(this.pdSmallScan);
             ppd.ShowDialog();
         }
         private void tsmiPBoxOnePrintImage_Click(object sender, System.EventArgs e)
         {
             PrintDialog pd = new PrintDialog();
-            pd.Document = this.pdSmallScan;
+            pd.Document = FreshPrint(this.pdSmallScan);
             if (pd.ShowDialog() == DialogResult.OK)
             {
                 pdSmallScan.Print();
@@ -96,13 +96,13 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             intPrintSide = dSmallCurrentScan[sName] - 1;
             PrintPreviewDialog ppd = new PrintPreviewDialog();
-            ppd.Document = this.pdSmallScan;
+            ppd.Document = FreshPrint(this.pdSmallScan);
             ppd.ShowDialog();
         }
         private void tsmiPBoxTwoPrint_Click(object sender, System.EventArgs e)
         {
             PrintDialog pd = new PrintDialog();
-            pd.Document = this.pdSmallScan;
+            pd.Document = FreshPrint(this.pdSmallScan);
             if (pd.ShowDialog() == DialogResult.OK)
             {
                 pdSmallScan.Print();
@@ -146,13 +146,13 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             intPrintSide = dSmallCurrentScan[sName];
             PrintPreviewDialog ppd = new PrintPreviewDialog();
-            ppd.Document = this.pdSmallScan;
+            ppd.Document = FreshPrint(this.pdSmallScan);
             ppd.ShowDialog();
         }
         private void tsmiPBoxThreePrint_Click(object sender, System.EventArgs e)
         {
             PrintDialog pd = new PrintDialog();
-            pd.Document = this.pdSmallScan;
+            pd.Document = FreshPrint(this.pdSmallScan);
             if (pd.ShowDialog() == DialogResult.OK)
             {
                 pdSmallScan.Print();
