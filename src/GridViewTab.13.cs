@@ -870,6 +870,7 @@ namespace renlevik
 
         private void tsmiPBoxBigPrintImage_Click(object sender, EventArgs e)
         {
+            intPrintSide = lvAttList.SelectedItems[0].ImageKey == "!scan" ? iCurrentPreviewPage : 1;
             PrintDialog dialog = new PrintDialog();
             dialog.Document= FreshPrint(pdSmallScan);
             if (dialog.ShowDialog() == DialogResult.OK)

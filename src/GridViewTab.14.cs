@@ -50,6 +50,7 @@ namespace renlevik
         }
         private void tsmiPBoxOnePrintImage_Click(object sender, System.EventArgs e)
         {
+            intPrintSide = dSmallCurrentScan[sSmallNames[iSmallScanAttach]] - 2;
             PrintDialog pd = new PrintDialog();
             pd.Document = FreshPrint(this.pdSmallScan);
             if (pd.ShowDialog() == DialogResult.OK)
@@ -101,6 +102,7 @@ namespace renlevik
         }
         private void tsmiPBoxTwoPrint_Click(object sender, System.EventArgs e)
         {
+            intPrintSide = dSmallCurrentScan[sSmallNames[iSmallScanAttach]] - 1;
             PrintDialog pd = new PrintDialog();
             pd.Document = FreshPrint(this.pdSmallScan);
             if (pd.ShowDialog() == DialogResult.OK)
@@ -151,6 +153,7 @@ namespace renlevik
         }
         private void tsmiPBoxThreePrint_Click(object sender, System.EventArgs e)
         {
+            intPrintSide = dSmallCurrentScan[sSmallNames[iSmallScanAttach]];
             PrintDialog pd = new PrintDialog();
             pd.Document = FreshPrint(this.pdSmallScan);
             if (pd.ShowDialog() == DialogResult.OK)
