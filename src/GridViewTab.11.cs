@@ -872,8 +872,9 @@ namespace renlevik
             }
             #endregion
 
-            //Draw
-            e.Graphics.DrawImage(img, new Rectangle(iX, iY, iImgWidth, iImgHeight), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
+            //Draw; Mono's printer graphics take these hundredths of an inch as points, a preview's do not
+            float fToPoints = pdScan.PrintController.IsPreview ? 1f : 72f / 100f;
+            e.Graphics.DrawImage(img, new RectangleF(iX * fToPoints, iY * fToPoints, iImgWidth * fToPoints, iImgHeight * fToPoints), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
             // Prints sides 1 to countscan of the current scan, one per page. intPage is reset to 1
             // so the next job starts from the first side.
             if (intPage < countscan)
@@ -961,7 +962,9 @@ namespace renlevik
             }
             #endregion
 
-            e.Graphics.DrawImage(img, new Rectangle(iX, iY, iImgWidth, iImgHeight), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
+            // In points on a printer, as in pdScan_PrintPage
+            float fToPoints = pdSmallScan.PrintController.IsPreview ? 1f : 72f / 100f;
+            e.Graphics.DrawImage(img, new RectangleF(iX * fToPoints, iY * fToPoints, iImgWidth * fToPoints, iImgHeight * fToPoints), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
         }
 
         //#######Print
