@@ -57,6 +57,11 @@ namespace renlevik
         List<DataGridViewColumn> lstColumns;
         List<float> ColumnsWidth;
         List<DataGridViewRow> lstRows;
+        /// <summary>
+        /// The grid's header and cell fonts, scaled as the columns are (set in Calculate)
+        /// </summary>
+        Font fontHeader;
+        Font fontCell;
         float fHeaderHeight;
         float fRowHeight;
         float fGridWidth;
@@ -142,38 +147,43 @@ namespace renlevik
                 }
             }
 
-            Font fontHeader = dgvGrid.ColumnHeadersDefaultCellStyle.Font ?? dgvGrid.Font;
-            Font fontCell = dgvGrid.DefaultCellStyle.Font ?? dgvGrid.Font;
-
             fHeaderHeight = 0;
             fGridWidth = 0;
             foreach (DataGridViewColumn dgvc in lstColumns)
             {
-                SizeF sizeHeader = g.MeasureString(dgvc.HeaderText, fontHeader);
                 float fWidth = Math.Max(dgvc.Width, 10) * fToPoints;
                 ColumnsWidth.Add(fWidth);
                 fGridWidth += fWidth;
-                fHeaderHeight = Math.Max(fHeaderHeight, sizeHeader.Height + 4);
             }
-            fRowHeight = g.MeasureString("Ag", fontCell).Height + 4;
 
             // Columns wider than the printable width are shrunk in proportion
+            float fScale = 1f;
             float fPrintableWidth = (PageWidth - LeftMargin - RightMargin) * fToPoints;
             if (fGridWidth > fPrintableWidth && fGridWidth > 0)
             {
-                float fScale = fPrintableWidth / fGridWidth;
+                fScale = fPrintableWidth / fGridWidth;
                 for (int i = 0; i < ColumnsWidth.Count; i++)
                 {
                     ColumnsWidth[i] = ColumnsWidth[i] * fScale;
                 }
                 fGridWidth = fPrintableWidth;
             }
+
+            // The fonts are scaled as the columns are, so a cell holds what it holds on screen
+            Font font = dgvGrid.ColumnHeadersDefaultCellStyle.Font ?? dgvGrid.Font;
+            fontHeader = new Font(font.FontFamily, font.Size * fToPoints * fScale, font.Style, font.Unit);
+            font = dgvGrid.DefaultCellStyle.Font ?? dgvGrid.Font;
+            fontCell = new Font(font.FontFamily, font.Size * fToPoints * fScale, font.Style, font.Unit);
+            foreach (DataGridViewColumn dgvc in lstColumns)
+            {
+                fHeaderHeight = Math.Max(fHeaderHeight, g.MeasureString(dgvc.HeaderText, fontHeader).Height + 4);
+            }
+            fRowHeight = g.MeasureString("Ag", fontCell).Height + 4;
         }
 
         private void DrawHeader(Graphics g, float fStartX)
         {
             Pen pen = new Pen(dgvGrid.GridColor, 1);
-            Font fontHeader = dgvGrid.ColumnHeadersDefaultCellStyle.Font ?? dgvGrid.Font;
             Color colorHeaderBack = dgvGrid.ColumnHeadersDefaultCellStyle.BackColor;
             if (colorHeaderBack.IsEmpty || colorHeaderBack == Color.Transparent)
             {
@@ -216,7 +226,6 @@ namespace renlevik
         private bool DrawRows(Graphics g, float fStartX)
         {
             Pen pen = new Pen(dgvGrid.GridColor, 1);
-            Font fontCell = dgvGrid.DefaultCellStyle.Font ?? dgvGrid.Font;
             SolidBrush brushFore = new SolidBrush(Color.Black);
 
             StringFormat sfCell = new StringFormat();
@@ -340,7 +349,6 @@ namespace renlevik
 
                 if (IsWithPaging)
                 {
-                    Font fontCell = dgvGrid.DefaultCellStyle.Font ?? dgvGrid.Font;
                     StringFormat sfPage = new StringFormat();
                     sfPage.Alignment = StringAlignment.Center;
                     RectangleF rectPage = new RectangleF(LeftMargin * fToPoints, (PageHeight - BottomMargin) * fToPoints - fRowHeight, (PageWidth - LeftMargin - RightMargin) * fToPoints, fRowHeight);
