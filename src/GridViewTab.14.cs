@@ -45,13 +45,14 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             intPrintSide = dSmallCurrentScan[sName] - 2;
             PrintPreviewDialog ppd = new PrintPreviewDialog();
-            ppd.Document = this.pdSmallScan;
+            ppd.Document = FreshPrint(this.pdSmallScan);
             ppd.ShowDialog();
         }
         private void tsmiPBoxOnePrintImage_Click(object sender, System.EventArgs e)
         {
+            intPrintSide = dSmallCurrentScan[sSmallNames[iSmallScanAttach]] - 2;
             PrintDialog pd = new PrintDialog();
-            pd.Document = this.pdSmallScan;
+            pd.Document = FreshPrint(this.pdSmallScan);
             if (pd.ShowDialog() == DialogResult.OK)
             {
                 pdSmallScan.Print();
@@ -96,13 +97,14 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             intPrintSide = dSmallCurrentScan[sName] - 1;
             PrintPreviewDialog ppd = new PrintPreviewDialog();
-            ppd.Document = this.pdSmallScan;
+            ppd.Document = FreshPrint(this.pdSmallScan);
             ppd.ShowDialog();
         }
         private void tsmiPBoxTwoPrint_Click(object sender, System.EventArgs e)
         {
+            intPrintSide = dSmallCurrentScan[sSmallNames[iSmallScanAttach]] - 1;
             PrintDialog pd = new PrintDialog();
-            pd.Document = this.pdSmallScan;
+            pd.Document = FreshPrint(this.pdSmallScan);
             if (pd.ShowDialog() == DialogResult.OK)
             {
                 pdSmallScan.Print();
@@ -146,13 +148,14 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             intPrintSide = dSmallCurrentScan[sName];
             PrintPreviewDialog ppd = new PrintPreviewDialog();
-            ppd.Document = this.pdSmallScan;
+            ppd.Document = FreshPrint(this.pdSmallScan);
             ppd.ShowDialog();
         }
         private void tsmiPBoxThreePrint_Click(object sender, System.EventArgs e)
         {
+            intPrintSide = dSmallCurrentScan[sSmallNames[iSmallScanAttach]];
             PrintDialog pd = new PrintDialog();
-            pd.Document = this.pdSmallScan;
+            pd.Document = FreshPrint(this.pdSmallScan);
             if (pd.ShowDialog() == DialogResult.OK)
             {
                 pdSmallScan.Print();
