@@ -895,7 +895,7 @@ INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALU
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Signature', 'bwsAccept', 'Sign', NULL, 'Firma', 'Signieren', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Signature', 'bwsCancel', 'Cancel', NULL, 'Annulla', 'Abbrechen', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Signature', 'lblSignText', 'Sign document', NULL, 'Firma documento', 'Dokument signieren', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Signature', 'lChoose', 'Choose a certificate:', NULL, 'Scegli un certificato:', _UTF8 'Zertifikat auswählen:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Signature', 'lChoose', 'Choose the attachments to sign:', NULL, 'Scegli gli allegati da firmare:', _UTF8 'Zu signierende Anhänge auswählen:', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Signature', 'SignFailed', 'The document could not be signed.', NULL, 'Impossibile firmare il documento.', 'Das Dokument konnte nicht signiert werden.', NULL);
 
 /* SignHistory */
@@ -1114,8 +1114,8 @@ INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALU
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Verify', 'bwsCancel', 'Cancel', NULL, 'Annulla', 'Abbrechen', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Verify', 'day', 'Signed on:', NULL, 'Firmato il:', 'Signiert am:', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Verify', 'lblVerifyText', 'Verify signature', NULL, 'Verifica firma', _UTF8 'Signatur prüfen', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Verify', 'lChoose', 'Choose the signature file:', NULL, 'Scegli il file di firma:', _UTF8 'Signaturdatei auswählen:', NULL);
-INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Verify', 'signAtt', 'Signed attachment:', NULL, 'Allegato firmato:', 'Signierter Anhang:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Verify', 'lChoose', 'Signed attachments:', NULL, 'Allegati firmati:', _UTF8 'Signierte Anhänge:', NULL);
+INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Verify', 'signAtt', 'Choose the signature file:', NULL, 'Scegli il file di firma:', _UTF8 'Signaturdatei auswählen:', NULL);
 INSERT INTO LANG (CONTROL, NAME, ENGLISH, POLISH, ITALIAN, GERMAN, PERSIAN) VALUES ('Verify', 'signedBy', 'Signed by:', NULL, 'Firmato da:', 'Signiert von:', NULL);
 
 /* WelcomeScreen */
