@@ -65,7 +65,7 @@ namespace renlevik
             tsmiFolderExport.Click += new EventHandler(tsmiFolderExport_Click);
             SetForeColor(tsmiFolderExport);
 
-            cmsFolder.Items.AddRange(new ToolStripItem[] { tsmiFolderRename , tsmiFolderDel});
+            cmsFolder.Items.AddRange(new ToolStripItem[] { tsmiFolderRename , tsmiFolderDel, tsmiFolderExport});
 
             #endregion
 

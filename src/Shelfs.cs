@@ -185,8 +185,6 @@ namespace renlevik
             Shelfs.tsmiShelfMoveDown.Click += tsmiShelfMoveDown_Click;
             SetForeColor(Shelfs.tsmiShelfMoveDown);
 
-            // This item is created and given a handler and an enable state, but it is not in the
-            // AddRange below, so the menu never shows it.
             Shelfs.tsmiShelfImport = new ToolStripMenuItem();
             Shelfs.tsmiShelfImport.Image = global::Personal_Archive.Properties.Resources.icoShelfMovDwn23x13;
             Shelfs.tsmiShelfImport.Click += tsmiShelfImport_Click;
@@ -208,6 +206,7 @@ namespace renlevik
                 Shelfs.tsmiShelfAddDown,
                 Shelfs.tsmiShelfMoveUp,
                 Shelfs.tsmiShelfMoveDown,
+                Shelfs.tsmiShelfImport,
                 Shelfs.tsmiShelfEdit,
                 Shelfs.tsmiShelfDel
             });
