@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace renlevik
 {
     /// <summary>
-    /// Dialog that asks for a password; it only sets DialogResult, so the caller must read the
-    /// entered text and compare it itself.
+    /// Dialog that asks for a password and compares it with the one it is handed; OK closes it
+    /// only when they match, a wrong one keeps it open with a message.
     /// </summary>
     public class NeedPassword : Form
     {
@@ -38,7 +38,11 @@ namespace renlevik
 
         private void bwsOK_Click(object sender, EventArgs e)
         {
-            DialogResult = DialogResult.OK;
+            bIsCorrect = sPASSWORD == tbPassword.Text;
+            if (bIsCorrect)
+                DialogResult = DialogResult.OK;
+            else
+                AIMsg.Show(AIMsg.AIMsgIcons.Warning, DataLang.SelectLang("NeedPassword", "msbWrongPassword"), AIMsg.AIMsgButtons.Ok);
         }
 
         private void bwsCancel_Click(object sender, EventArgs e)
@@ -55,9 +59,6 @@ namespace renlevik
         private void LoadLang()
         {
             this.Text = DataLang.SelectLang("NeedPassword", "NeedPassword");
-            // The language text goes into the password box itself, not the label, with two leading
-            // spaces as padding.
-            this.tbPassword.Text = "  " + DataLang.SelectLang("NeedPassword", "tbPassword");
             this.bwsCancel.Text = "  " + DataLang.SelectLang("NeedPassword", "bwsCancel");
         }
 

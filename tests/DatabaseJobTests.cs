@@ -161,7 +161,7 @@ namespace Personal_Archive.Tests
         }
 
         [Fact]
-        public void OpenRefusesANewerArchiveAndOneWhosePasswordIsCancelled()
+        public void OpenRefusesANewerArchiveAndAWrongOrCancelledPasswordAndTakesTheRightOne()
         {
             string sNewer = CopyArchive("newer.aitdb");
             Execute(sNewer, "UPDATE DBPARAMS SET DBVERSION = '" + (Program.dbVer + 1) + "'");
@@ -182,6 +182,22 @@ namespace Personal_Archive.Tests
                     Assert.False(MenuItem(form, "tsmiCloseDB").Enabled, sPath);
                     Assert.Empty(MenuItem(form, "tsmiRecentOpen").DropDownItems.Find(sPath, false));
                 }
+
+                // Typed into the password box: a wrong one is refused with a message (the box is
+                // then cancelled), the right one opens the archive.
+                foreach (string sTyped in new[] { "wrong", "secret" })
+                {
+                    fixture.Handle(dialog =>
+                    {
+                        Field<TextBox>(dialog, "tbPassword").AppendText(sTyped);
+                        // Clicked once this answer is done, so the closer also answers the message.
+                        dialog.BeginInvoke((MethodInvoker)(() => ((Button)dialog.AcceptButton).PerformClick()));
+                    });
+                    form.OpenDatabase(sLocked, "", "");
+                    Assert.Equal(sTyped == "secret", DBName.sDBPath == sLocked);
+                }
+                Assert.True(fixture.DialogShown(DataLang.SelectLang("NeedPassword", "msbWrongPassword")));
+                Assert.True(Field<bool>(form, "bIsPath"));
             });
             Assert.Equal((Program.dbVer + 1).ToString(), Select(sNewer, "DBVERSION", "DBPARAMS", null).Rows[0][0].ToString());
         }
