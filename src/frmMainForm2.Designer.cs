@@ -2922,7 +2922,6 @@ namespace renlevik
             this.ClientSize = new System.Drawing.Size(1016, 740);
             this.Controls.Add(this.splitContainer2);
             this.Controls.Add(this.panel3);
-            this.KeyPreview = true;
             this.Name = "frmMainForm2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.frmMainForm2_Load);

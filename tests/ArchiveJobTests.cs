@@ -87,6 +87,10 @@ namespace Personal_Archive.Tests
                 TextBox tbShelfName = ArchiveWindowFixture.Field<TextBox>(Shelfs.dctShelfs[sAdded], "tbShelfName");
                 Assert.True(Shelfs.bEditMode);
                 tbShelfName.Text = "Tax 2026";
+                // A key typed in the box stays there: it does not open the Tools menu.
+                object[] args = { Message.Create(tbShelfName.Handle, 0x0102 /* WM_CHAR */, (IntPtr)'6', IntPtr.Zero) };
+                ArchiveWindowFixture.Call(tbShelfName, "ProcessKeyMessage", args);
+                Assert.False(ArchiveWindowFixture.Field<ContextMenuStrip>(typeof(frmMainForm2), "cmsMenu").Visible);
                 ArchiveWindowFixture.Call(Shelfs.dctShelfs[sAdded], "tbShelfName_KeyDown", tbShelfName, new KeyEventArgs(Keys.Enter));
             });
             Assert.Equal("Tax 2026", fixture.Query("USERNAME", "SHELF_TABLE", "NAME='" + sAdded + "'").Rows[0][0].ToString());
