@@ -294,6 +294,16 @@ namespace renlevik
         }
 
         /// <summary>
+        /// What a length in the page unit (hundredths of an inch) is multiplied by to be drawn on
+        /// the document's graphics: Mono's printer (PostScript) graphics place text and images in
+        /// points whatever the page unit; its preview graphics keep to the page unit.
+        /// </summary>
+        internal static float ToPoints(PrintDocument pdDocument)
+        {
+            return pdDocument.PrintController.IsPreview ? 1f : 72f / 100f;
+        }
+
+        /// <summary>
         /// Draws one page (title, column headers, as many rows as fit, page number) and returns
         /// true when more pages follow.
         /// </summary>
@@ -303,10 +313,8 @@ namespace renlevik
             {
                 if (iCurrentRow == 0 && iPageNumber == 0)
                 {
-                    // Mono's printer (PostScript) graphics place text in points whatever the page
-                    // unit, so a printed page is drawn in points for text and lines to meet; its
-                    // preview graphics keep to the page unit
-                    fToPoints = pdPrintDocument.PrintController.IsPreview ? 1f : 72f / 100f;
+                    // A printed page is drawn in points, for text and lines to meet
+                    fToPoints = ToPoints(pdPrintDocument);
                 }
                 if (fToPoints != 1f)
                 {

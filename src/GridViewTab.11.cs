@@ -535,6 +535,17 @@ namespace renlevik
         }
 
         /// <summary>
+        /// Draws the whole image into rectHundredths, given in hundredths of an inch, on a page of
+        /// the document (in points where its printer graphics take them so).
+        /// </summary>
+        private static void DrawPrintedImage(Graphics g, PrintDocument pdDocument, Image img, Rectangle rectHundredths)
+        {
+            float fToPoints = DataGridViewPrinter.ToPoints(pdDocument);
+            g.DrawImage(img, new RectangleF(rectHundredths.X * fToPoints, rectHundredths.Y * fToPoints, rectHundredths.Width * fToPoints, rectHundredths.Height * fToPoints),
+                new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
+        }
+
+        /// <summary>
         /// Print preview attachments
         /// </summary>
         public void AttachmentsPrintPreview()
@@ -872,9 +883,8 @@ namespace renlevik
             }
             #endregion
 
-            //Draw; Mono's printer graphics take these hundredths of an inch as points, a preview's do not
-            float fToPoints = pdScan.PrintController.IsPreview ? 1f : 72f / 100f;
-            e.Graphics.DrawImage(img, new RectangleF(iX * fToPoints, iY * fToPoints, iImgWidth * fToPoints, iImgHeight * fToPoints), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
+            //Draw
+            DrawPrintedImage(e.Graphics, pdScan, img, new Rectangle(iX, iY, iImgWidth, iImgHeight));
             // Prints sides 1 to countscan of the current scan, one per page. intPage is reset to 1
             // so the next job starts from the first side.
             if (intPage < countscan)
@@ -962,9 +972,7 @@ namespace renlevik
             }
             #endregion
 
-            // In points on a printer, as in pdScan_PrintPage
-            float fToPoints = pdSmallScan.PrintController.IsPreview ? 1f : 72f / 100f;
-            e.Graphics.DrawImage(img, new RectangleF(iX * fToPoints, iY * fToPoints, iImgWidth * fToPoints, iImgHeight * fToPoints), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
+            DrawPrintedImage(e.Graphics, pdSmallScan, img, new Rectangle(iX, iY, iImgWidth, iImgHeight));
         }
 
         //#######Print
