@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -199,6 +200,69 @@ namespace Personal_Archive.Tests
                 db.Dispose();
             });
             return dtResult;
+        }
+
+        /// <summary>A file with the text, in a folder of its own under the temp archive's folder.</summary>
+        public string TempFile(string sName, string sText)
+        {
+            string sDir = Path.Combine(sAppDir, "in-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sDir);
+            string sPath = Path.Combine(sDir, sName);
+            File.WriteAllText(sPath, sText);
+            return sPath;
+        }
+
+        /// <summary>
+        /// Adds a document of the type at iTypeIndex in the first binder through the main window's
+        /// Add document button; sDescription, sAttachment and sContact may be null.
+        /// </summary>
+        public void AddDocument(int iTypeIndex, string sNumber, string sDescription, string sAttachment, string sContact)
+        {
+            Handle(form =>
+            {
+                AddDocument addDocument = (AddDocument)form;
+                addDocument.cbDocumentType.SelectedIndex = iTypeIndex;
+                addDocument.tbID.Text = sNumber;
+                if (sDescription != null)
+                    addDocument.tbDescription.Text = sDescription;
+                addDocument.cbShelf.SelectedIndex = 0;
+                addDocument.cbBinder.SelectedIndex = 0;
+                if (sContact != null)
+                    addDocument.cbContrahent.SelectedIndex = addDocument.lstContrahent.IndexOf(sContact);
+                if (sAttachment != null)
+                {
+                    DataObject data = new DataObject(DataFormats.FileDrop, new[] { sAttachment });
+                    Call(addDocument, "lvAttachments_DragDrop", addDocument,
+                        new DragEventArgs(data, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+                }
+                Call(addDocument, "bwsSaveDocument_Click", addDocument, EventArgs.Empty);
+            });
+            Run(() => Click("btAddDocument_Click"));
+        }
+
+        /// <summary>The key (ID_FIXED) of the one invoice numbered sNumber.</summary>
+        public string DocumentKey(string sNumber)
+        {
+            System.Data.DataTable dt = Query("ID_FIXED", "TFACTURE", "ID='" + sNumber + "'");
+            Assert.Equal(1, dt.Rows.Count);
+            return dt.Rows[0][0].ToString();
+        }
+
+        /// <summary>Opens the binder's grid tab as a binder double-click does, and selects the document's row.</summary>
+        public GridViewTab OpenBinderGrid(string sBinder, string sDocumentKey)
+        {
+            return Run(() =>
+            {
+                frmMain.LoadTabPage(sBinder, sBinder, sBinder, true, "BINDER");
+                frmMain.LoadGrid(sBinder, "BINDERS", "");
+                GridViewTab grid = frmMainForm2.lstGrids.First(g => g.Name == sBinder);
+                DataGridView dgvGrid = Field<DataGridView>(grid, "dgvGrid");
+                DataGridViewRow rowDocument = dgvGrid.Rows.Cast<DataGridViewRow>().Single(row => row.Cells[1].Value.ToString() == sDocumentKey);
+                dgvGrid.CurrentCell = rowDocument.Cells[dgvGrid.Columns.Cast<DataGridViewColumn>().First(column => column.Visible).Index];
+                rowDocument.Selected = true;
+                Assert.Equal(sDocumentKey, Field<string>(grid, "sDocId"));
+                return grid;
+            });
         }
 
         /// <summary>A private field of one of the program's objects.</summary>

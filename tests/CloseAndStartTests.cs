@@ -29,31 +29,14 @@ namespace Personal_Archive.Tests
         public void ClosingWithAFolderTabOpenSavesTheFolderColumns()
         {
             // An invoice, filed in a new folder from its binder's grid.
-            fixture.Handle(form =>
-            {
-                AddDocument addDocument = (AddDocument)form;
-                addDocument.cbDocumentType.SelectedIndex = 0;
-                addDocument.tbID.Text = "CLOSE-1";
-                addDocument.cbShelf.SelectedIndex = 0;
-                addDocument.cbBinder.SelectedIndex = 0;
-                ArchiveWindowFixture.Call(addDocument, "bwsSaveDocument_Click", addDocument, EventArgs.Empty);
-            });
-            fixture.Run(() => fixture.Click("btAddDocument_Click"));
-            DataRow drDocument = fixture.Query("ID_FIXED, BINDER", "TFACTURE", "ID='CLOSE-1'").Rows[0];
-            string sKey = drDocument[0].ToString();
-            string sBinder = drDocument[1].ToString();
+            fixture.AddDocument(0, "CLOSE-1", null, null, null);
+            string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='CLOSE-1'").Rows[0][0].ToString();
             fixture.Run(() => fixture.Click("lblFolAddText_Click"));
             string sFolder = fixture.Query("NAME", "FOLDERS", "ID=(SELECT MAX(ID) FROM FOLDERS)").Rows[0][0].ToString();
+            GridViewTab gridBinder = fixture.OpenBinderGrid(sBinder, fixture.DocumentKey("CLOSE-1"));
 
             fixture.Run(() =>
             {
-                fixture.frmMain.LoadTabPage(sBinder, sBinder, sBinder, true, "BINDER");
-                fixture.frmMain.LoadGrid(sBinder, "BINDERS", "");
-                GridViewTab gridBinder = frmMainForm2.lstGrids.First(g => g.Name == sBinder);
-                DataGridView dgvBinder = ArchiveWindowFixture.Field<DataGridView>(gridBinder, "dgvGrid");
-                DataGridViewRow rowDocument = dgvBinder.Rows.Cast<DataGridViewRow>().Single(row => row.Cells[1].Value.ToString() == sKey);
-                dgvBinder.CurrentCell = rowDocument.Cells[dgvBinder.Columns.Cast<DataGridViewColumn>().First(column => column.Visible).Index];
-                rowDocument.Selected = true;
                 ArchiveWindowFixture.Call(gridBinder, "AddToFolder", sFolder);
 
                 // The folder's documents, opened as a double-click on them does; a column widened.

@@ -27,53 +27,10 @@ namespace Personal_Archive.Tests
             fixture.ResetDialogs();
         }
 
-        private string TempFile(string sName, string sText)
-        {
-            string sDir = Path.Combine(fixture.sAppDir, "in-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sDir);
-            string sPath = Path.Combine(sDir, sName);
-            File.WriteAllText(sPath, sText);
-            return sPath;
-        }
-
         /// <summary>Adds an Invoice in the first binder through the main window's Add document button.</summary>
         private void AddInvoice(string sNumber, string sAttachment)
         {
-            AddDocumentOfType(0, sNumber, sAttachment);
-        }
-
-        private void AddDocumentOfType(int iTypeIndex, string sNumber, string sAttachment)
-        {
-            AddDocumentOfType(iTypeIndex, sNumber, sAttachment, null);
-        }
-
-        private void AddDocumentOfType(int iTypeIndex, string sNumber, string sAttachment, string sContact)
-        {
-            fixture.Handle(form =>
-            {
-                AddDocument addDocument = (AddDocument)form;
-                addDocument.cbDocumentType.SelectedIndex = iTypeIndex;
-                addDocument.tbID.Text = sNumber;
-                addDocument.cbShelf.SelectedIndex = 0;
-                addDocument.cbBinder.SelectedIndex = 0;
-                if (sContact != null)
-                    addDocument.cbContrahent.SelectedIndex = addDocument.lstContrahent.IndexOf(sContact);
-                if (sAttachment != null)
-                {
-                    DataObject data = new DataObject(DataFormats.FileDrop, new[] { sAttachment });
-                    ArchiveWindowFixture.Call(addDocument, "lvAttachments_DragDrop", addDocument,
-                        new DragEventArgs(data, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
-                }
-                ArchiveWindowFixture.Call(addDocument, "bwsSaveDocument_Click", addDocument, EventArgs.Empty);
-            });
-            fixture.Run(() => fixture.Click("btAddDocument_Click"));
-        }
-
-        private string DocumentKey(string sNumber)
-        {
-            DataTable dt = fixture.Query("ID_FIXED", "TFACTURE", "ID='" + sNumber + "'");
-            Assert.Equal(1, dt.Rows.Count);
-            return dt.Rows[0][0].ToString();
+            fixture.AddDocument(0, sNumber, null, sAttachment, null);
         }
 
         /// <summary>Text of the one new book that showing Excel wrote to ~/Excel during the export.</summary>
@@ -112,46 +69,23 @@ namespace Personal_Archive.Tests
                 return string.Join(" ", document.WorkbookPart.WorksheetParts.Select(part => part.Worksheet.InnerText));
         }
 
-        /// <summary>Opens the binder's grid tab as a binder double-click does, and selects the document's row.</summary>
-        private GridViewTab OpenBinderGrid(string sBinder, string sDocumentKey)
-        {
-            return fixture.Run(() =>
-            {
-                fixture.frmMain.LoadTabPage(sBinder, sBinder, sBinder, true, "BINDER");
-                fixture.frmMain.LoadGrid(sBinder, "BINDERS", "");
-                GridViewTab grid = frmMainForm2.lstGrids.First(g => g.Name == sBinder);
-                DataGridView dgvGrid = ArchiveWindowFixture.Field<DataGridView>(grid, "dgvGrid");
-                foreach (DataGridViewRow row in dgvGrid.Rows)
-                {
-                    if (row.Cells[1].Value.ToString() == sDocumentKey)
-                    {
-                        int iColumn = dgvGrid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index;
-                        dgvGrid.CurrentCell = row.Cells[iColumn];
-                        row.Selected = true;
-                    }
-                }
-                Assert.Equal(sDocumentKey, ArchiveWindowFixture.Field<string>(grid, "sDocId"));
-                return grid;
-            });
-        }
-
         [Fact]
         public void DocumentIsAddedWithAttachmentFiledInFolderAndDeleted()
         {
-            string sAttachment = TempFile("note.txt", "paid in full");
+            string sAttachment = fixture.TempFile("note.txt", "paid in full");
             AddInvoice("INV-100", sAttachment);
-            string sKey = DocumentKey("INV-100");
+            string sKey = fixture.DocumentKey("INV-100");
             DataTable dtBin = fixture.Query("NAME, EXT", "BIN", "ID='" + sKey + "'");
             Assert.Equal(1, dtBin.Rows.Count);
             Assert.Equal("note.txt", dtBin.Rows[0]["NAME"].ToString());
             string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='INV-100'").Rows[0][0].ToString();
 
-            GridViewTab grid = OpenBinderGrid(sBinder, sKey);
+            GridViewTab grid = fixture.OpenBinderGrid(sBinder, sKey);
             ListView lvAttList = ArchiveWindowFixture.Field<ListView>(grid, "lvAttList");
             Assert.Equal(1, fixture.Run(() => lvAttList.Items.Count));
 
             // A file dropped on the grid's attachment list is stored with the document.
-            string sSecond = TempFile("second.txt", "copy");
+            string sSecond = fixture.TempFile("second.txt", "copy");
             fixture.Run(() =>
             {
                 DataObject data = new DataObject(DataFormats.FileDrop, new[] { sSecond });
@@ -214,10 +148,10 @@ namespace Personal_Archive.Tests
         [Fact]
         public void BinderIsExportedWithExcelIndexAndListIsPrinted()
         {
-            AddInvoice("INV-200", TempFile("contract.txt", "signed copy"));
-            string sKey = DocumentKey("INV-200");
+            AddInvoice("INV-200", fixture.TempFile("contract.txt", "signed copy"));
+            string sKey = fixture.DocumentKey("INV-200");
             string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='INV-200'").Rows[0][0].ToString();
-            GridViewTab grid = OpenBinderGrid(sBinder, sKey);
+            GridViewTab grid = fixture.OpenBinderGrid(sBinder, sKey);
 
             // Export from the right panel's entry: every attachment into a folder per document,
             // plus an Excel index.
@@ -289,8 +223,8 @@ namespace Personal_Archive.Tests
         public void SavedFilterListsOnlyMatchingDocuments()
         {
             AddInvoice("INV-300", null);
-            AddDocumentOfType(1, "CON-300", null);
-            string sInvoiceKey = DocumentKey("INV-300");
+            fixture.AddDocument(1, "CON-300", null, null, null);
+            string sInvoiceKey = fixture.DocumentKey("INV-300");
 
             // The filter dialog: name, one condition "document number is INV-300", save.
             fixture.Handle(form =>
@@ -338,7 +272,7 @@ namespace Personal_Archive.Tests
         {
             AddInvoice("INV-400-ALPHA", null);
             AddInvoice("INV-401-BETA", null);
-            string sKey = DocumentKey("INV-400-ALPHA");
+            string sKey = fixture.DocumentKey("INV-400-ALPHA");
 
             List<string> lstFound = null;
             fixture.Handle(form =>
@@ -402,8 +336,8 @@ namespace Personal_Archive.Tests
             Assert.Equal("Gdansk", dtContact.Rows[0]["CITY"].ToString());
 
             // A document of the contact shows in the contact's documents tab.
-            AddDocumentOfType(0, "INV-500", null, sContact);
-            string sKey = DocumentKey("INV-500");
+            fixture.AddDocument(0, "INV-500", null, null, sContact);
+            string sKey = fixture.DocumentKey("INV-500");
             List<string> lstKeys = fixture.Run(() =>
             {
                 contacts.SelectContact(sContact);
@@ -444,9 +378,9 @@ namespace Personal_Archive.Tests
         public void ScannedPagesAreStoredAndShownInTheDocumentView()
         {
             AddInvoice("INV-600", null);
-            string sKey = DocumentKey("INV-600");
+            string sKey = fixture.DocumentKey("INV-600");
             string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='INV-600'").Rows[0][0].ToString();
-            GridViewTab grid = OpenBinderGrid(sBinder, sKey);
+            GridViewTab grid = fixture.OpenBinderGrid(sBinder, sKey);
 
             // Two pages from the scanner, saved as one scan of the document.
             fixture.Handle(form =>
@@ -482,9 +416,9 @@ namespace Personal_Archive.Tests
         public void DocumentIsEditedAndMovedToAnotherBinder()
         {
             AddInvoice("INV-700", null);
-            string sKey = DocumentKey("INV-700");
+            string sKey = fixture.DocumentKey("INV-700");
             string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='INV-700'").Rows[0][0].ToString();
-            GridViewTab grid = OpenBinderGrid(sBinder, sKey);
+            GridViewTab grid = fixture.OpenBinderGrid(sBinder, sKey);
 
             // Edit: the form opens with the document loaded; the new description is saved.
             fixture.Handle(form =>
@@ -516,7 +450,7 @@ namespace Personal_Archive.Tests
             // The grid menu "Move to binder" lists the other binders; choosing one moves the document.
             fixture.Run(() =>
             {
-                OpenBinderGrid(sBinder, sKey);
+                fixture.OpenBinderGrid(sBinder, sKey);
                 ArchiveWindowFixture.Call(grid, "MoveToBinderMakeMenu");
                 ToolStripMenuItem tsmiGridMoveToBinder = ArchiveWindowFixture.Field<ToolStripMenuItem>(grid, "tsmiGridMoveToBinder");
                 ToolStripMenuItem[] aItems = tsmiGridMoveToBinder.DropDownItems.Cast<ToolStripMenuItem>()
@@ -557,9 +491,9 @@ namespace Personal_Archive.Tests
         public void DocumentListIsExportedToTextAndExcel()
         {
             AddInvoice("INV-800", null);
-            string sKey = DocumentKey("INV-800");
+            string sKey = fixture.DocumentKey("INV-800");
             string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='INV-800'").Rows[0][0].ToString();
-            GridViewTab grid = OpenBinderGrid(sBinder, sKey);
+            GridViewTab grid = fixture.OpenBinderGrid(sBinder, sKey);
 
             // Text: the save dialog gets a file name and is accepted.
             string sTextFile = Path.Combine(fixture.sAppDir, "list-" + Guid.NewGuid().ToString("N") + ".txt");

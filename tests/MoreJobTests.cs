@@ -501,15 +501,6 @@ namespace Personal_Archive.Tests
 
         #region Scanned pages and saving attachments
 
-        private string TempFile(string sName, string sText)
-        {
-            string sDir = Path.Combine(fixture.sAppDir, "in-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sDir);
-            string sPath = Path.Combine(sDir, sName);
-            File.WriteAllText(sPath, sText);
-            return sPath;
-        }
-
         /// <summary>Answers a save dialog with the file name.</summary>
         private void QueueSaveAs(string sFile)
         {
@@ -536,36 +527,13 @@ namespace Personal_Archive.Tests
         public void ScannedPageIsDeletedAndAttachmentsAreSavedToDisk()
         {
             // An invoice with a text attachment, through the main window's Add document.
-            string sAttachment = TempFile("terms.txt", "net 30 days");
-            fixture.Handle(form =>
-            {
-                AddDocument addDocument = (AddDocument)form;
-                addDocument.cbDocumentType.SelectedIndex = 0;
-                addDocument.tbID.Text = "INV-900";
-                addDocument.cbShelf.SelectedIndex = 0;
-                addDocument.cbBinder.SelectedIndex = 0;
-                DataObject data = new DataObject(DataFormats.FileDrop, new[] { sAttachment });
-                Call(addDocument, "lvAttachments_DragDrop", addDocument, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
-                Call(addDocument, "bwsSaveDocument_Click", addDocument, EventArgs.Empty);
-            });
-            fixture.Run(() => fixture.Click("btAddDocument_Click"));
-            DataTable dtDocument = fixture.Query("ID_FIXED, BINDER", "TFACTURE", "ID='INV-900'");
-            string sKey = dtDocument.Rows[0][0].ToString();
-            string sBinder = dtDocument.Rows[0][1].ToString();
+            string sAttachment = fixture.TempFile("terms.txt", "net 30 days");
+            fixture.AddDocument(0, "INV-900", null, sAttachment, null);
+            string sKey = fixture.DocumentKey("INV-900");
+            string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='INV-900'").Rows[0][0].ToString();
 
             // Its binder's grid with the document's row selected.
-            GridViewTab grid = fixture.Run(() =>
-            {
-                fixture.frmMain.LoadTabPage(sBinder, sBinder, sBinder, true, "BINDER");
-                fixture.frmMain.LoadGrid(sBinder, "BINDERS", "");
-                GridViewTab gridBinder = frmMainForm2.lstGrids.First(g => g.Name == sBinder);
-                DataGridView dgvGrid = Field<DataGridView>(gridBinder, "dgvGrid");
-                DataGridViewRow rowDocument = dgvGrid.Rows.Cast<DataGridViewRow>().Single(row => row.Cells[1].Value.ToString() == sKey);
-                dgvGrid.CurrentCell = rowDocument.Cells[dgvGrid.Columns.Cast<DataGridViewColumn>().First(column => column.Visible).Index];
-                rowDocument.Selected = true;
-                Assert.Equal(sKey, Field<string>(gridBinder, "sDocId"));
-                return gridBinder;
-            });
+            GridViewTab grid = fixture.OpenBinderGrid(sBinder, sKey);
             // Two scanned pages, at 100 and 150 dpi, so they tell apart.
             fixture.Handle(form =>
             {

@@ -87,40 +87,12 @@ namespace Personal_Archive.Tests
             return iPages;
         }
 
+        /// <summary>Adds an invoice and opens its binder's grid with its row selected.</summary>
         private GridViewTab AddDocument(string sNumber, string sDescription, string sAttachment)
         {
-            fixture.Handle(form =>
-            {
-                AddDocument addDocument = (AddDocument)form;
-                addDocument.cbDocumentType.SelectedIndex = 0;
-                addDocument.tbID.Text = sNumber;
-                addDocument.tbDescription.Text = sDescription;
-                addDocument.cbShelf.SelectedIndex = 0;
-                addDocument.cbBinder.SelectedIndex = 0;
-                if (sAttachment != null)
-                {
-                    DataObject data = new DataObject(DataFormats.FileDrop, new[] { sAttachment });
-                    ArchiveWindowFixture.Call(addDocument, "lvAttachments_DragDrop", addDocument,
-                        new DragEventArgs(data, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
-                }
-                ArchiveWindowFixture.Call(addDocument, "bwsSaveDocument_Click", addDocument, EventArgs.Empty);
-            });
-            fixture.Run(() => fixture.Click("btAddDocument_Click"));
-            System.Data.DataTable dtDocument = fixture.Query("ID_FIXED, BINDER", "TFACTURE", "ID='" + sNumber + "'");
-            string sKey = dtDocument.Rows[0][0].ToString();
-            string sBinder = dtDocument.Rows[0][1].ToString();
-            return fixture.Run(() =>
-            {
-                fixture.frmMain.LoadTabPage(sBinder, sBinder, sBinder, true, "BINDER");
-                fixture.frmMain.LoadGrid(sBinder, "BINDERS", "");
-                GridViewTab grid = frmMainForm2.lstGrids.First(g => g.Name == sBinder);
-                DataGridView dgvGrid = ArchiveWindowFixture.Field<DataGridView>(grid, "dgvGrid");
-                DataGridViewRow rowDocument = dgvGrid.Rows.Cast<DataGridViewRow>().Single(row => row.Cells[1].Value.ToString() == sKey);
-                dgvGrid.CurrentCell = rowDocument.Cells[dgvGrid.Columns.Cast<DataGridViewColumn>().First(column => column.Visible).Index];
-                rowDocument.Selected = true;
-                Assert.Equal(sKey, ArchiveWindowFixture.Field<string>(grid, "sDocId"));
-                return grid;
-            });
+            fixture.AddDocument(0, sNumber, sDescription, sAttachment, null);
+            string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='" + sNumber + "'").Rows[0][0].ToString();
+            return fixture.OpenBinderGrid(sBinder, fixture.DocumentKey(sNumber));
         }
 
         private void Click(GridViewTab grid, string sHandler)
