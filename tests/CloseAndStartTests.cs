@@ -88,14 +88,12 @@ namespace Personal_Archive.Tests
             Process second = null;
             try
             {
-                // lastdb gets the archive's path once the first start has opened it.
-                string sText = "";
-                for (int i = 0; i < 120 && !sText.Contains("stdbase.dat"); i++)
-                {
+                // The first start's window, titled with its archive's path, is up (and over no box
+                // of the second: without a window manager the window mapped last is on top);
+                // lastdb holds that path.
+                for (int i = 0; i < 120 && Xdotool("search --onlyvisible --maxdepth 1 --name " + sHome.Substring(sHome.Length - 32)) == ""; i++)
                     Thread.Sleep(500);
-                    try { sText = File.Exists(sLastDb) ? File.ReadAllText(sLastDb) : ""; } catch (IOException) { }
-                }
-                Assert.Contains("stdbase.dat", sText);
+                Assert.Contains("stdbase.dat", File.ReadAllText(sLastDb));
                 DateTime dtOld = new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 File.SetLastWriteTimeUtc(sLastDb, dtOld);
 
