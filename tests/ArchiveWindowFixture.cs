@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
 using renlevik;
 using Xunit;
 
@@ -85,6 +87,64 @@ namespace Personal_Archive.Tests
             DB.sPassword = "masterkey";
             DB.sDatabaseLocalization = "Local";
             DBName.sDBPath = sDatabasePath;
+        }
+
+        /// <summary>
+        /// Runs the action on a main window of its own over sPath ("" for none), made as
+        /// SplashScreen makes it. The window statics and the shared connections are swapped out
+        /// meanwhile and put back afterwards (reopened where the window closed them).
+        /// </summary>
+        public void WithOwnWindow(string sPath, Action<frmMainForm2> action)
+        {
+            Run(() =>
+            {
+                FieldInfo[] arrStatics = typeof(frmMainForm2).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                    .Where(field => !field.IsLiteral && !field.IsInitOnly).ToArray();
+                object[] arrValues = arrStatics.Select(field => field.GetValue(null)).ToArray();
+                FieldInfo[] arrConnectionFields = typeof(DB).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                    .Where(field => field.FieldType == typeof(FbConnection)).ToArray();
+                FbConnection[] arrConnections = arrConnectionFields.Select(field => (FbConnection)field.GetValue(null)).ToArray();
+                frmMainForm2.lstGrids = new List<GridViewTab>();
+                DB.fbConnectionDbDocument = null;
+                DB.fbConnectionDbDocumentTMP = null;
+                DB.fbConnectionDbDocumentThread = null;
+                DBName.sDBPath = sPath;
+                frmMainForm2 form = null;
+                try
+                {
+                    form = new frmMainForm2(new SplashScreen(sPath), sPath);
+                    action(form);
+                }
+                finally
+                {
+                    if (form != null)
+                    {
+                        form.bShowBackup = false;
+                        form.CloseDatabase();
+                        form.Dispose();
+                    }
+                    for (int i = 0; i < arrStatics.Length; i++)
+                        arrStatics[i].SetValue(null, arrValues[i]);
+                    for (int i = 0; i < arrConnectionFields.Length; i++)
+                    {
+                        FbConnection fbConnectionNow = (FbConnection)arrConnectionFields[i].GetValue(null);
+                        if (fbConnectionNow != null && !arrConnections.Contains(fbConnectionNow))
+                            fbConnectionNow.Close();
+                        if (arrConnections[i] != null && arrConnections[i].State == ConnectionState.Closed)
+                            arrConnections[i].Open();
+                        arrConnectionFields[i].SetValue(null, arrConnections[i]);
+                    }
+                    SetStatics();
+                }
+            });
+        }
+
+        /// <summary>A temp copy of db/stdbase.dat named sName.</summary>
+        public string CopyArchive(string sName)
+        {
+            string sPath = Path.Combine(sAppDir, Guid.NewGuid().ToString("N") + "-" + sName);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ArchiveWindowFixture).Assembly.Location), "db", "stdbase.dat"), sPath);
+            return sPath;
         }
 
         /// <summary>

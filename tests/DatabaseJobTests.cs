@@ -21,7 +21,6 @@ namespace Personal_Archive.Tests
     public partial class DatabaseJobTests : IDisposable
     {
         private readonly ArchiveWindowFixture fixture;
-        private readonly string sTestDir = Path.GetDirectoryName(typeof(DataBase).Assembly.Location);
 
         public DatabaseJobTests(ArchiveWindowFixture fixture)
         {
@@ -32,55 +31,6 @@ namespace Personal_Archive.Tests
         public void Dispose()
         {
             fixture.ResetDialogs();
-        }
-
-        /// <summary>
-        /// Runs the action on a main window of its own, made as SplashScreen makes it for the
-        /// archive sStartPath ("" for none). The window statics (menu items, grid list) and the
-        /// shared document connections are swapped out meanwhile and put back afterwards.
-        /// </summary>
-        private void WithWindow(string sStartPath, Action<frmMainForm2> action)
-        {
-            fixture.Run(() =>
-            {
-                FieldInfo[] arrStatics = typeof(frmMainForm2).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
-                    .Where(field => !field.IsLiteral && !field.IsInitOnly).ToArray();
-                object[] arrValues = arrStatics.Select(field => field.GetValue(null)).ToArray();
-                FirebirdSql.Data.FirebirdClient.FbConnection[] arrConnections = { DB.fbConnectionDbDocument, DB.fbConnectionDbDocumentTMP, DB.fbConnectionDbDocumentThread };
-                frmMainForm2.lstGrids = new List<GridViewTab>();
-                DB.fbConnectionDbDocument = null;
-                DB.fbConnectionDbDocumentTMP = null;
-                DB.fbConnectionDbDocumentThread = null;
-                DBName.sDBPath = sStartPath;
-                frmMainForm2 form = null;
-                try
-                {
-                    form = new frmMainForm2(new SplashScreen(sStartPath), sStartPath);
-                    action(form);
-                }
-                finally
-                {
-                    if (form != null)
-                    {
-                        form.bShowBackup = false;
-                        form.CloseDatabase();
-                        form.Dispose();
-                    }
-                    for (int i = 0; i < arrStatics.Length; i++)
-                        arrStatics[i].SetValue(null, arrValues[i]);
-                    DB.fbConnectionDbDocument = arrConnections[0];
-                    DB.fbConnectionDbDocumentTMP = arrConnections[1];
-                    DB.fbConnectionDbDocumentThread = arrConnections[2];
-                    fixture.SetStatics();
-                }
-            });
-        }
-
-        private string CopyArchive(string sName)
-        {
-            string sPath = Path.Combine(fixture.sAppDir, Guid.NewGuid().ToString("N") + "-" + sName);
-            File.Copy(Path.Combine(sTestDir, "db", "stdbase.dat"), sPath);
-            return sPath;
         }
 
         private static T Field<T>(object target, string sField)
@@ -127,8 +77,8 @@ namespace Personal_Archive.Tests
         [Fact]
         public void OpenLocalArchiveMakesItCurrentAndRecordsItAsRecentAndLast()
         {
-            string sPath = CopyArchive("work.aitdb");
-            WithWindow("", form =>
+            string sPath = fixture.CopyArchive("work.aitdb");
+            fixture.WithOwnWindow("", form =>
             {
                 form.OpenDatabase(sPath, "", "");
 
@@ -146,9 +96,9 @@ namespace Personal_Archive.Tests
         [Fact]
         public void RecentMenuItemReopensAnEarlierArchive()
         {
-            string sFirst = CopyArchive("first.aitdb");
-            string sSecond = CopyArchive("second.aitdb");
-            WithWindow("", form =>
+            string sFirst = fixture.CopyArchive("first.aitdb");
+            string sSecond = fixture.CopyArchive("second.aitdb");
+            fixture.WithOwnWindow("", form =>
             {
                 form.OpenDatabase(sFirst, "", "");
                 form.OpenDatabase(sSecond, "", "");
@@ -163,12 +113,12 @@ namespace Personal_Archive.Tests
         [Fact]
         public void OpenRefusesANewerArchiveAndAWrongOrCancelledPasswordAndTakesTheRightOne()
         {
-            string sNewer = CopyArchive("newer.aitdb");
+            string sNewer = fixture.CopyArchive("newer.aitdb");
             Execute(sNewer, "UPDATE DBPARAMS SET DBVERSION = '" + (Program.dbVer + 1) + "'");
-            string sLocked = CopyArchive("locked.aitdb");
+            string sLocked = fixture.CopyArchive("locked.aitdb");
             Execute(sLocked, "UPDATE DBPARAMS SET PASS = 'secret'");
 
-            WithWindow("", form =>
+            fixture.WithOwnWindow("", form =>
             {
                 foreach (string sPath in new[] { sNewer, sLocked })
                 {
@@ -205,11 +155,11 @@ namespace Personal_Archive.Tests
         [Fact]
         public void OlderArchiveIsUpgradedToTheCurrentVersionKeepingItsDocuments()
         {
-            string sPath = CopyArchive("old.aitdb");
+            string sPath = fixture.CopyArchive("old.aitdb");
             Execute(sPath, "UPDATE DBPARAMS SET DBVERSION = '3000'");
             Execute(sPath, "INSERT INTO TLETTER (ID_FIXED, ID, DATEIN, DATEADD, BINDER, CONTRAHENTID, DESCRIPTION) " +
                 "VALUES (7, 'L-7', '2020-01-02', '2020-01-03', 'BINDERS_ITEM1', '0', 'kept')");
-            WithWindow("", form =>
+            fixture.WithOwnWindow("", form =>
             {
                 // The offer to back up first is answered Cancel.
                 form.OpenDatabase(sPath, "", "");
@@ -227,11 +177,11 @@ namespace Personal_Archive.Tests
         [Fact]
         public void CloseArchiveReleasesItAndMakesTheDueAutomaticBackup()
         {
-            string sPath = CopyArchive("daily.aitdb");
+            string sPath = fixture.CopyArchive("daily.aitdb");
             string sBackupDir = Path.Combine(fixture.sAppDir, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sBackupDir);
             Execute(sPath, "UPDATE PARAMS SET BACKUPDAYS = '1', BACKUPDIR = '" + sBackupDir + "'");
-            WithWindow("", form =>
+            fixture.WithOwnWindow("", form =>
             {
                 form.OpenDatabase(sPath, "", "");
                 form.CloseDatabase();
@@ -250,13 +200,13 @@ namespace Personal_Archive.Tests
         [Fact]
         public void BackupThenRestoreBringsBackTheBackedUpData()
         {
-            string sPath = CopyArchive("office.aitdb");
+            string sPath = fixture.CopyArchive("office.aitdb");
             string sBackupDir = Path.Combine(fixture.sAppDir, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sBackupDir);
             Execute(sPath, "UPDATE PARAMS SET BACKUPDIR = '" + sBackupDir + "'");
             bool bRestored = false;
             fixture.Answer(DialogResult.Yes, DialogResult.OK);
-            WithWindow(sPath, form =>
+            fixture.WithOwnWindow(sPath, form =>
             {
                 DataBase db = new DataBase(sPath, DataBase.DataBaseType.Document);
                 db.InsertRow("CONTRAHENTS", new[] { "ID", "NAME" }, new[] { "1", "Before" });
@@ -281,9 +231,9 @@ namespace Personal_Archive.Tests
         [Fact]
         public void TypeManagerAddsRefusesADuplicateAndDeletesAUserType()
         {
-            string sPath = CopyArchive("types.aitdb");
+            string sPath = fixture.CopyArchive("types.aitdb");
             fixture.Answer(DialogResult.OK, DialogResult.Yes);
-            WithWindow("", form =>
+            fixture.WithOwnWindow("", form =>
             {
                 form.OpenDatabase(sPath, "", "");
                 TypeManager typeManager = new TypeManager();

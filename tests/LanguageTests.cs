@@ -13,8 +13,8 @@ namespace Personal_Archive.Tests
         [Fact]
         public void LanguageMenuSwitchesTextsAndTypeNamesOfTheOpenArchive()
         {
-            string sPath = CopyArchive("lang.aitdb");
-            WithWindow("", form =>
+            string sPath = fixture.CopyArchive("lang.aitdb");
+            fixture.WithOwnWindow("", form =>
             {
                 form.OpenDatabase(sPath, "", "");
                 string sOldLanguage = Language.GetLanguage();

@@ -13,7 +13,7 @@ using Xunit;
 namespace Personal_Archive.Tests
 {
     // The shelf menu's import of a shelf from another archive and the folder menu's export,
-    // clicked in the menus the window shows, on a window of their own (WithWindow).
+    // clicked in the menus the window shows, on a window of their own (fixture.WithOwnWindow).
     public partial class DatabaseJobTests
     {
         /// <summary>The item of one of the program's own context menus with the language text.</summary>
@@ -27,7 +27,7 @@ namespace Personal_Archive.Tests
         public void ShelfMenuImportsAShelfFromAnotherArchiveAndFolderMenuExportsAFolder()
         {
             // Another archive: its shelf "Tax files" holds a binder with a document, an attachment and a scan.
-            string sSource = CopyArchive("source.aitdb");
+            string sSource = fixture.CopyArchive("source.aitdb");
             DataBase dbSource = new DataBase(sSource, DataBase.DataBaseType.Other);
             dbSource.ExecQuery("UPDATE SHELF_TABLE SET USERNAME = 'Tax files'");
             dbSource.ExecQuery("INSERT INTO TTAXES (ID_FIXED, ID, DATEIN, DATEADD, BINDER, CONTRAHENTID, DESCRIPTION) " +
@@ -41,10 +41,10 @@ namespace Personal_Archive.Tests
             fbTransaction.Commit();
             dbSource.Dispose();
 
-            string sTarget = CopyArchive("target.aitdb");
+            string sTarget = fixture.CopyArchive("target.aitdb");
             string sDesktop = Path.Combine(fixture.sAppDir, "desktop-" + Guid.NewGuid().ToString("N"));
             string sFolderName = null;
-            WithWindow("", form =>
+            fixture.WithOwnWindow("", form =>
             {
                 form.OpenDatabase(sTarget, "", "");
                 Shelfs shelfs = Field<Shelfs>(form, "shelfs");

@@ -24,7 +24,6 @@ namespace Personal_Archive.Tests
     public class MoreJobTests
     {
         private readonly ArchiveWindowFixture fixture;
-        private readonly string sTestDir = Path.GetDirectoryName(typeof(DataBase).Assembly.Location);
 
         public MoreJobTests(ArchiveWindowFixture fixture)
         {
@@ -76,64 +75,6 @@ namespace Personal_Archive.Tests
                 db.Dispose();
             });
             return dtResult;
-        }
-
-        /// <summary>
-        /// Runs the action on a main window of its own over sPath ("" for none), made as
-        /// SplashScreen makes it. The window statics and the shared connections are swapped out
-        /// meanwhile and put back afterwards (reopened where the window closed them).
-        /// </summary>
-        private void WithOwnWindow(string sPath, Action<frmMainForm2> action)
-        {
-            fixture.Run(() =>
-            {
-                FieldInfo[] arrStatics = typeof(frmMainForm2).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
-                    .Where(field => !field.IsLiteral && !field.IsInitOnly).ToArray();
-                object[] arrValues = arrStatics.Select(field => field.GetValue(null)).ToArray();
-                FieldInfo[] arrConnectionFields = typeof(DB).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
-                    .Where(field => field.FieldType == typeof(FbConnection)).ToArray();
-                FbConnection[] arrConnections = arrConnectionFields.Select(field => (FbConnection)field.GetValue(null)).ToArray();
-                frmMainForm2.lstGrids = new List<GridViewTab>();
-                DB.fbConnectionDbDocument = null;
-                DB.fbConnectionDbDocumentTMP = null;
-                DB.fbConnectionDbDocumentThread = null;
-                DBName.sDBPath = sPath;
-                frmMainForm2 form = null;
-                try
-                {
-                    form = new frmMainForm2(new SplashScreen(sPath), sPath);
-                    // The automatic backup on leaving an archive has its own test.
-                    form.bShowBackup = false;
-                    action(form);
-                }
-                finally
-                {
-                    if (form != null)
-                    {
-                        form.CloseDatabase();
-                        form.Dispose();
-                    }
-                    for (int i = 0; i < arrStatics.Length; i++)
-                        arrStatics[i].SetValue(null, arrValues[i]);
-                    for (int i = 0; i < arrConnectionFields.Length; i++)
-                    {
-                        FbConnection fbConnectionNow = (FbConnection)arrConnectionFields[i].GetValue(null);
-                        if (fbConnectionNow != null && !arrConnections.Contains(fbConnectionNow))
-                            fbConnectionNow.Close();
-                        if (arrConnections[i] != null && arrConnections[i].State == ConnectionState.Closed)
-                            arrConnections[i].Open();
-                        arrConnectionFields[i].SetValue(null, arrConnections[i]);
-                    }
-                    fixture.SetStatics();
-                }
-            });
-        }
-
-        private string CopyArchive(string sName)
-        {
-            string sPath = Path.Combine(fixture.sAppDir, Guid.NewGuid().ToString("N") + "-" + sName);
-            File.Copy(Path.Combine(sTestDir, "db", "stdbase.dat"), sPath);
-            return sPath;
         }
 
         #region Register and About
@@ -270,10 +211,12 @@ namespace Personal_Archive.Tests
         [Fact]
         public void ClosingTheMainWindowSavesItsBoundsAndEmptiesTheCache()
         {
-            string sPath = CopyArchive("exit.aitdb");
+            string sPath = fixture.CopyArchive("exit.aitdb");
             string sCacheFile = Path.Combine(fixture.sAppDir, "cache", "leftover.jpg");
-            WithOwnWindow(sPath, form =>
+            fixture.WithOwnWindow(sPath, form =>
             {
+                // The automatic backup on leaving an archive has its own test.
+                form.bShowBackup = false;
                 form.Location = new Point(37, 21);
                 form.Size = new Size(1010, 790);
                 File.WriteAllText(sCacheFile, "page");
@@ -455,15 +398,15 @@ namespace Personal_Archive.Tests
         [Fact]
         public void ContactsAreImportedFromAnotherArchiveSkippingKnownEmails()
         {
-            string sSource = CopyArchive("source.aitdb");
+            string sSource = fixture.CopyArchive("source.aitdb");
             DataBase dbSource = new DataBase(sSource, DataBase.DataBaseType.Other);
             dbSource.ExecQuery("INSERT INTO CONTRAHENTS (ID, NAME, SURNAME, COMPANY, ADDRESS, POSTALCODE, CITY, EMAIL, TEL1, TEL2, OWNER) " +
                 "VALUES (1, 'Ewa', 'Lis', 'Lis Sp', 'Dluga 5', '80-001', 'Gdansk', 'ewa@lis.example', '111', '222', 'someone')");
             dbSource.ExecQuery("INSERT INTO CONTRAHENTS (ID, NAME, SURNAME, COMPANY, OWNER) VALUES (2, 'Piotr', 'Nomail', 'Nomail Co', 'someone')");
             dbSource.Dispose();
 
-            string sTarget = CopyArchive("target.aitdb");
-            WithOwnWindow("", form =>
+            string sTarget = fixture.CopyArchive("target.aitdb");
+            fixture.WithOwnWindow("", form =>
             {
                 form.OpenDatabase(sTarget, "", "");
                 for (int i = 0; i < 2; i++)
