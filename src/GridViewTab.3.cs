@@ -670,7 +670,7 @@ namespace renlevik
                 if (dbDoc.dtTable.Rows.Count > 0)
                 {
                     Directory.CreateDirectory(sDir + Path.DirectorySeparatorChar + kvp.Value);
-                    ListToReturn.Add("file:///" + sDir + Path.DirectorySeparatorChar + kvp.Value);
+                    ListToReturn.Add(new Uri(sDir + Path.DirectorySeparatorChar + kvp.Value).AbsoluteUri);
                 }
                 else
                 {

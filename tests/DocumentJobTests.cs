@@ -167,7 +167,11 @@ namespace Personal_Archive.Tests
             string[] asFiles = Directory.GetFiles(sExportDir, "*", SearchOption.AllDirectories);
             string sAttachment = asFiles.Single(sFile => Path.GetFileName(sFile) == "contract.txt");
             Assert.Equal("signed copy", File.ReadAllText(sAttachment));
-            Assert.Contains("INV-200", SheetText(asFiles.Single(sFile => sFile.EndsWith(".xlsx"))));
+            string sBook = asFiles.Single(sFile => sFile.EndsWith(".xlsx"));
+            Assert.Contains("INV-200", SheetText(sBook));
+            // The index's link opens the folder written for the document.
+            using (DocumentFormat.OpenXml.Packaging.SpreadsheetDocument document = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(sBook, false))
+                Assert.Contains(Path.GetDirectoryName(sAttachment), document.WorkbookPart.WorksheetParts.Single().HyperlinkRelationships.Select(link => link.Uri.LocalPath));
             Assert.False(fixture.DialogShown(fixture.Run(() => DataLang.SelectLang("EXCEL", "ExportError"))), string.Join("; ", fixture.lstDialogTexts));
             // The export's progress window leaves the screen once the export has ended.
             string sProgressTitle = fixture.Run(() => DataLang.SelectLang("ExportBinder", "ExportBinder"));
