@@ -468,8 +468,8 @@ namespace renlevik
         {
             // lstBinder is filled by the shelf change handler. If a caller needs the shelf's
             // binders to be listed, the binder lookup must come after they are loaded.
-            cbBinder.SelectedIndex = lstBinder.FindIndex(r => r == sBinder);
             cbShelf.SelectedIndex = lstShelf.FindIndex(r => r == sShelfID);
+            cbBinder.SelectedIndex = lstBinder.FindIndex(r => r == sBinder);
         }
         /// <summary>
         /// Adds one folder node, then recursively adds its children by PARENTID, ordered by
@@ -2876,8 +2876,8 @@ namespace renlevik
         }
 
         /// <summary>
-        /// In add mode this drops every staged attachment, both those under the shown ID text and
-        /// those under the random ID. Edit mode leaves stored attachments alone.
+        /// In add mode this drops every staged attachment, which are those under the random ID.
+        /// Edit mode leaves stored attachments alone.
         /// </summary>
         private void bwsCancelAddDocument_Click(object sender, System.EventArgs e)
         {
@@ -2886,8 +2886,6 @@ namespace renlevik
             {
                 try
                 {
-                    DrrDB.DeleteRows("BIN", "ID='" + this.tbID.Text.Replace("'", "''") + "'");
-                    DrrDB.DeleteRows("BIN_SMALL", "ID='" + this.tbID.Text.Replace("'", "''") + "'");
                     DrrDB.DeleteRows("BIN", "ID='" + this.sRandDocID + "'");
                     DrrDB.DeleteRows("BIN_SMALL", "ID='" + this.sRandDocID + "'");
                 }
@@ -3315,6 +3313,9 @@ namespace renlevik
                 ft.Rollback();
                 AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("ERROR", "CANNOTSAVE"), AIMsg.AIMsgButtons.Ok);
                 LogManager.Write(ex);
+                DrrDB.Dispose();
+                DrrDB = null;
+                return;
             }
             // These public fields report the chosen type, binder and folder tables to the caller.
             // An empty string means no folder was selected.
