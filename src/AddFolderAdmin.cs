@@ -325,11 +325,12 @@ namespace renlevik
                 for (int i = 0; i < flpBinderIcon.Controls.Count; i++)
                 {
                     pnlSegment = (Panel)flpBinderIcon.Controls[i];
-                    // The stored icon name is matched by taking everything after its first 7
-                    // characters and prefixing "seg". Substring throws if the stored name is
-                    // shorter than 7 characters. If nothing matches, no panel is marked and Accept
-                    // falls back to segRed.
-                    if (pnlSegment.BackgroundImage.Tag.ToString() == ("seg" + sIconName.Substring(7)))
+                    // The stored icon name is matched against the panel tag directly, or, for
+                    // names longer than 7 characters, by taking everything after its first 7
+                    // characters and prefixing "seg". If nothing matches, no panel is marked and
+                    // Accept falls back to segRed.
+                    if (pnlSegment.BackgroundImage.Tag.ToString() == sIconName
+                        || (sIconName.Length > 7 && pnlSegment.BackgroundImage.Tag.ToString() == ("seg" + sIconName.Substring(7))))
                     {
                         pnlSegment.Size = new Size(50, 145);
                         pnlSegment.Margin = new Padding(4, 5, 4, 0);
