@@ -49,6 +49,7 @@ namespace renlevik
             {
                 this.tbxGroupName.Text = this.sGroupName;
             }
+            this.tbxGroupName_TextChanged(this.tbxGroupName, EventArgs.Empty);
         }
 
         private void bwsCancel_Click(object sender, EventArgs e)
