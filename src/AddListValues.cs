@@ -178,7 +178,7 @@ namespace renlevik
                 {
                     // The minus one also cuts off the space before "(default)". For "Red
                     // (default)", '(' is at 4, so Remove(3) leaves "Red".
-                    int indexBrace = listAddList.Items[iDefaultIndex].ToString().IndexOf('(') - 1;
+                    int indexBrace = listAddList.Items[iDefaultIndex].ToString().LastIndexOf('(') - 1;
                     // This clears the old default first, using the same insert-then-remove
                     // pattern, so only one item carries the marker at a time.
                     listAddList.Items.Insert(iDefaultIndex, listAddList.Items[iDefaultIndex].ToString().Remove(indexBrace));
@@ -272,7 +272,7 @@ namespace renlevik
                     dbNumberOfLists.SelectRows("USERNAME, DEFAULTFIELD", "TYPE_FIELD_PATTERN", "FIELD LIKE '" + sSafeName + "_COMBO%'" + " ORDER BY FIELD");
 
                 DataBase dbDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-                dbNumberOfLists.SelectRows("USERNAME, DEFAULTFIELD", "TYPE_FIELD", "FIELD LIKE '" + sSafeName + "_COMBO%'" + " ORDER BY FIELD");
+                dbDB.SelectRows("USERNAME, DEFAULTFIELD", "TYPE_FIELD", "FIELD LIKE '" + sSafeName + "_COMBO%'" + " ORDER BY FIELD");
 
 
 
@@ -285,7 +285,11 @@ namespace renlevik
                         // A DEFAULTFIELD value of "1" marks the row as the default and shows it
                         // with the "(default)" suffix.
                         if (row[1].ToString() == "1")
+                        {
                             listAddList.Items.Add(row[0].ToString() + " (default)");
+                            bDefault = true;
+                            iDefaultIndex = listAddList.Items.Count - 1;
+                        }
                         else
                             listAddList.Items.Add(row[0].ToString());
                     }
@@ -311,7 +315,10 @@ namespace renlevik
                             // The value at position iDefaultIndex is shown as the default. With -1
                             // or an out-of-range index, none is marked.
                             if (ctr == iDefaultIndex)
+                            {
                                 listAddList.Items.Add(tmpString + " (default)");
+                                bDefault = true;
+                            }
                             else
                                 listAddList.Items.Add(tmpString);
 
