@@ -331,7 +331,9 @@ namespace renlevik
             // jeżeli wciśnięto esc
             if (e.KeyValue == 27)
             {
+                bEditMode = false;
                 tb.Visible = false;
+                tb.Parent.Controls[1].Visible = true;
             }
             // jeżeli wciśnięto enter
             else if (e.KeyValue == 13)
@@ -726,8 +728,9 @@ namespace renlevik
         private void AddAutoFilterFromThread(string sName)
         {
             DataBase db = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-            db.SelectRows("USERNAME", "FILTERS", "NAME='" + sName.Replace("'", "''") + "'");
+            db.SelectRows("USERNAME, OWNER", "FILTERS", "NAME='" + sName.Replace("'", "''") + "'");
             string sUserName = db.dtTable.Rows[0].ItemArray[0].ToString();
+            AddFilterToOwnerDict(sName, db.dtTable.Rows[0].ItemArray[1].ToString());
             AddFilterPanel(sName, sUserName);
 
             db.Dispose();
