@@ -355,7 +355,7 @@ namespace renlevik
         private static void DecryptFile(string inFile, string outFile, string password, int headerLength)
         {
             // Create the file stream. 
-            using (FileStream fin = File.OpenRead(inFile), fout = File.Create(outFile))
+            using (FileStream fin = File.OpenRead(inFile))
             {
                 long lSize = fin.Length; // the size of input file
                 byte[] bin = new byte[BUFFER_SIZE]; // read file in chunks in bin
@@ -392,6 +392,8 @@ namespace renlevik
                     if (FC_TAG != ulTag)
                         throw new CryptoHelpException("File Corrupted!");
 
+                    using (FileStream fout = File.Create(outFile))
+                    {
                     // The data is read in whole buffers plus one remainder, so the hash that
                     // follows is never read as data. For example, 307200 bytes gives 2 full
                     // 131072-byte reads and a slack of 45056.
@@ -434,6 +436,7 @@ namespace renlevik
                     if (fileHash.Length != read || !CheckByteArrays(fileHash, curHash))
                     {
                         throw new CryptoHelpException("File Corrupted!");
+                    }
                     }
                 }
 
@@ -518,7 +521,17 @@ namespace renlevik
 		/// </summary>
 		private bool IsPass(string stringFileName)
 		{
-			FileStream streamFile = new FileStream(stringFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+			FileStream streamFile;
+			try
+			{
+				streamFile = new FileStream(stringFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+			}
+			catch(Exception ex)
+			{
+				AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("ERROR", "CANNOTOPENFILE"), AIMsg.AIMsgButtons.Ok);
+				LogManager.Write(ex);
+				return false;
+			}
 			byte[] byteData = new byte[streamFile.Length];
 			try
 			{
@@ -586,6 +599,7 @@ namespace renlevik
 		/// </summary>
 		private void tbPassword_TextChanged(object sender, System.EventArgs e)
 		{
+			this.bwsPasswordNext.Enabled = false;
 			if((this.tbPassword.Text.Length) > 2)
 			{
 				this.tbConfirmPassword.Enabled = true;
@@ -595,6 +609,8 @@ namespace renlevik
 					this.stringPassword			  = this.tbPassword.Text;
 					this.bwsPasswordNext.Enabled  = true;
 				}
+				else
+					this.tbConfirmPassword_TextChanged(sender, e);
 			}
 		}
 
@@ -607,6 +623,8 @@ namespace renlevik
 				this.stringPassword				= this.tbConfirmPassword.Text;
 				this.boolIsPassword				= true;
 			}
+			else
+				this.bwsPasswordNext.Enabled	= false;
 		}
 
 		private void bwsFolderCancel_Click(object sender, System.EventArgs e)
