@@ -780,9 +780,9 @@ namespace renlevik
         {
             if (dgvGrid.SelectedRows.Count > 0)
             {
-                // Reads cell 1, the first data column, as the ID; this is the contact ID only when
-                // ID is first in ORDERLIST, unlike the lookups by name elsewhere.
-                string sID = dgvGrid.SelectedRows[0].Cells[1].Value.ToString();
+                // Reads the contact ID from the column named ID, like the lookups by name
+                // elsewhere.
+                string sID = dgvGrid.SelectedRows[0].Cells["ID"].Value.ToString();
                 // The active form must be a frmMainForm2, or the cast fails.
                 frmMainForm2 frmparent = (frmMainForm2) Form.ActiveForm;
                 frmparent.ShowQuickFindGrid("CONTRAHENTID='" + sID + "'", "", "");
