@@ -102,6 +102,10 @@ namespace renlevik
             {
                 fbConnection.Close();
             }
+            else if (dataBaseType == DataBaseType.OtherRemote)
+            {
+                CloseCon();
+            }
             Dispose(true);
             // Take yourself off of the finalization queue 
             // to prevent finalization code for this object 
@@ -331,7 +335,7 @@ namespace renlevik
              }
              finally
              {
-                 ms.Dispose();
+                 if (img == null) ms.Dispose();
              }
 
              return img;
@@ -348,12 +352,12 @@ namespace renlevik
             FileStream fsRead = new FileStream(sPathToFile, FileMode.Open, FileAccess.Read);
             
             //kontrola jestli je nemozne nacist obrazek- cast kodu se po zadani vrati 0
-            if (fsRead.Length == 0) return null;
+            if (fsRead.Length == 0) { fsRead.Close(); return null; }
             
             Image img = null;
             try
             {
-                img = Image.FromStream(fsRead);
+                img = Image.FromStream(new MemoryStream(File.ReadAllBytes(sPathToFile)));
             }
             catch (Exception E)
             {
@@ -716,7 +720,7 @@ namespace renlevik
             finally
             {
                 fbCommand.Dispose();
-                fbCommand = null;
+                fbCommand = new FbCommand(string.Empty, fbConnection);
             }
         }
 
@@ -744,7 +748,7 @@ namespace renlevik
             finally
             {
                 fbCommand.Dispose();
-                fbCommand = null;
+                fbCommand = new FbCommand(string.Empty, fbConnection);
             }
         }
 
@@ -778,7 +782,7 @@ namespace renlevik
             finally
             {
                 fbCommand.Dispose();
-                fbCommand = null;
+                fbCommand = new FbCommand(string.Empty, fbConnection);
             }
         }
 
@@ -988,7 +992,7 @@ namespace renlevik
             drReader = fbCommand.ExecuteReader();
 
             fbCommand.Dispose();
-            fbCommand = null;
+            fbCommand = new FbCommand(string.Empty, fbConnection);
 
             drReader.Close();
             drReader.Dispose();
@@ -1289,9 +1293,11 @@ namespace renlevik
             DateTime d;
             try
             {
-                FbDataReader r = fbCommand.ExecuteReader();
-                r.Read();
-                d = DateTime.Parse(r[0].ToString());
+                using (FbDataReader r = fbCommand.ExecuteReader())
+                {
+                    r.Read();
+                    d = DateTime.Parse(r[0].ToString());
+                }
                 return DateTime.Parse(d.Year + "-" + d.Month + "-" + d.Day + " " + d.Hour + ":" + d.Minute + ":" + d.Second);
             }
             catch (Exception E)
@@ -1500,7 +1506,7 @@ namespace renlevik
             finally
             {
                 fbCommand.Dispose();
-                fbCommand = null;
+                fbCommand = new FbCommand(string.Empty, fbConnection);
             }            
         }
 
@@ -1538,7 +1544,7 @@ namespace renlevik
             finally
             {
                 fbCommand.Dispose();
-                fbCommand = null;
+                fbCommand = new FbCommand(string.Empty, fbConnection);
             }
         }
 
@@ -1733,7 +1739,7 @@ namespace renlevik
             finally
             {
                 fbCommand.Dispose();
-                fbCommand = null;
+                fbCommand = new FbCommand(string.Empty, fbConnection);
             }
         }
 
