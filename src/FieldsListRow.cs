@@ -204,14 +204,14 @@ namespace renlevik
 		{
 			DataBase dataBase = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 			string sID = EscapeSql(this.sFieldID);
-			// No TYPE_FIELD row outside USERFIELD uses this ID, so the field and every row with
-			// its prefix, including the "_COMBO" children, are deleted.
+			// No TYPE_FIELD row outside USERFIELD uses this ID, so the field and its "_COMBO"
+			// children are deleted.
 			if (dataBase.SelectRows("*", "TYPE_FIELD", "FIELD='" + sID + "' AND NAME <> 'USERFIELD'") == 0)
 			{
-				dataBase.DeleteQuery("DELETE FROM TYPE_FIELD WHERE FIELD LIKE '" + sID + "%' AND NAME='USERFIELD'");
+				dataBase.DeleteQuery("DELETE FROM TYPE_FIELD WHERE (FIELD = '" + sID + "' OR FIELD LIKE '" + sID + "_COMBO%') AND NAME='USERFIELD'");
 				if (DB.sDatabaseLocalization == "Remote")
 				{
-					dataBase.DeleteQuery("DELETE FROM TYPE_FIELD_PATTERN WHERE FIELD LIKE '" + sID + "%' AND NAME='USERFIELD'");
+					dataBase.DeleteQuery("DELETE FROM TYPE_FIELD_PATTERN WHERE (FIELD = '" + sID + "' OR FIELD LIKE '" + sID + "_COMBO%') AND NAME='USERFIELD'");
 				}
 			}
 			else
@@ -232,10 +232,10 @@ namespace renlevik
 				}
 				else
 				{
-					dataBase.DeleteQuery("DELETE FROM TYPE_FIELD WHERE FIELD LIKE '" + sID + "%' AND NAME='USERFIELD'");
+					dataBase.DeleteQuery("DELETE FROM TYPE_FIELD WHERE (FIELD = '" + sID + "' OR FIELD LIKE '" + sID + "_COMBO%') AND NAME='USERFIELD'");
 					if (DB.sDatabaseLocalization == "Remote")
 					{
-						dataBase.DeleteQuery("DELETE FROM TYPE_FIELD_PATTERN WHERE FIELD LIKE '" + sID + "%' AND NAME='USERFIELD'");
+						dataBase.DeleteQuery("DELETE FROM TYPE_FIELD_PATTERN WHERE (FIELD = '" + sID + "' OR FIELD LIKE '" + sID + "_COMBO%') AND NAME='USERFIELD'");
 					}
 				}
 			}
@@ -266,12 +266,11 @@ namespace renlevik
 					for (int i = 0; i < addListValues.listAddList.Items.Count; i++)
 					{
 						// The dialog marks the default entry with the suffix " (default)". Cutting
-						// from one character before '(' drops the space as well, for example "Red
-						// (default)" becomes "Red". A value that itself contains '(' is cut at its
-						// first '('.
+						// from one character before the last '(' drops the space as well, for
+						// example "Red (default)" becomes "Red".
 						if (addListValues.listAddList.Items[i].ToString().Contains("(default)"))
 						{
-							int num = addListValues.listAddList.Items[i].ToString().IndexOf('(') - 1;
+							int num = addListValues.listAddList.Items[i].ToString().LastIndexOf('(') - 1;
 							this.arrComboValues[i] = addListValues.listAddList.Items[i].ToString().Remove(num);
 						}
 						else
@@ -304,7 +303,7 @@ namespace renlevik
 					{
 						if (addListValues.listAddList.Items[i].ToString().Contains("(default)"))
 						{
-							int num = addListValues.listAddList.Items[i].ToString().IndexOf('(') - 1;
+							int num = addListValues.listAddList.Items[i].ToString().LastIndexOf('(') - 1;
 							this.arrComboValues[i] = addListValues.listAddList.Items[i].ToString().Remove(num);
 						}
 						else
@@ -341,9 +340,9 @@ namespace renlevik
 				DataBase dataBase = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 				DataBase dataBase2 = new DataBase(Program.AppDir + "\\LANGDB.DAT", DataBase.DataBaseType.LangDB);
 				string sID = EscapeSql(this.sFieldID);
-				// The rename is rejected only when the old name is a language table entry and
-				// TYPE_FIELD also holds the old name; otherwise it goes ahead.
-				if (this.sFieldName != this.txtFieldName.Text && dataBase2.SelectRows("NAME", "LANG", frmMainForm2.sLang + " = '" + EscapeSql(this.sFieldName) + "'") != 0 && dataBase.SelectRows("FIELD", "TYPE_FIELD", "USERNAME = '" + EscapeSql(this.sFieldName) + "'") != 0)
+				// The rename is rejected only when the new name is a language table entry and
+				// TYPE_FIELD also holds the new name; otherwise it goes ahead.
+				if (this.sFieldName != this.txtFieldName.Text && dataBase2.SelectRows("NAME", "LANG", frmMainForm2.sLang + " = '" + EscapeSql(this.txtFieldName.Text) + "'") != 0 && dataBase.SelectRows("FIELD", "TYPE_FIELD", "USERNAME = '" + EscapeSql(this.txtFieldName.Text) + "'") != 0)
 				{
 					AIMsg.Show(AIMsg.AIMsgIcons.Warning, DataLang.SelectLang("ERROR", "WRONGNAME"), AIMsg.AIMsgButtons.Ok);
 				}
