@@ -724,6 +724,9 @@ namespace renlevik
         public bool SaveFilter(FirebirdSql.Data.FirebirdClient.FbTransaction fbTransaction)
         {
 
+            sFilter = "";
+            sTypeFilter = "";
+            sFolderFilter = "";
             // An empty name is rejected before any database query.
             sFilterName = tbFilterName.Text;
             if (sFilterName == null || sFilterName=="")
