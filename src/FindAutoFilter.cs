@@ -228,6 +228,7 @@ namespace renlevik
             this.tbName.TabIndex = 2;
             this.tbName.TextChanged += new System.EventHandler(this.tbName_TextChanged);
             this.tbName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbName_KeyDown);
+            this.tbName.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.tbName_PreviewKeyDown);
             // 
             // panel1
             // 
@@ -551,11 +552,19 @@ namespace renlevik
         /// </summary>
         private void dgvSearchFilter_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvSearchFilter.SelectedRows.Count > 0)
+            // A row is entered while Rows.Add still fills it (under Mono), before it has a value.
+            if (e.RowIndex >= 0 && dgvSearchFilter.Rows[e.RowIndex].Cells[0].Value != null)
             {
-                string sFilterName = dgvSearchFilter.SelectedRows[0].Cells[0].Value.ToString();
+                string sFilterName = dgvSearchFilter.Rows[e.RowIndex].Cells[0].Value.ToString();
                 autoFilters.SelectFilter(sFilterName);
             }
+        }
+
+        private void tbName_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            // Enter is kept for the text box so the form's accept button does not take it.
+            if (e.KeyCode == Keys.Enter)
+                e.IsInputKey = true;
         }
 
         private void tbName_KeyDown(object sender, KeyEventArgs e)
