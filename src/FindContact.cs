@@ -224,6 +224,8 @@ namespace renlevik
             // The id passed for editing comes from the row of the current cell, but the refresh
             // below uses the first selected row. With full-row single selection these are normally
             // the same row.
+            if (dgvContrahents.CurrentCellAddress.Y < 0)
+                return;
             string dgvID = dgvContrahents.Rows[dgvContrahents.CurrentCellAddress.Y].Cells[0].Value.ToString();
             if (contacts.EditContact(dgvID))
             {
