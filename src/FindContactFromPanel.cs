@@ -209,9 +209,10 @@ namespace renlevik
         /// </summary>
         private void dgvSearchContact_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvSearchContact.SelectedRows.Count > 0)
+            // A row is entered while Rows.Add still fills it (under Mono), before it has a value.
+            if (e.RowIndex >= 0 && dgvSearchContact.Rows[e.RowIndex].Cells[0].Value != null)
             {
-                string sSelectedId = dgvSearchContact.SelectedRows[0].Cells[0].Value.ToString();
+                string sSelectedId = dgvSearchContact.Rows[e.RowIndex].Cells[0].Value.ToString();
                 contacts.SelectContact(sSelectedId);
             }
         }
