@@ -69,7 +69,7 @@ namespace renlevik
                 else
                     if (data.dtTable.Rows[i].ItemArray[1].ToString() != "")
                     {
-                        cmbSearchIn.Items.Add(data2.dtTable.Rows[0].ItemArray[0].ToString());
+                        cmbSearchIn.Items.Add(data.dtTable.Rows[i].ItemArray[1].ToString());
                         lstSearchInValues.Add(data.dtTable.Rows[i].ItemArray[0].ToString());
                     }
 
@@ -77,7 +77,7 @@ namespace renlevik
 
             // The contact entry is appended last, so it is always the final combo index.
             cmbSearchIn.Items.Add(DataLang.SelectLang("DefaultFields", "CONTRAHENTID"));
-            lstSearchInValues.Add("CONTRAHENT");
+            lstSearchInValues.Add("CONTRAHENTID");
 
             data.Dispose(); data = null;
             data2.Dispose(); data2 = null;
