@@ -230,6 +230,8 @@ namespace renlevik {
                 db.SelectRows("NAME, USERNAME, PARENTID", "FOLDERS", "NAME='" + sFolder.Replace("'", "''") + "'");
                 string sPar = db.dtTable.Rows[0].ItemArray[2].ToString();
                 string sUsNm = db.dtTable.Rows[0].ItemArray[1].ToString();
+                db.Dispose();
+                db = null;
                 if (sPar == "0")
                 {
                     sUsNm = DataLang.SelectLang("ALL", "ALL") + " > " + sUsNm;
@@ -265,9 +267,10 @@ namespace renlevik {
             // Moving through the results highlights the folder in the tree view. This happens only
             // when the form was built with a Folders instance, because the other constructors
             // leave folders null.
-            if (dgvSearchFolder.SelectedRows.Count > 0 && folders != null)
+            // A row is entered while Rows.Add still fills it (under Mono), before it has a value.
+            if (e.RowIndex >= 0 && dgvSearchFolder.Rows[e.RowIndex].Cells[0].Value != null && folders != null)
             {
-                string sFolderName = dgvSearchFolder.SelectedRows[0].Cells[0].Value.ToString();
+                string sFolderName = dgvSearchFolder.Rows[e.RowIndex].Cells[0].Value.ToString();
                 folders.SelectFolder(sFolderName);
             }
         }
