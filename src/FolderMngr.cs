@@ -859,7 +859,7 @@ namespace renlevik
                         fMainForm.folders.bRefresh = true;
 					}
 					else 
-						if (n != null && node.Key != n.Key)
+						if (ELEMENTS_TYPE == FOLDERS && n != null && node.Key != n.Key)
 					{
 						db.UpdateTable("FOLDERS", "PARENTID", (n.Key).ToString(), "NAME='"+(node.Key).ToString()+"'");
 						LoadFolders((n.Key).ToString());
