@@ -783,6 +783,8 @@ namespace renlevik
 
             if (e.KeyValue == (int)Keys.Escape)
             {
+                bEditMode = false;
+                textBox.Parent.Controls[1].Visible = true;
                 textBox.Visible = false;
             }
             else if (e.KeyValue == (int)Keys.Enter)
@@ -915,6 +917,8 @@ namespace renlevik
                             XGraphics xgraph = XGraphics.FromPdfPage(page);
                             XImage ximg = XImage.FromFile(Program.AppDir + "\\cache\\" + iCacheIndex + ".jpg");
                             xgraph.DrawImage(ximg, 10, 10, page.Width - 20, page.Height - 20);
+                            xgraph.Dispose();
+                            ximg.Dispose();
                             index++;
                             iCacheIndex++;
                         }
@@ -1418,6 +1422,10 @@ namespace renlevik
         {
             for (int i = flpFolders.Controls.Count - 1; i >= 0; i--)
             {
+                if (flpFolders.Controls[i].Name == "DOCS" || flpFolders.Controls[i].Name == "BACK")
+                {
+                    continue;
+                }
                 if (Refresher.dctRefreshFolder.ContainsKey(sOpenFolder) && Refresher.dctRefreshFolder[sOpenFolder].lstDeleteChildFolder.Contains(flpFolders.Controls[i].Controls[0].Name))
                 {
                     if (flpFolders.InvokeRequired)
