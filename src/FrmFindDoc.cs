@@ -1196,15 +1196,20 @@ namespace renlevik
 				// left out here and handled by its own branch.
 				if (lstFieldType[cbxField.SelectedIndex] == "c" && lstFieldName[cbxField.SelectedIndex] != "CONTRAHENTID")
 				{
+					string sMatches = GetMatchesList();
+					if (sMatches == "" && tbName.Text.Length > 0)
+					{
+						sMatches = "1=0";
+					}
 					if (sCondition == "")
 					{
-						// GetMatchesList returns empty for empty text or no matches; the AND
-						// branch below then yields "AND ()".
-						sCondition += GetMatchesList();
+						// GetMatchesList returns empty for empty text, which adds no filter; text
+						// with no matches gives a condition that is never true.
+						sCondition += sMatches;
 					}
-					else
+					else if (sMatches != "")
 					{
-						sCondition = sCondition + " AND (" + GetMatchesList() + ")";
+						sCondition = sCondition + " AND (" + sMatches + ")";
 					}
 				}
                 else if (lstFieldType[cbxField.SelectedIndex] == "d")
@@ -1272,14 +1277,19 @@ namespace renlevik
 				}
 				else if(lstFieldName[cbxField.SelectedIndex] == "CONTRAHENTID" && tbName.Text.Length > 0)
 				{
+					string sMatches = GetMatchesContrahent();
+					if (sMatches == "")
+					{
+						sMatches = "1=0";
+					}
 					if (sCondition != "")
 					{
-						// Text that matches no contrahent yields an empty list and so "AND ()".
-						sCondition = sCondition + " AND (" + GetMatchesContrahent() + ")";
+						// Text that matches no contrahent gives a condition that is never true.
+						sCondition = sCondition + " AND (" + sMatches + ")";
 					}
 					else
 					{
-						sCondition = sCondition + " (" + GetMatchesContrahent() + ")";
+						sCondition = sCondition + " (" + sMatches + ")";
 					}
 				}
             }
@@ -1389,7 +1399,7 @@ namespace renlevik
 
 			DataBase dbList = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
-			// Empty when the shelf has no binders, which leaves "()" in the caller.
+			// A shelf with no binders gives a condition that is never true.
 			dbList.SelectRows("NAME", "BINDERS", "SHELF_ID = '" + lstShelf[cbxShelf.SelectedIndex] + "'");
 
 			foreach (DataRow data in dbList.dtTable.Rows)
@@ -1408,7 +1418,7 @@ namespace renlevik
 			dbList.Dispose();
 			dbList = null;
 
-			return sCondition;
+			return sCondition == "" ? "1=0" : sCondition;
 		}
 
 		private string GetMatchesList()
