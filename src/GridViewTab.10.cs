@@ -145,6 +145,7 @@ namespace renlevik
                     {
                         DataBase dbBigImage = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
                         Image imgbBigImage = ResizedImage.FixedSize(dbBigImage.DBToImage("BIN", "DATA", "ID='" + QuoteSqlValue(sDocId) + "' AND NAME='" + QuoteSqlValue(lvAttList.Items[0].Name) + "'"), pbxBigPreview.Width, pbxBigPreview.Height);
+                        dbBigImage.Dispose();
                         pbxBigPreview.BackgroundImage = imgbBigImage;
                         lvAttList.Items[0].Selected = true;
                         cmsPBoxBig.Enabled = true;
@@ -300,6 +301,8 @@ namespace renlevik
             {
                 AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("ERROR", "CANNOTSAVEFILE"), AIMsg.AIMsgButtons.Ok);
                 LogManager.Write(er);
+                Cursor.Current = Cursors.Arrow;
+                return;
             }
             FileStream fstr = new FileStream(Program.AppDir + @"\cache\rsimg", FileMode.Open, FileAccess.Read);
             byte[] b = new byte[0];
@@ -331,6 +334,8 @@ namespace renlevik
             {
                 AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("ERROR", "CANNOTSAVEFILE"), AIMsg.AIMsgButtons.Ok);
                 LogManager.Write(err);
+                Cursor.Current = Cursors.Arrow;
+                return;
             }
             fstr = new FileStream(Program.AppDir + @"\cache\rsimg", FileMode.Open, FileAccess.Read);
             try
