@@ -217,6 +217,7 @@ namespace renlevik
                         // column and label index are advanced here instead. The title stays in
                         // place with an empty value cell beside it. Height example: 5 rows plus a
                         // description give 20 * 5 + 40 = 140 pixels.
+                        g++;
                         continue;
                     }
                     else
@@ -360,6 +361,10 @@ namespace renlevik
                                     if (dbTypeFields.dtTable.Rows.Count == 0)
                                     {
                                         //local database return nothing
+                                        dbTypeFields.Dispose();
+                                        iNewRow++;
+                                        iLblTitleLblText++;
+                                        g++;
                                         continue;
                                     }
                                     string sName = dbTypeFields.dtTable.Rows[0].ItemArray[0].ToString();
@@ -792,6 +797,12 @@ namespace renlevik
 
             //Get height
             int iImgHeight = Convert.ToInt32((img.Height * 100) / dpi);
+
+            int iX = (int)(Math.Round(e.PageSettings.HardMarginX));
+            int iY = (int)(Math.Round(e.PageSettings.HardMarginY));
+            iImgWidth = Math.Min(iImgWidth, e.PageBounds.Width - iX * 2);
+            iImgHeight = Math.Min(iImgHeight, e.PageBounds.Height - iY * 2);
+            DrawPrintedImage(e.Graphics, pdScannedAttachment, img, new Rectangle(iX, iY, iImgWidth, iImgHeight));
 
             // Each page advances to the next attachment. After the last one, intAttach and intPage
             // are reset so a later job starts over.
