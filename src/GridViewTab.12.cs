@@ -258,16 +258,6 @@ namespace renlevik
             this.dnmTabControl.TabPages.Add(tpTabPage);
             this.dnmTabControl.TabPages[sTitle].Selected = true;
 
-            // The page returned is a second, separate instance with the same name, title and
-            // unique name. It is not the one added to dnmTabControl.
-            tpTabPage = new Crownwood.DotNetMagic.Controls.TabPage(sTitle);
-            tpTabPage.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom)
-                        | AnchorStyles.Left)
-                        | AnchorStyles.Right);
-            tpTabPage.Name = sName;
-
-            tpTabPage.Title = sTitle;
-            tpTabPage.UniqueName = sUniqueName;
             this.Parent.AddTabLabel(sTitle, sName);
 
             return tpTabPage;
@@ -514,8 +504,9 @@ namespace renlevik
             {
                 this.pbPictureOne.Image = imgScannedIamge[2];
                 this.pbPictureTwo.Image = imgScannedIamge[3];
-                this.lblLabelOne.Text = (dSmallCurrentScan[sCurrentName] - 1).ToString();
-                this.lblLabelTwo.Text = (dSmallCurrentScan[sCurrentName]).ToString();
+                dSmallCurrentScan[sCurrentName]++;
+                this.lblLabelOne.Text = (dSmallCurrentScan[sCurrentName] - 2).ToString();
+                this.lblLabelTwo.Text = (dSmallCurrentScan[sCurrentName] - 1).ToString();
                 this.lblLabelThree.Text = "";
                 this.panelOne.BackColor = Color.Transparent;
                 this.panelTwo.BackColor = Color.FromArgb(50, 79, 138);
