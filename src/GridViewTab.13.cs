@@ -378,9 +378,12 @@ namespace renlevik
                             // default A4 page of 595 x 842 points, the image fills 575 x 822
                             // points at (10, 10).
                             graphics.DrawImage(xImage, 10, 10, page.Width - 20, page.Height - 20);
+                            xImage.Dispose();
+                            graphics.Dispose();
                             intSide++;
                         }
                         document.Save(filePath);
+                        document.Dispose();
                     }
                     else
                     {
