@@ -80,9 +80,9 @@ namespace renlevik
                 {
                     bwsLeftEndButton.Invoke(new SetLabelEnabled(SetLabelEnabledMethod), new object[] { bwsLeftEndButton, false });
                 }
-                else if (pAttachmentsPreview.Controls.Count > 1)
+                else
                 {
-                    pAttachmentsPreview.Controls[1].Enabled = false;
+                    bwsLeftEndButton.Enabled = false;
                 }
                 SetLabelEnabledThreadSafe(bwsRightButton, true);
                 SetLabelEnabledThreadSafe(bwsRightEndButton, true);
