@@ -633,11 +633,14 @@ namespace renlevik
                 sPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             String sDir = sPath+Path.DirectorySeparatorChar + this.dnmTabPage.Title;
             List<String> ListToReturn = new List<string>();
+            DataBase dbDoc = null;
+            try
+            {
 
             if (Directory.Exists(sDir) == false)               
                 Directory.CreateDirectory(sDir);            
 
-            DataBase dbDoc = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            dbDoc = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             Dictionary<String, String> dcIdBinder = new Dictionary<String, String>();
             Cursor.Current = Cursors.WaitCursor;
             List<String> lstHelper = new List<String>();
@@ -715,6 +718,8 @@ namespace renlevik
 								// The image is stretched to the page with a 10-point margin on
 								// each side, hence the 20 subtracted from width and height.
 								gfx.DrawImage(img, 10, 10,page.Width - 20,page.Height - 20);
+								img.Dispose();
+								gfx.Dispose();
 								j2++;
 								i++;
 							}
@@ -729,9 +734,14 @@ namespace renlevik
             // The binder folder goes last, after the per-document entries. ExportBinderWithExcel
             // reads it from that position.
             ListToReturn.Add(sDir);
+            }
+            finally
+            {
             refresherThread.Abort();
+            if (dbDoc != null)
             dbDoc.Dispose();          
             dbDoc = null;
+            }
             return ListToReturn;
         }
 
