@@ -136,6 +136,7 @@ namespace renlevik
             // Single quotes are doubled and null values become empty strings before they go into
             // the SQL literals.
             pbxBigPreview.BackgroundImage = ResizedImage.FixedSize(dbDataBase.DBToImage("BIN", "DATA", "ID='" + (sDocId ?? String.Empty).Replace("'", "''") + "' AND NAME='" + (FileName ?? String.Empty).Replace("'", "''") + "'"), pbxBigPreview.Width, pbxBigPreview.Height);
+            dbDataBase.Dispose();
             cmsPBoxBig.Enabled = true;
 
             if (UserData.GetDocRight(sDocId) == "2")
@@ -165,6 +166,7 @@ namespace renlevik
                 // The query matches document ID, scan name and page. Quotes are doubled as in
                 // LoadBigPreviewFromFile.
                 pbxBigPreview.BackgroundImage = ResizedImage.FixedSize(dbDataBase.DBToImage("BIN", "DATA", "ID='" + (sDocId ?? String.Empty).Replace("'", "''") + "' AND NAME='" + (sPath ?? String.Empty).Replace("'", "''") + "' AND SIDE ='" + iSide.ToString() + "'"), pbxBigPreview.Width, pbxBigPreview.Height);
+                dbDataBase.Dispose();
                 cmsPBoxBig.Enabled = true;
 
                 // Delete and rotate are offered together, and only for document right "2".
@@ -271,6 +273,17 @@ namespace renlevik
                 {
                     bwsLeftEndButton.Enabled = false;
                     bwsLeftButton.Enabled = false;
+                }
+                string sPath = sSmallNames[iSmallScanAttach];
+                if (iCurrentPreviewPage == dSmallCountScan[sPath])
+                {
+                    bwsRightEndButton.Enabled = false;
+                    bwsRightButton.Enabled = false;
+                }
+                else
+                {
+                    bwsRightButton.Enabled = true;
+                    bwsRightEndButton.Enabled = true;
                 }
             }
         }
