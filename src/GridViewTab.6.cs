@@ -274,8 +274,8 @@ namespace renlevik
                     foreach (KeyValuePair<string, string> kvp in Refresher.dctEditDoc)
                         if (UserData.CheckFolderContains(kvp.Key, sName) && !lstFillDocs.Contains(kvp.Key))
                         {
-                            // An empty grid gets its columns before its first row.
-                            if (dgvGrid.Rows.Count == 0)
+                            // A grid without columns gets them before its first row.
+                            if (dgvGrid.Columns.Count == 0)
                                 AddColumnsToGrid();
 
                             if (dgvGrid.InvokeRequired)
@@ -290,7 +290,7 @@ namespace renlevik
                     foreach (KeyValuePair<string, string> kvp in Refresher.dctAddDoc)
                         if (UserData.CheckFolderContains(kvp.Key, sName))
                         {
-                            if (dgvGrid.Rows.Count == 0)
+                            if (dgvGrid.Columns.Count == 0)
                                 AddColumnsToGrid();
 
                             if (dgvGrid.InvokeRequired)
@@ -307,7 +307,7 @@ namespace renlevik
                     foreach (KeyValuePair<string, string> kvp in Refresher.dctAddDoc)
                         if (UserData.GetDocType(kvp.Key) == sName)
                         {
-                            if (dgvGrid.Rows.Count == 0)
+                            if (dgvGrid.Columns.Count == 0)
                                 AddColumnsToGrid();
 
                             if (dgvGrid.InvokeRequired)
@@ -325,7 +325,7 @@ namespace renlevik
                     // membership.
                     foreach (KeyValuePair<string, string> kvp in Refresher.dctAddDoc)
                     {
-                        if (dgvGrid.Rows.Count == 0)
+                        if (dgvGrid.Columns.Count == 0)
                             AddColumnsToGrid();
 
                         if (dgvGrid.InvokeRequired)
