@@ -606,7 +606,14 @@ namespace renlevik
                                 {
                                     if (Program.bPersianCalendar)
                                     {
-                                        content[f + secondColumns] = FarsiLibrary.Utils.PersianDateConverter.ToPersianDate((dbContents.dtTable.Rows[n].ItemArray[f + 1].ToString())).ToString().Substring(0, 10);
+                                        try
+                                        {
+                                            content[f + secondColumns] = FarsiLibrary.Utils.PersianDateConverter.ToPersianDate((dbContents.dtTable.Rows[n].ItemArray[f + 1].ToString())).ToString().Substring(0, 10);
+                                        }
+                                        catch
+                                        {
+                                            content[f + secondColumns] = "";
+                                        }
                                     }
                                     else
                                     {
