@@ -725,9 +725,10 @@ namespace renlevik
                             foreach (DataRow drFiles in dbDataBase.dtTable.Rows)
                             {
                                 string[] PdfFile = drFiles[0].ToString().Split('_', '.');
-                                if (int.Parse(PdfFile[1]) >= iFileName)
+                                int iPdfNumber;
+                                if (int.TryParse(PdfFile[PdfFile.Length - 2], out iPdfNumber) && iPdfNumber >= iFileName)
                                 {
-                                    iFileName = int.Parse(PdfFile[1]) + 1;
+                                    iFileName = iPdfNumber + 1;
                                 }
                             }
                         }
