@@ -560,6 +560,7 @@ namespace renlevik
             SplashScreen formSplash = new SplashScreen(sPath);
 
             Application.Run(formSplash);
+            GC.KeepAlive(mutex);
 
             // Application.Run returns when the splash or the form that follows it closes; a
             // restart is requested only if some form set bRestart.
