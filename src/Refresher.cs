@@ -245,6 +245,7 @@ namespace renlevik
             Int32 dataRows = dbH.SelectRows("*", "HISTORY", "OTIME > '" + EscapeSql(sTime) + "' AND USERNAME<>'" + EscapeSql(UserData.sUserLogin) + "' ORDER BY OTIME DESC");
             if (dataRows == 0)
             {
+                dbH.Dispose();
                 return false;
             }
             for (int i = 0; i < dbH.dtTable.Rows.Count; i++)
@@ -456,13 +457,13 @@ namespace renlevik
                     bFolder = true;
                     // UserData is updated during the scan, while dctRefreshFolder only collects
                     // the tree changes grouped by parent folder (sAdd) for the main screen.
-                    UserData.AddFolder(sId);
                     if (!dctRefreshFolder.ContainsKey(sAdd))
                     {
                         dctRefreshFolder.Add(sAdd, new Folder(new List<String>(), new List<String>(), new List<String>()));
                     }
                     if (!dctRefreshFolder[sAdd].lstDeleteChildFolder.Contains(sId))
                     {
+                        UserData.AddFolder(sId);
                         dctRefreshFolder[sAdd].lstAddedChildFolder.Add(sId);
                         if (dctRefreshFolder[sAdd].lstEditChildFolder.Contains(sId))
                         {
@@ -660,8 +661,7 @@ namespace renlevik
                 }
             }
 
-            // dbH is disposed only on this path; the early return for an empty history leaves it
-            // open.
+            // dbH is disposed here and on the early return for an empty history.
             dbH.Dispose();
             return true;
         }
