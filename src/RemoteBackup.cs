@@ -261,7 +261,7 @@ namespace renlevik
             dbDBs.Dispose();
             dbDBs = null;
 
-            if (Program.bPersianCalendar)
+            if (Program.bPersianCalendar && iCount > 0)
                 return FarsiLibrary.Utils.PersianDateConverter.ToPersianDate(sTime).ToString();
             else
                 return sTime;
