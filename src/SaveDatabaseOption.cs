@@ -256,6 +256,7 @@ namespace renlevik
             this.tbxPassword.Name = "tbxPassword";
             this.tbxPassword.Size = new System.Drawing.Size(140, 21);
             this.tbxPassword.TabIndex = 4;
+            this.tbxPassword.TextChanged += new System.EventHandler(this.tbxConfirmPassword_TextChanged);
             // 
             // lblPassword
             // 
@@ -809,10 +810,21 @@ namespace renlevik
         {
             if (sServerLocalization == "Local")
             {
-                tbxPassword.Enabled = false;
-                tbxConfirmPassword.Enabled = false;
-                if (bDatabaseNameOK == true)
-                    bwsCreate.Enabled = true;
+                if (rbtWithoutPassword.Checked)
+                {
+                    tbxPassword.Enabled = false;
+                    tbxConfirmPassword.Enabled = false;
+                    sPassword = null;
+                    if (bDatabaseNameOK == true)
+                        bwsCreate.Enabled = true;
+                }
+                else
+                {
+                    bPasswordEquals = (tbxConfirmPassword.Text == tbxPassword.Text);
+                    bwsCreate.Enabled = bPasswordEquals && bDatabaseNameOK;
+                    if (bPasswordEquals)
+                        sPassword = tbxConfirmPassword.Text;
+                }
             }
         }
 
@@ -821,11 +833,12 @@ namespace renlevik
             if (sServerLocalization == "Local")
             {
                 bPasswordEquals = (tbxConfirmPassword.Text == tbxPassword.Text);
+                if (bPasswordEquals)
+                    sPassword = tbxConfirmPassword.Text;
                 if ((tbxConfirmPassword.Text == tbxPassword.Text) && (bDatabaseNameOK == true))
                 {
                     bwsCreate.Enabled = true;
                     sDatabaseName = tbDatabaseName.Text;
-                    sPassword = tbxConfirmPassword.Text;
                 }
                 else
                 {
