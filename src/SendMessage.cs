@@ -429,12 +429,12 @@ namespace renlevik
             if (checkCode == "OK")
             {
                 AIMsg.Show(AIMsg.AIMsgIcons.Information, DataLang.SelectLang("SendMessage", "MessageSend"), AIMsg.AIMsgButtons.Ok);
-                
+                this.Close();
             }
             else if (checkCode != null && checkCode != "OK")
             {
                 AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("SendMessage", "Error"), AIMsg.AIMsgButtons.Ok);
-                
+                this.Close();
             }
         
         }
@@ -483,7 +483,7 @@ namespace renlevik
             // Both values are escaped so an '&' or '=' in the message cannot split the query;
             // "a&b" is sent as "a%26b".
             webBrowser.Url = new Uri("http://www.board.example/sendmsg/sendmessage.php?usermail=" + Uri.EscapeDataString(this.textboxMail.Text) + "&message=" + Uri.EscapeDataString(this.textboxMessage.Text), System.UriKind.Absolute);
-            this.Close();
+            this.DialogResult = DialogResult.None;
         }
 
         private void SendMessage_Load(object sender, EventArgs e)
