@@ -1991,8 +1991,7 @@ namespace renlevik
         }
 
         /// <summary>
-        /// Recalculates how many shelves fit. It shows or hides at most one shelf per call, so a
-        /// large height change may need several calls to settle.
+        /// Recalculates how many shelves fit and shows or hides shelves at the bottom to match.
         /// </summary>
         public void ResizeView(int iHeight, int iWidth)
         {
@@ -2011,30 +2010,36 @@ namespace renlevik
 
             if (iShelfCount > iShelfVisibleCount)
             {
-                iShelfVisibleCount = iShelfCount;
-
-                // jeżeli istnieje i nie wiecej niż
-                if ((iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1 <= tlpShelfs.RowStyles.Count)
+                while (iShelfVisibleCount < iShelfCount)
                 {
-                    tlpShelfs.RowStyles[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2].Height = 160;
-                    tlpShelfs.RowStyles[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1].Height = 23;
+                    iShelfVisibleCount++;
 
-                    tlpShelfs.Controls[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2].Visible = true;
-                    tlpShelfs.Controls[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1].Visible = true;
+                    // jeżeli istnieje i nie wiecej niż
+                    if ((iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1 <= tlpShelfs.RowStyles.Count)
+                    {
+                        tlpShelfs.RowStyles[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2].Height = 160;
+                        tlpShelfs.RowStyles[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1].Height = 23;
+
+                        tlpShelfs.Controls[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2].Visible = true;
+                        tlpShelfs.Controls[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1].Visible = true;
+                    }
                 }
             }
             else if (iShelfCount < iShelfVisibleCount && iShelfVisibleCount * 2 <= tlpShelfs.Controls.Count)
             {
-                // jeżeli istnieje i nie wiecej niż
-                if ((iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1 <= tlpShelfs.RowStyles.Count)
+                while (iShelfVisibleCount > iShelfCount)
                 {
-                    tlpShelfs.RowStyles[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2].Height = 0;
-                    tlpShelfs.RowStyles[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1].Height = 0;
+                    // jeżeli istnieje i nie wiecej niż
+                    if ((iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1 <= tlpShelfs.RowStyles.Count)
+                    {
+                        tlpShelfs.RowStyles[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2].Height = 0;
+                        tlpShelfs.RowStyles[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1].Height = 0;
 
-                    tlpShelfs.Controls[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2].Visible = false;
-                    tlpShelfs.Controls[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1].Visible = false;
+                        tlpShelfs.Controls[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2].Visible = false;
+                        tlpShelfs.Controls[(iShelfMostUp - 1 + iShelfVisibleCount - 1) * 2 + 1].Visible = false;
+                    }
+                    iShelfVisibleCount--;
                 }
-                iShelfVisibleCount = iShelfCount;
             }
             
             tlpShelfs.Controls[tlpShelfs.Controls.Count - 1].Size = new Size(iWidth, 23);
@@ -2163,7 +2168,14 @@ namespace renlevik
                     tlpShelfs.RowCount = tlpShelfs.RowCount + 2;
                 }
 
-                Shelf shelf = new Shelf(frmMain, this, iShelfPosition, sShelfName, sUsername, iTabWidth);
+                Shelf shelf = new Shelf(frmMain, this, iShelfPosition + 1, sShelfName, sUsername, iTabWidth);
+                foreach (KeyValuePair<string, Shelf> kvp in dctShelfs)
+                {
+                    if (kvp.Value.iShelfPosition >= iShelfPosition + 1)
+                    {
+                        kvp.Value.iShelfPosition++;
+                    }
+                }
                 dctShelfs.Add(sShelfName, shelf);
 
                 #region flp
