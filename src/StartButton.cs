@@ -82,6 +82,7 @@ namespace renlevik
             set
             {
                 image = value;
+                GetPoints();
                 Invalidate();
             }
         }
