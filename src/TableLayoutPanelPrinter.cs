@@ -32,6 +32,8 @@ namespace renlevik
 
             float CurrentY;
 
+            int mCurrentControl;
+
             List<float> RowsHeight;
             List<float> ColumnsWidth;
 
@@ -110,7 +112,7 @@ namespace renlevik
             string tlpText;
             bool bResult = false;
 
-            for (int i = 0; i < tlpPanel.Controls.Count; i++)
+            for (int i = mCurrentControl; i < tlpPanel.Controls.Count; i++)
             {
                 tlpControlFont= tlpPanel.Font;
                 tlpControlForeColor = tlpPanel.ForeColor;
@@ -170,11 +172,14 @@ namespace renlevik
                     CurrentY += tlpFillHeight;
                 }
 
-                if (CurrentY > PageHeight - (TopMargin + BottomMargin))
+                if (CurrentY > PageHeight - (TopMargin + BottomMargin) && i + 1 < tlpPanel.Controls.Count)
                 {
+                    mCurrentControl = i + 1;
+                    bResult = true;
                     return bResult;
                 }
             }
+            mCurrentControl = 0;
             return bResult;
         }
 
@@ -190,6 +195,7 @@ namespace renlevik
             {
                 AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("ERROR", "CANNOTMAKEOPERATION"), AIMsg.AIMsgButtons.Ok);
                 LogManager.Write(e);
+                mCurrentControl = 0;
                 return false;
             }
         }
