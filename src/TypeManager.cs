@@ -872,9 +872,8 @@ namespace renlevik
                         if (dialog.listAddList.Items[l].ToString().Contains("(default)"))
                         {
                             // This uses the same marker stripping as
-                            // cbTypeCombo_SelectedIndexChanged and also relies on the first '('
-                            // being the marker.
-                            int iRemove = dialog.listAddList.Items[l].ToString().IndexOf('(') - 1;
+                            // cbTypeCombo_SelectedIndexChanged: the last '(' is the marker.
+                            int iRemove = dialog.listAddList.Items[l].ToString().LastIndexOf('(') - 1;
                             sAddListValues[l] = dialog.listAddList.Items[l].ToString().Remove(iRemove);
                         }
                         else
@@ -934,6 +933,7 @@ namespace renlevik
             tmPanel.Controls.Add(tbTypeName);
             // sOldTypeName is kept so that saving an unchanged name can be recognised.
             sOldTypeName = tmTreeControl.SelectedNode.Text;
+            sNameType = null;
 
             DataBase db = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             db.SelectRows("ICONFILE", "TYPY", "NAME = '" + sSelected + "'");
@@ -1122,6 +1122,7 @@ namespace renlevik
             tbTypeName.BorderStyle = BorderStyle.FixedSingle;
             tbTypeName.TextChanged += new EventHandler(tbTypeName_TextChanged);
             tmPanel.Controls.Add(tbTypeName);
+            sNameType = null;
 
             
             //Usunięcie przycisków zapisu i anulowania.
@@ -1529,8 +1530,8 @@ namespace renlevik
                         if (dialog.listAddList.Items[l].ToString().Contains("(default)"))
                         {
                             // The " (default)" marker is cut off starting at the space before the
-                            // first '('. For example, "Blue (default)" becomes "Blue".
-                            int iRemove = dialog.listAddList.Items[l].ToString().IndexOf('(') - 1;
+                            // last '('. For example, "Blue (default)" becomes "Blue".
+                            int iRemove = dialog.listAddList.Items[l].ToString().LastIndexOf('(') - 1;
                             sNewAddListValues[l] = dialog.listAddList.Items[l].ToString().Remove(iRemove);
                         }
                         else
@@ -1769,6 +1770,8 @@ namespace renlevik
         {
             //Połączenie z bazą danych.
             DataBase db1 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            db1.SelectRows("NAME", "TYPY", "USERNAME = '" + SqlText(cbDocumentType.SelectedItem.ToString()) + "'");
+            sSelected = db1.dtTable.Rows[0].ItemArray[0].ToString();
             int iWAR;
             if (DB.sDatabaseLocalization == "Local")
             {
@@ -1833,6 +1836,8 @@ namespace renlevik
         {
             //Połączenie się z bazmi danych.
             DataBase db1 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            db1.SelectRows("NAME", "TYPY", "USERNAME = '" + SqlText(cbDocumentType.SelectedItem.ToString()) + "'");
+            sSelected = db1.dtTable.Rows[0].ItemArray[0].ToString();
             int iDefaultWar, iUserWar;
             if (DB.sDatabaseLocalization == "Local")
             {
