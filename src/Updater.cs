@@ -25,7 +25,9 @@ namespace renlevik
             // Pobierz numer wersji
             string wersja = web.Document.Body.InnerText;
             // Bierzemy aktualna wersje
-            int currVers = Int32.Parse(wersja);
+            int currVers;
+            if (!Int32.TryParse(wersja, out currVers))
+                return;
 
             // Sprawdz czy aktualna wersja jest mniejsza niz
             // aktualnie pobrana
