@@ -67,7 +67,11 @@ namespace renlevik
         private void Completed(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
             //ustawienie wyniku
-            if (!this.bCanceled)
+            if (e.Error != null)
+            {
+                this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            }
+            else if (!this.bCanceled && !e.Cancelled)
             {
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 AIMsg.Show(AIMsg.AIMsgIcons.Information, DataLang.SelectLang("Update", "UpdateDone"), AIMsg.AIMsgButtons.Ok);
