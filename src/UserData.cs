@@ -389,7 +389,7 @@ namespace renlevik
         }
         public static void DeleteDocFromFolder(string sDocId, string sFolder)
         {
-            if (DB.sDatabaseLocalization == "Remote")
+            if (DB.sDatabaseLocalization == "Remote" || DB.sDatabaseLocalization == "Local")
             {
                 if (dctlstFolder.ContainsKey(sFolder))
                 {
