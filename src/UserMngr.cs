@@ -527,7 +527,10 @@ namespace renlevik
 			else if (rbtFolder.Checked)
 			{
 				SaveGrid("FOLDERS");
-				AccessLevelGridLoadFolders();
+				if (dgvGroupAccess.CurrentCell != null)
+				{
+					AccessLevelGridLoadFolders();
+				}
 			}
 			
 			if(dgvGroupAccess.CurrentCell != null)
@@ -600,17 +603,18 @@ namespace renlevik
 					if (sAccessLevel == "1")
 					{
 						// Folder rows have six values but the access grid declares five columns.
-						// The leading image lands in the hidden NAME column, and the access flags
-						// are shifted one place compared with the binder rows.
-						dgvAccessLevel.Rows.Add(iImage, sLevel + rowFolder[0].ToString(), false, true, false, false);
+						// The hidden NAME column holds the display name without its indent, which
+						// is the key SaveGrid looks up, and the access flags are shifted one place
+						// compared with the binder rows.
+						dgvAccessLevel.Rows.Add(rowFolder[0].ToString(), sLevel + rowFolder[0].ToString(), false, true, false, false);
 					}
 					else if (sAccessLevel == "2")
 					{
-						dgvAccessLevel.Rows.Add(iImage, sLevel + rowFolder[0].ToString(), false, false, true, false);
+						dgvAccessLevel.Rows.Add(rowFolder[0].ToString(), sLevel + rowFolder[0].ToString(), false, false, true, false);
 					}
 					else if (sAccessLevel == "3")
 					{
-						dgvAccessLevel.Rows.Add(iImage, sLevel + rowFolder[0].ToString(), false, false, false, true);
+						dgvAccessLevel.Rows.Add(rowFolder[0].ToString(), sLevel + rowFolder[0].ToString(), false, false, false, true);
 					}
 					// Folders are keyed by the display name without its indent, while SaveGrid
 					// looks up cell 0 of each row. Which of the two matches depends on what cell 0
@@ -619,7 +623,7 @@ namespace renlevik
 				}
 				else
 				{
-					dgvAccessLevel.Rows.Add(iImage, sLevel + rowFolder[0].ToString(), true, false, false, false);
+					dgvAccessLevel.Rows.Add(rowFolder[0].ToString(), sLevel + rowFolder[0].ToString(), true, false, false, false);
 					dctFolBinNoAccess.Add(rowFolder[0].ToString(), rowFolder[1].ToString());
 				}
 				
