@@ -96,7 +96,10 @@ namespace renlevik
             }
             // Selecting the first item raises SelectedIndexChanged, which fills listAtt and
             // enables Accept.
-            listSignAtt.Items[0].Selected = true;
+            if (listSignAtt.Items.Count > 0)
+            {
+                listSignAtt.Items[0].Selected = true;
+            }
             listSignAtt.Select();
             Base.Dispose();
             Base = null;
