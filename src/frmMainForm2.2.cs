@@ -26,7 +26,7 @@ namespace renlevik
             if (!AddTableField(dbDataBase, "DBPARAMS", "DBVERSION", "0", " VARCHAR(256)"))
             {
                 dbDataBase.SelectRows("*", "DBPARAMS");
-                if (dbDataBase.dtTable.Columns.IndexOf("VERSION") > 0)
+                if (dbDataBase.dtTable.Columns.IndexOf("VERSION") >= 0)
                 {
                     dbDataBase.ExecQuery("UPDATE DBPARAMS SET DBVERSION = VERSION");
                     DropTableField(dbDataBase, "DBPARAMS", "VERSION");
