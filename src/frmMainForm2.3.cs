@@ -150,6 +150,8 @@ namespace renlevik
 
             if (!CheckSTDBaseTables(dbTMP))
             {
+                dbTMP.Dispose();
+                dbTMP = null;
                 CloseDatabase();
                 this.Cursor = Cursors.Default;
                 return;
@@ -159,7 +161,15 @@ namespace renlevik
             //Setting Database Name
             Int32 iTmp = dbTMP.SelectRows("NAME, PASS, ICON, BACKUPFILE", "DBPARAMS");
 
-            if (iTmp <= 0) return;
+            if (iTmp <= 0)
+            {
+                dbTMP.Dispose();
+                dbTMP = null;
+                CloseDatabase();
+                this.Cursor = Cursors.Default;
+                SetTitles();
+                return;
+            }
             // Columns follow the select order: 0 NAME, 1 PASS.
             DBName.sDBName = dbTMP.dtTable.Rows[0].ItemArray[0].ToString();
             //Checking Password - if exists
