@@ -495,11 +495,17 @@ namespace renlevik
                         dbWorkTable2.UpdateTable(dataRow[0].ToString(), "ID_FIXED", baseID.ToString(), "ID='" + dataRowID[0].ToString().Replace("'", "''") + "'");
                         // BIN and BIN_SMALL rows keyed by the old ID are moved to the new number
                         // along with the document.
-                        dbWorkTable2.UpdateTable("BIN", "ID", baseID.ToString(), "ID='" + dataRowID[0].ToString().Replace("'", "''") + "'");
-                        dbWorkTable2.UpdateTable("BIN_SMALL", "ID", baseID.ToString(), "ID='" + dataRowID[0].ToString().Replace("'", "''") + "'");
+                        dbWorkTable2.UpdateTable("BIN", "ID", "-" + baseID.ToString(), "ID='" + dataRowID[0].ToString().Replace("'", "''") + "'");
+                        dbWorkTable2.UpdateTable("BIN_SMALL", "ID", "-" + baseID.ToString(), "ID='" + dataRowID[0].ToString().Replace("'", "''") + "'");
                         baseID ++;
                     }
                 }
+            }
+
+            foreach (int newID in dict.Values)
+            {
+                dbWorkTable2.UpdateTable("BIN", "ID", newID.ToString(), "ID='-" + newID.ToString() + "'");
+                dbWorkTable2.UpdateTable("BIN_SMALL", "ID", newID.ToString(), "ID='-" + newID.ToString() + "'");
             }
 
             if (parentAdded)
@@ -515,7 +521,12 @@ namespace renlevik
                     dbWorkTable2.SelectRows("ID", dataRow[0].ToString());
                     foreach (DataRow dataRowID in dbWorkTable2.dtTable.Rows)
                     {
-                        dbWorkTable2.UpdateTable(dataRow[0].ToString(), "ID", dict[dataRowID[0].ToString()].ToString(), "ID='" + dataRowID[0].ToString().Replace("'", "''") + "'");
+                        dbWorkTable2.UpdateTable(dataRow[0].ToString(), "ID", "-" + dict[dataRowID[0].ToString()].ToString(), "ID='" + dataRowID[0].ToString().Replace("'", "''") + "'");
+                    }
+                    foreach (DataRow dataRowID in dbWorkTable2.dtTable.Rows)
+                    {
+                        string newID = dict[dataRowID[0].ToString()].ToString();
+                        dbWorkTable2.UpdateTable(dataRow[0].ToString(), "ID", newID, "ID='-" + newID + "'");
                     }
                 }
                 // baseID is one past the last number given out. After seven renumbered documents,
