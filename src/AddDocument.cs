@@ -3159,13 +3159,13 @@ namespace renlevik
                             {
                                 string numStr = attRow[0].ToString();
                                 // Splitting on '_' and '.' turns "00012_3.pdf" into
-                                // {"00012","3","pdf"}, so element 1 is the number and the next one
-                                // is 4. If the ID text itself contains '_' or '.', element 1 is
-                                // something else.
+                                // {"00012","3","pdf"}, so the element before the last is the number
+                                // and the next one is 4, also when the ID text contains '_' or '.'.
                                 string[] numArr = numStr.Split(new char[] { '_', '.' });
-                                if (Int32.Parse(numArr[1]) >= curDoc)
+                                int iNumber;
+                                if (Int32.TryParse(numArr[numArr.Length - 2], out iNumber) && iNumber >= curDoc)
                                 {
-                                    curDoc = Int32.Parse(numArr[1]) + 1;
+                                    curDoc = iNumber + 1;
                                 }
                             }
                         }
