@@ -323,17 +323,18 @@ namespace renlevik
         /// </summary>
         private void dgvSearchBinder_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvSearchBinder.SelectedRows.Count > 0)
+            // A row is entered while Rows.Add still fills it (under Mono), before it has a value.
+            if (e.RowIndex >= 0 && dgvSearchBinder.Rows[e.RowIndex].Cells[0].Value != null)
             {
-                sBinderName = dgvSearchBinder.SelectedRows[0].Cells[0].Value.ToString();
+                sBinderName = dgvSearchBinder.Rows[e.RowIndex].Cells[0].Value.ToString();
                 if (sBinderName == sBinderClick)
                 {
-                    sShelfName = dctShelf[dgvSearchBinder.SelectedRows[0].Cells[2].Value.ToString()];
+                    sShelfName = dctShelf[dgvSearchBinder.Rows[e.RowIndex].Cells[2].Value.ToString()];
                     shelfs.FindBinder(sShelfName, sBinderName);
                 }
                 else if (e.RowIndex == 0)
                 {
-                    sShelfName = dctShelf[dgvSearchBinder.SelectedRows[0].Cells[2].Value.ToString()];
+                    sShelfName = dctShelf[dgvSearchBinder.Rows[e.RowIndex].Cells[2].Value.ToString()];
                     shelfs.FindBinder(sShelfName, sBinderName);
                 }
             }

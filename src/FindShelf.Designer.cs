@@ -542,8 +542,9 @@ namespace renlevik {
         }
 
         private void dgvSearchBinder_RowEnter(object sender, DataGridViewCellEventArgs e) {
-            if (dgvSearchShelf.SelectedRows.Count > 0) {
-                sShelfName = dgvSearchShelf.SelectedRows[0].Cells[0].Value.ToString();
+            // A row is entered while Rows.Add still fills it (under Mono), before it has a value.
+            if (e.RowIndex >= 0 && dgvSearchShelf.Rows[e.RowIndex].Cells[0].Value != null) {
+                sShelfName = dgvSearchShelf.Rows[e.RowIndex].Cells[0].Value.ToString();
                 if (sShelfName == sShelfClick || e.RowIndex == 0) {
                     shelfs.FindShelf(sShelfName);
                 }
