@@ -109,6 +109,7 @@ namespace renlevik
 			set 
 			{ 
 				image = value;
+				GetPoints();
 				Invalidate();
 			} 
 		}
