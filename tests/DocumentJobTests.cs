@@ -80,6 +80,15 @@ namespace Personal_Archive.Tests
             Assert.Equal("note.txt", dtBin.Rows[0]["NAME"].ToString());
             string sBinder = fixture.Query("BINDER", "TFACTURE", "ID='INV-100'").Rows[0][0].ToString();
 
+            // A new document numbered like that key and cancelled leaves the key's attachment alone.
+            fixture.Handle(form =>
+            {
+                ((AddDocument)form).tbID.Text = sKey;
+                ArchiveWindowFixture.Call(form, "bwsCancelAddDocument_Click", form, EventArgs.Empty);
+            });
+            fixture.Run(() => fixture.Click("btAddDocument_Click"));
+            Assert.Equal(1, fixture.Query("NAME", "BIN", "ID='" + sKey + "'").Rows.Count);
+
             GridViewTab grid = fixture.OpenBinderGrid(sBinder, sKey);
             ListView lvAttList = ArchiveWindowFixture.Field<ListView>(grid, "lvAttList");
             Assert.Equal(1, fixture.Run(() => lvAttList.Items.Count));
@@ -279,19 +288,28 @@ namespace Personal_Archive.Tests
             string sKey = fixture.DocumentKey("INV-400-ALPHA");
 
             List<string> lstFound = null;
+            int iNoMatch = -1;
             fixture.Handle(form =>
             {
                 TextBox tbName = ArchiveWindowFixture.Field<TextBox>(form, "tbName");
                 ComboBox cbxField = ArchiveWindowFixture.Field<ComboBox>(form, "cbxField");
-                cbxField.SelectedIndex = ArchiveWindowFixture.Field<List<string>>(form, "lstFieldName").IndexOf("ID");
+                List<string> lstFieldName = ArchiveWindowFixture.Field<List<string>>(form, "lstFieldName");
+                DataGridView dgvSearchDocument = ArchiveWindowFixture.Field<DataGridView>(form, "dgvSearchDocument");
+                // A choice field's text that names none of its values finds nothing.
+                cbxField.SelectedIndex = lstFieldName.IndexOf("FLDFACCURRENCY");
+                tbName.Text = "zzz";
+                ArchiveWindowFixture.Call(form, "tbName_KeyDown", tbName, new KeyEventArgs(Keys.Enter));
+                iNoMatch = dgvSearchDocument.Rows.Count;
+
+                cbxField.SelectedIndex = lstFieldName.IndexOf("ID");
                 tbName.Text = "alpha";
                 ArchiveWindowFixture.Call(form, "tbName_KeyDown", tbName, new KeyEventArgs(Keys.Enter));
-                DataGridView dgvSearchDocument = ArchiveWindowFixture.Field<DataGridView>(form, "dgvSearchDocument");
                 lstFound = dgvSearchDocument.Rows.Cast<DataGridViewRow>()
                     .Select(row => string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value))).ToList();
                 ArchiveWindowFixture.Call(form, "bwsShowResult_Click", form, EventArgs.Empty);
             });
             fixture.Run(() => fixture.Click("btFindDocument_Click"));
+            Assert.Equal(0, iNoMatch);
             Assert.Single(lstFound);
 
             // "Show result" opens the hits in the quick-find grid.

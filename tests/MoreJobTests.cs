@@ -359,6 +359,18 @@ namespace Personal_Archive.Tests
             fixture.Run(() => RenameSelectedFolder(folders, arrFolders[1], "Invoices 2026"));
             Assert.Equal("Invoices 2026", FolderName(arrFolders[1]));
 
+            // Escape gives up a rename begun by a click on the selected folder: the name stays,
+            // also once the box loses the focus.
+            fixture.Run(() =>
+            {
+                folders.SelectFolder((Panel)FolderPanel(folders, arrFolders[1]).Controls[0], 0, "Left");
+                TextBox tbEdit = (TextBox)FolderPanel(folders, arrFolders[1]).Controls[2];
+                tbEdit.Text = "Drafts";
+                Call(folders, "tbEdit_KeyDown", tbEdit, new KeyEventArgs(Keys.Escape));
+                Call(folders, "tbEdit_Leave", tbEdit, EventArgs.Empty);
+            });
+            Assert.Equal("Invoices 2026", FolderName(arrFolders[1]));
+
             // Find: "invoices" lists only that folder, with its path; choosing it selects it.
             List<string> lstFound = null;
             fixture.Handle(form =>
