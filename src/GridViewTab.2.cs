@@ -142,7 +142,7 @@ public partial class GridViewTab : IDisposable
             lblLeftExpand2.MouseHover += new EventHandler(lblLeftExpand2_MouseHover);
             lblLeftExpand2.MouseLeave += new EventHandler(lblLeftExpand2_MouseLeave);
 
-            // This 32-pixel strip holds the two 16-pixel labels l_ and lx side by side and is
+            // This 32-pixel strip holds the two 16-pixel labels lblOpenParent and lblCloseTab side by side and is
             // docked to the right of the top panel.
             Panel panelXLabel = new Panel();
             panelXLabel.BackColor = Color.Transparent;
@@ -151,66 +151,66 @@ public partial class GridViewTab : IDisposable
             panelXLabel.Margin = new Padding(5);
             panelXLabel.Padding = new Padding(0, 5, 0, 0);
             expandedPanel.Controls.Add(panelXLabel);
-            l_ = new Label();
-            l_.Size = new Size(16, 30);
-            l_.Location = new Point(16, 5);
-            l_.Margin = new Padding(0, 5, 0, 5);
-            l_.Padding = new Padding(0, 5, 0, 5);
-            l_.BackColor = Color.Transparent;
-            // l_ and lx choose their images with the same three-way test on sPN as the arrows.
+            lblOpenParent = new Label();
+            lblOpenParent.Size = new Size(16, 30);
+            lblOpenParent.Location = new Point(16, 5);
+            lblOpenParent.Margin = new Padding(0, 5, 0, 5);
+            lblOpenParent.Padding = new Padding(0, 5, 0, 5);
+            lblOpenParent.BackColor = Color.Transparent;
+            // lblOpenParent and lblCloseTab choose their images with the same three-way test on sPN as the arrows.
             if (sPN == "BINDERS")
             {
-                l_.Image = Personal_Archive.Properties.Resources._binder;
+                lblOpenParent.Image = Personal_Archive.Properties.Resources._binder;
             }
             else if(sPN == "FOLDERS")
             {
-                l_.Image = Personal_Archive.Properties.Resources._folder;
+                lblOpenParent.Image = Personal_Archive.Properties.Resources._folder;
             }
             else
             {
-                l_.Image = Personal_Archive.Properties.Resources._autofiltr;
+                lblOpenParent.Image = Personal_Archive.Properties.Resources._autofiltr;
             }
-            l_.MouseHover += new EventHandler(l__MouseHover);
-            l_.MouseLeave += new EventHandler(l__MouseLeave);
-            l_.Click += new EventHandler(l__Click);
-            panelXLabel.Controls.Add(l_);
-            // This runs after the label is added, so l_ sits at the strip's left edge and lx sits
+            lblOpenParent.MouseHover += new EventHandler(lblOpenParent_MouseHover);
+            lblOpenParent.MouseLeave += new EventHandler(lblOpenParent_MouseLeave);
+            lblOpenParent.Click += new EventHandler(lblOpenParent_Click);
+            panelXLabel.Controls.Add(lblOpenParent);
+            // This runs after the label is added, so lblOpenParent sits at the strip's left edge and lblCloseTab sits
             // beside it at x = 16.
-            l_.Location = new Point(0, 0);
-            lx = new Label();
-            lx.Size = new Size(16, 23);
-            lx.Location = new Point(16, 0);
-            lx.Margin = new Padding(0, 5, 0, 5);
-            lx.Padding = new Padding(0, 5, 0, 5);
-            lx.BackColor = Color.Transparent;
+            lblOpenParent.Location = new Point(0, 0);
+            lblCloseTab = new Label();
+            lblCloseTab.Size = new Size(16, 23);
+            lblCloseTab.Location = new Point(16, 0);
+            lblCloseTab.Margin = new Padding(0, 5, 0, 5);
+            lblCloseTab.Padding = new Padding(0, 5, 0, 5);
+            lblCloseTab.BackColor = Color.Transparent;
             if (sPN == "BINDERS")
             {
-                lx.Image = Personal_Archive.Properties.Resources.x;
+                lblCloseTab.Image = Personal_Archive.Properties.Resources.x;
             }
             else if (sPN == "FOLDERS")
             {
-                lx.Image = Personal_Archive.Properties.Resources.xfolder;
+                lblCloseTab.Image = Personal_Archive.Properties.Resources.xfolder;
             }
             else
             {
-                lx.Image = Personal_Archive.Properties.Resources.xautofiltr;
+                lblCloseTab.Image = Personal_Archive.Properties.Resources.xautofiltr;
             }
-            lx.MouseHover += new EventHandler(lx_MouseHover);
-            lx.MouseLeave += new EventHandler(lx_MouseLeave);
-            panelXLabel.Controls.Add(lx);
-            lx.Click += new EventHandler(lx_Click);
+            lblCloseTab.MouseHover += new EventHandler(lblCloseTab_MouseHover);
+            lblCloseTab.MouseLeave += new EventHandler(lblCloseTab_MouseLeave);
+            panelXLabel.Controls.Add(lblCloseTab);
+            lblCloseTab.Click += new EventHandler(lblCloseTab_Click);
 
-            // Right-to-left mirrors the strip and the arrows. The strip docks left, lx and l_ swap
+            // Right-to-left mirrors the strip and the arrows. The strip docks left, lblCloseTab and lblOpenParent swap
             // sides, and the left and right arrows swap their docks and images.
             if (Program.rightLeft == RightToLeft.Yes)
             {
                 panelXLabel.Dock = DockStyle.Left;
-                lx.Location = new Point(0, 0);
-                l_.Location = new Point(15, 0);
+                lblCloseTab.Location = new Point(0, 0);
+                lblOpenParent.Location = new Point(15, 0);
                 // Both labels are already children of the strip. Adding them again in this order
                 // reorders them and does not create copies.
-                panelXLabel.Controls.Add(lx);
-                panelXLabel.Controls.Add(l_);
+                panelXLabel.Controls.Add(lblCloseTab);
+                panelXLabel.Controls.Add(lblOpenParent);
                 lblRightExpand1.Dock = DockStyle.Right;
                 lblLeftExpand1.Dock = DockStyle.Left;
                 lblRightExpand2.Dock = DockStyle.Right;

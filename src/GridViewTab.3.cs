@@ -198,42 +198,42 @@ namespace renlevik
             }
         }
 
-        private void l__Click(object sender, EventArgs e)
+        private void lblOpenParent_Click(object sender, EventArgs e)
         {
             Parent.OpenParent();
         }
 
-        private void l__MouseLeave(object sender, EventArgs e)
+        private void lblOpenParent_MouseLeave(object sender, EventArgs e)
         {
             // Anything other than BINDERS or FOLDERS uses the auto-filter images, as in the arrow
             // handlers.
-            if (sParent == "BINDERS") this.l_.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._binder));
-            else if (sParent == "FOLDERS") this.l_.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._folder));
-            else this.l_.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._autofiltr));
+            if (sParent == "BINDERS") this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._binder));
+            else if (sParent == "FOLDERS") this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._folder));
+            else this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._autofiltr));
         }
 
-        private void l__MouseHover(object sender, EventArgs e)
+        private void lblOpenParent_MouseHover(object sender, EventArgs e)
         {
-            if (sParent == "BINDERS") this.l_.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._Glow));
-            else if (sParent == "FOLDERS") this.l_.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._folderGlow));
-            else this.l_.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._autofiltrGlow));
+            if (sParent == "BINDERS") this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._Glow));
+            else if (sParent == "FOLDERS") this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._folderGlow));
+            else this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._autofiltrGlow));
         }
 
-        private void lx_MouseLeave(object sender, EventArgs e)
+        private void lblCloseTab_MouseLeave(object sender, EventArgs e)
         {
-            if (sParent == "BINDERS") this.lx.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.x));
-            else if (sParent == "FOLDERS") this.lx.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xfolder));
-            else this.lx.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xautofiltr));
+            if (sParent == "BINDERS") this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.x));
+            else if (sParent == "FOLDERS") this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xfolder));
+            else this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xautofiltr));
         }
 
-        private void lx_MouseHover(object sender, EventArgs e)
+        private void lblCloseTab_MouseHover(object sender, EventArgs e)
         {
-            if (sParent == "BINDERS") this.lx.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xGlow));
-            else if (sParent == "FOLDERS") this.lx.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xfolderGlow));
-            else this.lx.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xautofiltrGlow));
+            if (sParent == "BINDERS") this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xGlow));
+            else if (sParent == "FOLDERS") this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xfolderGlow));
+            else this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xautofiltrGlow));
         }
 
-        private void lx_Click(object sender, EventArgs e)
+        private void lblCloseTab_Click(object sender, EventArgs e)
         {
             Parent.CloseTabFlow(dnmTabPage.Name);
         }

@@ -528,7 +528,7 @@ namespace renlevik
         }
 
         /// <summary>
-        /// The right-to-left layout moves l_, the left-to-right layout moves lx. Either label is
+        /// The right-to-left layout moves lblOpenParent, the left-to-right layout moves lblCloseTab. Either label is
         /// placed 15 pixels in from its parent's right edge.
         /// </summary>
         private void dnmTabPage_Resize(object sender, EventArgs e)
@@ -539,11 +539,11 @@ namespace renlevik
 
             if (Program.rightLeft == RightToLeft.Yes)
             {
-                l_.Location = new Point((l_.Parent.Size.Width - 15), 0);
+                lblOpenParent.Location = new Point((lblOpenParent.Parent.Size.Width - 15), 0);
             }
             else
             {
-                lx.Location = new Point((lx.Parent.Size.Width - 15), 0);
+                lblCloseTab.Location = new Point((lblCloseTab.Parent.Size.Width - 15), 0);
             }
 
             // Selects the current document's row again after the layout change.

@@ -84,8 +84,8 @@ namespace renlevik
 		private string sDocBinder = "";
 		private bool bFirstInitialize = true;
 
-		private Label lx;
-		private Label l_;
+		private Label lblCloseTab;
+		private Label lblOpenParent;
 		private Label lblRightExpand1;		
 		private Label lblRightExpand2;
 		private Label lblLeftExpand1;
