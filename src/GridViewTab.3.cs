@@ -370,11 +370,11 @@ namespace renlevik
             // ExportBinder runs outside the try, so its failures are not turned into the clipboard
             // fallback.
             List<string> ListOfPaths = ExportBinder(sPath);
-            int iFior;
-            // The first iFior grid columns are never exported. There are 7 when Program.bSign is
+            int iFirstExportColumn;
+            // The first iFirstExportColumn grid columns are never exported. There are 7 when Program.bSign is
             // set, otherwise 6.
-            if (Program.bSign) iFior = 7;
-            else iFior = 6;
+            if (Program.bSign) iFirstExportColumn = 7;
+            else iFirstExportColumn = 6;
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
@@ -389,7 +389,7 @@ namespace renlevik
                 }
                 Excel.Worksheet ws1 = (Excel.Worksheet)workbook.Sheets[workSheetName];
                 int i = 1;
-                for (int j = iFior; j < dgvGrid.Columns.Count; j++)
+                for (int j = iFirstExportColumn; j < dgvGrid.Columns.Count; j++)
                 {
                     if (dgvGrid.Columns[j].Visible)
                     {
@@ -410,7 +410,7 @@ namespace renlevik
                 for (int j = 0; j < dgvGrid.Rows.Count; j++)
                 {
                     i = 1;
-                    for (int k = iFior; k < dgvGrid.Columns.Count; k++)
+                    for (int k = iFirstExportColumn; k < dgvGrid.Columns.Count; k++)
                     {
 
                         if (dgvGrid.Columns[k].Visible)
@@ -455,7 +455,7 @@ namespace renlevik
             catch { 
                 Cursor.Current = Cursors.WaitCursor;
                 string sText = "";
-                for (int j = iFior; j < dgvGrid.Columns.Count; j++)
+                for (int j = iFirstExportColumn; j < dgvGrid.Columns.Count; j++)
                 {
                     if (dgvGrid.Columns[j].Visible)
                     {
@@ -474,7 +474,7 @@ namespace renlevik
                 for (int j = 0; j < dgvGrid.Rows.Count; j++)
                 {
                     sText += "\n";
-                    for (int k = iFior; k < dgvGrid.Columns.Count; k++)
+                    for (int k = iFirstExportColumn; k < dgvGrid.Columns.Count; k++)
                     {
 
                         if (dgvGrid.Columns[k].Visible)
