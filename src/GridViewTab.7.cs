@@ -363,8 +363,8 @@ namespace renlevik
                     // so the image header cell is set directly.
                     iconSigned.HeaderCell = new DataGridViewImageColumnHeaderCell();
                     iconSigned.HeaderText = "";
-                    var sivd = iconSigned.HeaderCell as DataGridViewImageColumnHeaderCell;
-                    sivd.Image = imgSign;
+                    var signedHeaderCell = iconSigned.HeaderCell as DataGridViewImageColumnHeaderCell;
+                    signedHeaderCell.Image = imgSign;
                     dgvGrid.Columns.Add(iconSigned);
                     dgvGrid.Columns[5].Width = 20;
 
