@@ -390,8 +390,8 @@ namespace renlevik
         /// </summary>
         void AddAttachment()
         {
-            OpenFileDialog dlgWid = new OpenFileDialog();
-            dlgWid.Multiselect = true;
+            OpenFileDialog ofdAttachments = new OpenFileDialog();
+            ofdAttachments.Multiselect = true;
 
             //Dodanie załącznika
             try
@@ -402,16 +402,16 @@ namespace renlevik
 
                 if (dbQuery.dtTable.Rows[0].ItemArray[0].ToString() == "LAST_FOLDER")
                 {
-                    dlgWid.InitialDirectory = Application.StartupPath;
+                    ofdAttachments.InitialDirectory = Application.StartupPath;
                 }
                 else
                 {
-                    dlgWid.InitialDirectory = dbQuery.dtTable.Rows[0].ItemArray[1].ToString();
+                    ofdAttachments.InitialDirectory = dbQuery.dtTable.Rows[0].ItemArray[1].ToString();
                 }
 
-                if (dlgWid.ShowDialog() == DialogResult.OK)
+                if (ofdAttachments.ShowDialog() == DialogResult.OK)
                 {
-                    foreach (string FileName in dlgWid.FileNames)
+                    foreach (string FileName in ofdAttachments.FileNames)
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         FileStream fsInput = new FileStream(FileName, FileMode.Open, FileAccess.Read);
@@ -425,8 +425,8 @@ namespace renlevik
                         {
                             AIMsg.Show(AIMsg.AIMsgIcons.Error, "File too large!", AIMsg.AIMsgButtons.Ok);
                             diFileInfo = null;
-                            dlgWid.Dispose();
-                            dlgWid = null;
+                            ofdAttachments.Dispose();
+                            ofdAttachments = null;
                             dbQuery.Dispose();
                             dbQuery = null;
                             Cursor.Current = Cursors.Arrow;
@@ -501,7 +501,7 @@ namespace renlevik
                     }
                 }
 
-                dlgWid = null;
+                ofdAttachments = null;
                 dbQuery.Dispose();
                 dbQuery = null;
                 // This also runs when the file dialog was cancelled.
