@@ -521,11 +521,11 @@ namespace renlevik
         {
             // The file counts as signed only when its SIGN records outnumber its DELETE records in
             // this document. For example, 1/0 is true, 1/1 is false, and no records is false.
-            DataBase DB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-            int iBackEnd = DB.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='DELETE'");
-            int iCount = DB.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='SIGN'");
-            DB.Dispose();
-            DB = null;
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            int iBackEnd = dbDocument.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='DELETE'");
+            int iCount = dbDocument.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='SIGN'");
+            dbDocument.Dispose();
+            dbDocument = null;
             if (iCount > iBackEnd) { 
                 return true; 
             }
