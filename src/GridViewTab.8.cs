@@ -244,8 +244,8 @@ namespace renlevik
 
 
             bool blCancel = false;
-            int iBackEnd;
-            int iCount;
+            int iDeleteCount;
+            int iSignCount;
             string sDocID;
             string sSignHistoryId;
             string sTime;
@@ -284,14 +284,14 @@ namespace renlevik
                     {
                         foreach (DataRow dr in dbDataBase.dtTable.Rows)
                         {
-                            iBackEnd = dbImagesFilesManagement.SelectRowsInTransaction("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + dr.ItemArray[0].ToString().Replace("'", "''") + "' AND ACTION='DELETE'", fbConnTransaction);
-                            iCount = dbImagesFilesManagement.SelectRowsInTransaction("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + dr.ItemArray[0].ToString().Replace("'", "''") + "' AND ACTION='SIGN'", fbConnTransaction);
+                            iDeleteCount = dbImagesFilesManagement.SelectRowsInTransaction("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + dr.ItemArray[0].ToString().Replace("'", "''") + "' AND ACTION='DELETE'", fbConnTransaction);
+                            iSignCount = dbImagesFilesManagement.SelectRowsInTransaction("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + dr.ItemArray[0].ToString().Replace("'", "''") + "' AND ACTION='SIGN'", fbConnTransaction);
 
                             // A .xades signature counts as live while its SIGN records outnumber
                             // its DELETE records. For example, 2 SIGN and 1 DELETE is live, and
                             // adding one DELETE makes it 2/2. CheckIfSignedByAIT applies the same
                             // rule.
-                            if (iCount > iBackEnd)
+                            if (iSignCount > iDeleteCount)
                             {
                                 //Add to History
                                 sSignHistoryId = dbImagesFilesManagement.dtTable.Rows[0].ItemArray[0].ToString();
@@ -522,11 +522,11 @@ namespace renlevik
             // The file counts as signed only when its SIGN records outnumber its DELETE records in
             // this document. For example, 1/0 is true, 1/1 is false, and no records is false.
             DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-            int iBackEnd = dbDocument.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='DELETE'");
-            int iCount = dbDocument.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='SIGN'");
+            int iDeleteCount = dbDocument.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='DELETE'");
+            int iSignCount = dbDocument.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sName.Replace("'", "''") + "' AND ACTION='SIGN'");
             dbDocument.Dispose();
             dbDocument = null;
-            if (iCount > iBackEnd) { 
+            if (iSignCount > iDeleteCount) { 
                 return true; 
             }
             else {
@@ -554,7 +554,7 @@ namespace renlevik
                         string sDocName = lvAttList.SelectedItems[i].Name;
                         if (Program.bSign == true)
                         {
-                            int iBackEnd, iCount;
+                            int iDeleteCount, iSignCount;
                             bool blSigned;
 
                             // An attachment whose SIGNED counter is above 0 is covered by a
@@ -567,10 +567,10 @@ namespace renlevik
                                 break;
                             }
 
-                            iBackEnd = dbDataBase.SelectRowsInTransaction("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sDocName.Replace("'", "''") + "' AND ACTION='DELETE'", fbData);
-                            iCount = dbDataBase.SelectRowsInTransaction("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sDocName.Replace("'", "''") + "' AND ACTION='SIGN'", fbData);
+                            iDeleteCount = dbDataBase.SelectRowsInTransaction("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sDocName.Replace("'", "''") + "' AND ACTION='DELETE'", fbData);
+                            iSignCount = dbDataBase.SelectRowsInTransaction("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + sDocName.Replace("'", "''") + "' AND ACTION='SIGN'", fbData);
 
-                            if (iCount > iBackEnd) { blSigned = true; } else { blSigned = false; }
+                            if (iSignCount > iDeleteCount) { blSigned = true; } else { blSigned = false; }
 
                             // Only names containing ".xades" go through the signature checks.
                             // Other files reach the delete once their SIGNED counter is 0.
