@@ -130,7 +130,7 @@ namespace renlevik
             pbPictureThree.Image = imgScannedIamge[3];
             LoadBigPreview(pbPictureThree, iCurrentPreviewPage);
         }
-        private void tsmiPBoxThree_Click(object sender, System.EventArgs e)
+        private void tsmiPBoxThreeRotRight_Click(object sender, System.EventArgs e)
         {
             string sName = sSmallNames[iSmallScanAttach];
             string sSide = (dSmallCurrentScan[sName]).ToString();

@@ -208,7 +208,7 @@ namespace renlevik
             tsmiPBoxTwoRotLeft.Enabled = bRight;
             tsmiPBoxTwoRotRight.Enabled = bRight;
 
-            tsmiPBoxThree.Enabled = bRight;
+            tsmiPBoxThreeRotRight.Enabled = bRight;
             tsmiPBoxThreeRotLeft.Enabled = bRight;
             tsmiPBoxThreeDelImage.Enabled = bRight;
 

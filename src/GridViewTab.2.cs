@@ -813,7 +813,7 @@ public partial class GridViewTab : IDisposable
             tsmiPBoxTwoPreview = new System.Windows.Forms.ToolStripMenuItem();
             cmsPBoxThree = new ContextMenuStrip();
             tsmiPBoxThreeRotLeft = new System.Windows.Forms.ToolStripMenuItem();
-            tsmiPBoxThree = new System.Windows.Forms.ToolStripMenuItem();
+            tsmiPBoxThreeRotRight = new System.Windows.Forms.ToolStripMenuItem();
             tsmiPBoxThreeDelImage = new System.Windows.Forms.ToolStripMenuItem();
             tsmiPBoxThreeSepOne = new System.Windows.Forms.ToolStripSeparator();
             tsmiPBoxThreePrintPreview = new System.Windows.Forms.ToolStripMenuItem();

@@ -761,7 +761,7 @@ namespace renlevik
             //
             this.cmsPBoxThree.Items.AddRange(new ToolStripItem[] {
             this.tsmiPBoxThreeRotLeft,
-            this.tsmiPBoxThree,
+            this.tsmiPBoxThreeRotRight,
             this.tsmiPBoxThreeDelImage,
             this.tsmiPBoxThreeSepOne,
             this.tsmiPBoxThreePrintPreview,
@@ -792,11 +792,11 @@ namespace renlevik
             // 
             // tsmiPBoxThreeRotRight
             // 
-            this.tsmiPBoxThree.Name = "tsmiPBoxThree";
-            this.tsmiPBoxThree.Size = new System.Drawing.Size(149, 22);
-            this.tsmiPBoxThree.Text = dctLang["cmsPBoxtsmiPBoxRotRight"];
-            this.tsmiPBoxThree.Image = global::Personal_Archive.Properties.Resources.menu_rotateR;
-            this.SetForeColor(this.tsmiPBoxThree);
+            this.tsmiPBoxThreeRotRight.Name = "tsmiPBoxThreeRotRight";
+            this.tsmiPBoxThreeRotRight.Size = new System.Drawing.Size(149, 22);
+            this.tsmiPBoxThreeRotRight.Text = dctLang["cmsPBoxtsmiPBoxRotRight"];
+            this.tsmiPBoxThreeRotRight.Image = global::Personal_Archive.Properties.Resources.menu_rotateR;
+            this.SetForeColor(this.tsmiPBoxThreeRotRight);
             // 
             // tsmiPBoxThreeDelImage
             // 

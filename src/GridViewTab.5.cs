@@ -683,7 +683,7 @@ namespace renlevik
             tsmiPBoxTwoPreview.Click += new EventHandler(tsmiPBoxTwoPreview_Click);
 
             tsmiPBoxThreeRotLeft.Click += new EventHandler(tsmiPBoxThreeRotLeft_Click);
-            tsmiPBoxThree.Click += new EventHandler(tsmiPBoxThree_Click);
+            tsmiPBoxThreeRotRight.Click += new EventHandler(tsmiPBoxThreeRotRight_Click);
             tsmiPBoxThreeDelImage.Click += new EventHandler(tsmiPBoxThreeDelImage_Click);
             tsmiPBoxThreePrintPreview.Click += new EventHandler(tsmiPBoxThreePrintPreview_Click);
             tsmiPBoxThreePrint.Click += new EventHandler(tsmiPBoxThreePrint_Click);

@@ -160,13 +160,13 @@ namespace renlevik
                     {
                         cmsPBoxThree.Invoke(new SetToolStripMenuItemEnabled(SetToolStripMenuItemEnabledMethod), tsmiPBoxThreeDelImage, bEnabled);
                         cmsPBoxThree.Invoke(new SetToolStripMenuItemEnabled(SetToolStripMenuItemEnabledMethod), tsmiPBoxThreeRotLeft, bEnabled);
-                        cmsPBoxThree.Invoke(new SetToolStripMenuItemEnabled(SetToolStripMenuItemEnabledMethod), tsmiPBoxThree, bEnabled);
+                        cmsPBoxThree.Invoke(new SetToolStripMenuItemEnabled(SetToolStripMenuItemEnabledMethod), tsmiPBoxThreeRotRight, bEnabled);
                     }
                     else
                     {
                         tsmiPBoxThreeDelImage.Enabled = bEnabled;
                         tsmiPBoxThreeRotLeft.Enabled = bEnabled;
-                        tsmiPBoxThree.Enabled = bEnabled;
+                        tsmiPBoxThreeRotRight.Enabled = bEnabled;
                     }
                 }
 

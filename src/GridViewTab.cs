@@ -229,7 +229,7 @@ namespace renlevik
 		private ToolStripMenuItem tsmiPBoxTwoPreview;
 		private ContextMenuStrip cmsPBoxThree;
 		private ToolStripMenuItem tsmiPBoxThreeRotLeft;
-		private ToolStripMenuItem tsmiPBoxThree;
+		private ToolStripMenuItem tsmiPBoxThreeRotRight;
 		private ToolStripMenuItem tsmiPBoxThreeDelImage;
 		private ToolStripSeparator tsmiPBoxThreeSepOne;
 		private ToolStripMenuItem tsmiPBoxThreePrintPreview;
