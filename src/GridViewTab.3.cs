@@ -667,7 +667,7 @@ namespace renlevik
             {                
                 // At most 64 BIN rows per document are kept. From the 65th on, the index exception
                 // is swallowed by the empty catch below.
-                AttachmentsString[] tab = new AttachmentsString[64];
+                AttachmentInfo[] tab = new AttachmentInfo[64];
                 int j = 0;
                 dbDoc.SelectRows("EXT, NAME, SIDE", "BIN", "ID='" + kvp.Key + "'");
                 if (dbDoc.dtTable.Rows.Count > 0)
@@ -683,12 +683,12 @@ namespace renlevik
                 {
                     try
                     {
-                        tab[j++] = new AttachmentsString(dr[0].ToString(), dr[1].ToString(), dr[2].ToString());
+                        tab[j++] = new AttachmentInfo(dr[0].ToString(), dr[1].ToString(), dr[2].ToString());
                     }
                     catch { }
                 }
                 
-                foreach (AttachmentsString atr in tab)
+                foreach (AttachmentInfo atr in tab)
                 {
                     // The array fills from index 0 with no gaps, so the first null marks the end
                     // of the stored rows.

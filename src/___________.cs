@@ -320,7 +320,7 @@ namespace renlevik
         #endregion
     }
 
-    public class AttachmentsString
+    public class AttachmentInfo
     {
         public string Ext;
         public string Name;
@@ -329,11 +329,11 @@ namespace renlevik
         /// <summary>
         /// Leaves Ext, Name and Side null.
         /// </summary>
-        public AttachmentsString()
+        public AttachmentInfo()
         {
         }
 
-        public AttachmentsString(string ext, string name, string side)
+        public AttachmentInfo(string ext, string name, string side)
         {
             Ext = ext;
             Name = name;
