@@ -654,7 +654,7 @@ namespace renlevik
 
         }
 
-        private void SetControlE(ToolStripButton tsb, bool b)
+        private void SetToolStripButtonEnabledMethod(ToolStripButton tsb, bool b)
         {
 
             tsb.Enabled = b;
@@ -674,7 +674,7 @@ namespace renlevik
                 {
                     if (tsDocument.InvokeRequired)
                     {
-                        tsDocument.Invoke(new SetControlEnabled(SetControlE), tsbDocumentNext, false);
+                        tsDocument.Invoke(new SetControlEnabled(SetToolStripButtonEnabledMethod), tsbDocumentNext, false);
                     }
                     else
                     {
@@ -686,7 +686,7 @@ namespace renlevik
 
                     if (tsDocument.InvokeRequired)
                     {
-                        tsDocument.Invoke(new SetControlEnabled(SetControlE), tsbDocumentNext, true);
+                        tsDocument.Invoke(new SetControlEnabled(SetToolStripButtonEnabledMethod), tsbDocumentNext, true);
                     }
                     else
                     {
@@ -699,7 +699,7 @@ namespace renlevik
                 {
                     if (tsDocument.InvokeRequired)
                     {
-                        tsDocument.Invoke(new SetControlEnabled(SetControlE), tsbDocumentPrev, false);
+                        tsDocument.Invoke(new SetControlEnabled(SetToolStripButtonEnabledMethod), tsbDocumentPrev, false);
                     }
                     else
                     {
@@ -710,7 +710,7 @@ namespace renlevik
                 {
                     if (tsDocument.InvokeRequired)
                     {
-                        tsDocument.Invoke(new SetControlEnabled(SetControlE), tsbDocumentPrev, true);
+                        tsDocument.Invoke(new SetControlEnabled(SetToolStripButtonEnabledMethod), tsbDocumentPrev, true);
                     }
                     else
                     {
@@ -722,8 +722,8 @@ namespace renlevik
             {
                 if (tsDocument.InvokeRequired)
                 {
-                    tsDocument.Invoke(new SetControlEnabled(SetControlE), tsbDocumentNext, false);
-                    tsDocument.Invoke(new SetControlEnabled(SetControlE), tsbDocumentPrev, false);
+                    tsDocument.Invoke(new SetControlEnabled(SetToolStripButtonEnabledMethod), tsbDocumentNext, false);
+                    tsDocument.Invoke(new SetControlEnabled(SetToolStripButtonEnabledMethod), tsbDocumentPrev, false);
                 }
                 else
                 {
