@@ -273,7 +273,7 @@ namespace renlevik
 
         private void bwsLeftButton_Click(object sender, EventArgs e)
         {
-            // The strip is a sliding window: imgScannedIamge[k] holds page
+            // The strip is a sliding window: imgScannedImage[k] holds page
             // dSmallCurrentScan[sCurrentName] - 3 + k, so slots 1 to 3 are the three visible
             // thumbnails and slots 0 and 4 hold the pages just outside them. For example, with the
             // counter at 6, slots 0 to 4 hold pages 3 to 7 and the thumbnails show 4, 5 and 6.
@@ -285,10 +285,10 @@ namespace renlevik
             if (panelOne.BackColor == Color.FromArgb(50, 79, 138))
             {
                 dSmallCurrentScan[sCurrentName]--;
-                imgScannedIamge[4] = imgScannedIamge[3];
-                imgScannedIamge[3] = imgScannedIamge[2];
-                imgScannedIamge[2] = imgScannedIamge[1];
-                imgScannedIamge[1] = imgScannedIamge[0];
+                imgScannedImage[4] = imgScannedImage[3];
+                imgScannedImage[3] = imgScannedImage[2];
+                imgScannedImage[2] = imgScannedImage[1];
+                imgScannedImage[1] = imgScannedImage[0];
                 // The window shifts one page left only when the first thumbnail is already
                 // highlighted. At counter 3 the window starts at page 1, so slot 0 is cleared
                 // because there is no page 0, and paging further left is disabled. Otherwise slot
@@ -296,18 +296,18 @@ namespace renlevik
                 // 6 to 5 fetches page 2.
                 if (dSmallCurrentScan[sCurrentName] == 3)
                 {
-                    imgScannedIamge[0] = null;
+                    imgScannedImage[0] = null;
                     this.bwsLeftButton.Enabled = false;
                     this.bwsLeftEndButton.Enabled = false;
                 }
                 else
-                    imgScannedIamge[0] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (dSmallCurrentScan[sCurrentName] - 3).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+                    imgScannedImage[0] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (dSmallCurrentScan[sCurrentName] - 3).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
                     
                 bwsRightButton.Enabled = true;
                 bwsRightEndButton.Enabled = true;
-                this.pbPictureOne.Image = imgScannedIamge[1];
-                this.pbPictureTwo.Image = imgScannedIamge[2];
-                this.pbPictureThree.Image = imgScannedIamge[3];
+                this.pbPictureOne.Image = imgScannedImage[1];
+                this.pbPictureTwo.Image = imgScannedImage[2];
+                this.pbPictureThree.Image = imgScannedImage[3];
                 this.lblLabelOne.Text = (dSmallCurrentScan[sCurrentName] - 2).ToString();
                 this.lblLabelTwo.Text = (dSmallCurrentScan[sCurrentName] - 1).ToString();
                 this.lblLabelThree.Text = (dSmallCurrentScan[sCurrentName]).ToString();
@@ -360,18 +360,18 @@ namespace renlevik
             string sCurrentName = sSmallNames[this.iSmallScanAttach];
             // The window is rebuilt from page 1: slot 0 is empty because no page comes before it,
             // and slot 4 prefetches page 4 for the next right shift.
-            imgScannedIamge[0] = null;
-            imgScannedIamge[1] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '1' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
-            imgScannedIamge[2] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '2' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
-            imgScannedIamge[3] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '3' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
-            imgScannedIamge[4] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '4' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+            imgScannedImage[0] = null;
+            imgScannedImage[1] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '1' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+            imgScannedImage[2] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '2' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+            imgScannedImage[3] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '3' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+            imgScannedImage[4] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '4' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
             bwsRightButton.Enabled = true;
             bwsRightEndButton.Enabled = true;
             bwsLeftButton.Enabled = false;
             bwsLeftEndButton.Enabled = false;
-            this.pbPictureOne.Image = imgScannedIamge[1];
-            this.pbPictureTwo.Image = imgScannedIamge[2];
-            this.pbPictureThree.Image = imgScannedIamge[3];
+            this.pbPictureOne.Image = imgScannedImage[1];
+            this.pbPictureTwo.Image = imgScannedImage[2];
+            this.pbPictureThree.Image = imgScannedImage[3];
             // A counter of 3 matches slots 1 to 3 holding pages 1 to 3, which keeps the window
             // rule above.
             dSmallCurrentScan[sCurrentName] = 3;
@@ -402,27 +402,27 @@ namespace renlevik
                 if (iSmallScanAttach < 0)
                     iSmallScanAttach = 0;
                 dSmallCurrentScan[sCurrentName]++;
-                imgScannedIamge[0] = imgScannedIamge[1];
-                imgScannedIamge[1] = imgScannedIamge[2];
-                imgScannedIamge[2] = imgScannedIamge[3];
-                imgScannedIamge[3] = imgScannedIamge[4];
+                imgScannedImage[0] = imgScannedImage[1];
+                imgScannedImage[1] = imgScannedImage[2];
+                imgScannedImage[2] = imgScannedImage[3];
+                imgScannedImage[3] = imgScannedImage[4];
                 
                 // Slot 4 is fetched only while pages remain past the new counter. At the last page
                 // it is cleared and paging right is disabled; for example, with 7 pages a counter
                 // of 7 leaves slot 4 empty.
                 if (dSmallCurrentScan[sCurrentName] < dSmallCountScan[sCurrentName])
-                    imgScannedIamge[4] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (dSmallCurrentScan[sCurrentName] + 1).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+                    imgScannedImage[4] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (dSmallCurrentScan[sCurrentName] + 1).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
                 else
                 {
-                    imgScannedIamge[4] = null;
+                    imgScannedImage[4] = null;
                     this.bwsRightButton.Enabled = false;
                     this.bwsRightEndButton.Enabled = false;
                 }
                 bwsLeftButton.Enabled = true;
                 bwsLeftEndButton.Enabled = true;
-                this.pbPictureOne.Image = imgScannedIamge[1];
-                this.pbPictureTwo.Image = imgScannedIamge[2];
-                this.pbPictureThree.Image = imgScannedIamge[3];
+                this.pbPictureOne.Image = imgScannedImage[1];
+                this.pbPictureTwo.Image = imgScannedImage[2];
+                this.pbPictureThree.Image = imgScannedImage[3];
                 this.lblLabelOne.Text = (dSmallCurrentScan[sCurrentName] - 2).ToString();
                 this.lblLabelTwo.Text = (dSmallCurrentScan[sCurrentName] - 1).ToString();
                 this.lblLabelThree.Text = (dSmallCurrentScan[sCurrentName]).ToString();
@@ -487,11 +487,11 @@ namespace renlevik
             // 7.
             dSmallCurrentScan[sCurrentName] = dSmallCountScan[sCurrentName];
             int iCurrentScanSmall = dSmallCountScan[sCurrentName];
-            imgScannedIamge[4] = null;
-            imgScannedIamge[3] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + iCurrentScanSmall.ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
-            imgScannedIamge[2] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (iCurrentScanSmall - 1).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
-            imgScannedIamge[1] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (iCurrentScanSmall - 2).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
-            imgScannedIamge[0] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (iCurrentScanSmall - 3).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+            imgScannedImage[4] = null;
+            imgScannedImage[3] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + iCurrentScanSmall.ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+            imgScannedImage[2] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (iCurrentScanSmall - 1).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+            imgScannedImage[1] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (iCurrentScanSmall - 2).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
+            imgScannedImage[0] = dbDataBase.DBToImageMemStream("BIN_SMALL", "DATA", "ID = '" + EscapeSqlLiteral(sDocId) + "' AND SIDE = '" + (iCurrentScanSmall - 3).ToString() + "' AND NAME = '" + EscapeSqlLiteral(sCurrentName) + "'");
             bwsRightButton.Enabled = false;
             bwsRightEndButton.Enabled = false;
             bwsLeftButton.Enabled = true;
@@ -500,10 +500,10 @@ namespace renlevik
             // An empty slot 1 means fewer than three pages exist. The last two pages are then
             // shown in the first two thumbnails, and the highlight goes to the second one, which
             // holds the last page.
-            if (imgScannedIamge[1] == null)
+            if (imgScannedImage[1] == null)
             {
-                this.pbPictureOne.Image = imgScannedIamge[2];
-                this.pbPictureTwo.Image = imgScannedIamge[3];
+                this.pbPictureOne.Image = imgScannedImage[2];
+                this.pbPictureTwo.Image = imgScannedImage[3];
                 dSmallCurrentScan[sCurrentName]++;
                 this.lblLabelOne.Text = (dSmallCurrentScan[sCurrentName] - 2).ToString();
                 this.lblLabelTwo.Text = (dSmallCurrentScan[sCurrentName] - 1).ToString();
@@ -514,9 +514,9 @@ namespace renlevik
             }
             else
             {
-                this.pbPictureOne.Image = imgScannedIamge[1];
-                this.pbPictureTwo.Image = imgScannedIamge[2];
-                this.pbPictureThree.Image = imgScannedIamge[3];
+                this.pbPictureOne.Image = imgScannedImage[1];
+                this.pbPictureTwo.Image = imgScannedImage[2];
+                this.pbPictureThree.Image = imgScannedImage[3];
                 this.lblLabelOne.Text = (dSmallCurrentScan[sCurrentName] - 2).ToString();
                 this.lblLabelTwo.Text = (dSmallCurrentScan[sCurrentName] - 1).ToString();
                 this.lblLabelThree.Text = (dSmallCurrentScan[sCurrentName]).ToString();

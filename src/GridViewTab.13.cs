@@ -764,23 +764,23 @@ namespace renlevik
             string intSide = this.iCurrentPreviewPage.ToString();
             System.Drawing.RotateFlipType rotationType = System.Drawing.RotateFlipType.Rotate270FlipNone;
             RotateImage(this.sDocId, intSide, name, rotationType);
-            // Reloads the rotated thumbnail into slot page % 3 of imgScannedIamge, so page 4 lands
+            // Reloads the rotated thumbnail into slot page % 3 of imgScannedImage, so page 4 lands
             // in slot 1. The highlighted panel, drawn in colour (50, 79, 138), decides which
             // picture box and big preview show it.
-            imgScannedIamge[this.iCurrentPreviewPage % 3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + intSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
+            imgScannedImage[this.iCurrentPreviewPage % 3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + intSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
             if (panelThree.BackColor == System.Drawing.Color.FromArgb(50, 79, 138))
             {
-                pbPictureThree.Image = imgScannedIamge[this.iCurrentPreviewPage % 3];
+                pbPictureThree.Image = imgScannedImage[this.iCurrentPreviewPage % 3];
                 LoadBigPreview(pbPictureThree, iCurrentPreviewPage);
             }
             else if (panelOne.BackColor == System.Drawing.Color.FromArgb(50, 79, 138))
             {
-                pbPictureOne.Image = imgScannedIamge[iCurrentPreviewPage % 3];
+                pbPictureOne.Image = imgScannedImage[iCurrentPreviewPage % 3];
                 LoadBigPreview(pbPictureOne, iCurrentPreviewPage);
             }
             else if (panelTwo.BackColor == System.Drawing.Color.FromArgb(50, 79, 138))
             {
-                pbPictureTwo.Image = imgScannedIamge[iCurrentPreviewPage % 3];
+                pbPictureTwo.Image = imgScannedImage[iCurrentPreviewPage % 3];
                 LoadBigPreview(pbPictureTwo, iCurrentPreviewPage);
             }
         }
@@ -812,20 +812,20 @@ namespace renlevik
             string intSide = this.iCurrentPreviewPage.ToString();
             System.Drawing.RotateFlipType rotationType = System.Drawing.RotateFlipType.Rotate90FlipNone;
             RotateImage(this.sDocId, intSide, name, rotationType);
-            imgScannedIamge[this.iCurrentPreviewPage % 3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + intSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
+            imgScannedImage[this.iCurrentPreviewPage % 3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + intSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
             if (panelThree.BackColor == System.Drawing.Color.FromArgb(50, 79, 138))
             {
-                pbPictureThree.Image = imgScannedIamge[iCurrentPreviewPage % 3];
+                pbPictureThree.Image = imgScannedImage[iCurrentPreviewPage % 3];
                 LoadBigPreview(pbPictureThree, iCurrentPreviewPage);
             }
             else if (panelOne.BackColor == System.Drawing.Color.FromArgb(50, 79, 138))
             {
-                pbPictureOne.Image = imgScannedIamge[iCurrentPreviewPage % 3];
+                pbPictureOne.Image = imgScannedImage[iCurrentPreviewPage % 3];
                 LoadBigPreview(pbPictureOne, iCurrentPreviewPage);
             }
             else if (panelTwo.BackColor == System.Drawing.Color.FromArgb(50, 79, 138))
             {
-                pbPictureTwo.Image = imgScannedIamge[iCurrentPreviewPage % 3];
+                pbPictureTwo.Image = imgScannedImage[iCurrentPreviewPage % 3];
                 LoadBigPreview(pbPictureTwo, iCurrentPreviewPage);
             }
         }
@@ -898,8 +898,8 @@ namespace renlevik
             string intSide = (this.dSmallCurrentScan[name] - 2).ToString();
             System.Drawing.RotateFlipType rotationType = System.Drawing.RotateFlipType.Rotate270FlipNone;
             RotateImage(this.sDocId, intSide, name, rotationType);
-            imgScannedIamge[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + intSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
-            this.pbPictureOne.Image = imgScannedIamge[1];
+            imgScannedImage[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + intSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
+            this.pbPictureOne.Image = imgScannedImage[1];
             LoadBigPreview(pbPictureOne, iCurrentPreviewPage);
         }
     }

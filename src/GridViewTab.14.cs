@@ -30,8 +30,8 @@ namespace renlevik
             RotateImage(sDocId, sSide, sName, System.Drawing.RotateFlipType.Rotate90FlipNone);
             // The thumbnail is read back from BIN_SMALL after the rotation so the box shows the
             // stored result. LoadBigPreview then refreshes the large view from that box.
-            imgScannedIamge[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
-            pbPictureOne.Image = imgScannedIamge[1];
+            imgScannedImage[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
+            pbPictureOne.Image = imgScannedImage[1];
             LoadBigPreview(pbPictureOne, iCurrentPreviewPage);
         }
         private void tsmiPBoxOneDelPicture_Click(object sender, System.EventArgs e)
@@ -75,8 +75,8 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             string sSide = (dSmallCurrentScan[sName] - 1).ToString();
             RotateImage(sDocId, sSide, sName, System.Drawing.RotateFlipType.Rotate270FlipNone);
-            imgScannedIamge[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
-            pbPictureTwo.Image = imgScannedIamge[2];
+            imgScannedImage[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
+            pbPictureTwo.Image = imgScannedImage[2];
             LoadBigPreview(pbPictureTwo, iCurrentPreviewPage);
         }
         private void tsmiPBoxTwoRotRight_Click(object sender, System.EventArgs e)
@@ -84,8 +84,8 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             string sSide = (dSmallCurrentScan[sName] - 1).ToString();
             RotateImage(sDocId, sSide, sName, System.Drawing.RotateFlipType.Rotate90FlipNone);
-            imgScannedIamge[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
-            pbPictureTwo.Image = imgScannedIamge[2];
+            imgScannedImage[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
+            pbPictureTwo.Image = imgScannedImage[2];
             LoadBigPreview(pbPictureTwo, iCurrentPreviewPage);
         }
         private void tsmiPBoxTwoDelImage_Click(object sender, System.EventArgs e)
@@ -126,8 +126,8 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             string sSide = (dSmallCurrentScan[sName]).ToString();
             RotateImage(sDocId, sSide, sName, System.Drawing.RotateFlipType.Rotate270FlipNone);
-            imgScannedIamge[3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
-            pbPictureThree.Image = imgScannedIamge[3];
+            imgScannedImage[3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
+            pbPictureThree.Image = imgScannedImage[3];
             LoadBigPreview(pbPictureThree, iCurrentPreviewPage);
         }
         private void tsmiPBoxThreeRotRight_Click(object sender, System.EventArgs e)
@@ -135,8 +135,8 @@ namespace renlevik
             string sName = sSmallNames[iSmallScanAttach];
             string sSide = (dSmallCurrentScan[sName]).ToString();
             RotateImage(sDocId, sSide, sName, System.Drawing.RotateFlipType.Rotate90FlipNone);
-            imgScannedIamge[3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
-            pbPictureThree.Image = imgScannedIamge[3];
+            imgScannedImage[3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + QuoteSqlValue(sDocId) + "' AND SIDE = '" + sSide + "' AND NAME = '" + QuoteSqlValue(sName) + "'");
+            pbPictureThree.Image = imgScannedImage[3];
             LoadBigPreview(pbPictureThree, iCurrentPreviewPage);
         }
         private void tsmiPBoxThreeDelImage_Click(object sender, System.EventArgs e)

@@ -19,7 +19,7 @@ namespace renlevik
         /// Fills up to three thumbnail boxes with the first pages of a document, sets the paging
         /// buttons, the page labels and the context menus to match the page count, opens page 1 in
         /// the big preview, and enables the editing menus only when the user's right on the
-        /// document is "2". imgScannedIamge is used from index 1, so it needs at least five slots
+        /// document is "2". imgScannedImage is used from index 1, so it needs at least five slots
         /// when a document has more than three pages.
         /// </summary>
         private void ShowSmallImages(PictureBox[] pbPictureArray, String sDocId, String sSmallFileName)
@@ -27,9 +27,9 @@ namespace renlevik
 
             // Clears the old images first so that a shorter document does not leave the previous
             // document's thumbnails in the unused boxes.
-            for (Int32 i = 0; i < imgScannedIamge.Length; i++)
+            for (Int32 i = 0; i < imgScannedImage.Length; i++)
             {
-                imgScannedIamge[i] = null;
+                imgScannedImage[i] = null;
             }
 
             for (Int32 i = 0; i < pbPictureArray.Length; i++)
@@ -46,8 +46,8 @@ namespace renlevik
             {
                 // SIDE is the page number, starting at 1. Each page is a separate query against
                 // BIN_SMALL.
-                imgScannedIamge[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '1' AND NAME = '" + sSmallFileNameSql + "'");
-                pbPictureArray[0].Image = imgScannedIamge[1];
+                imgScannedImage[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '1' AND NAME = '" + sSmallFileNameSql + "'");
+                pbPictureArray[0].Image = imgScannedImage[1];
 
                 SetLabelEnabledThreadSafe(bwsLeftEndButton, false);
                 SetLabelEnabledThreadSafe(bwsLeftButton, false);
@@ -69,10 +69,10 @@ namespace renlevik
             }
             else if (dSmallCountScan[sSmallFileName] == 2)
             {
-                imgScannedIamge[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '1' AND NAME = '" + sSmallFileNameSql + "'");
-                imgScannedIamge[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '2' AND NAME = '" + sSmallFileNameSql + "'");
-                pbPictureArray[0].Image = imgScannedIamge[1];
-                pbPictureArray[1].Image = imgScannedIamge[2];
+                imgScannedImage[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '1' AND NAME = '" + sSmallFileNameSql + "'");
+                imgScannedImage[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '2' AND NAME = '" + sSmallFileNameSql + "'");
+                pbPictureArray[0].Image = imgScannedImage[1];
+                pbPictureArray[1].Image = imgScannedImage[2];
 
 
                 SetLabelEnabledThreadSafe(bwsLeftButton, false);
@@ -104,12 +104,12 @@ namespace renlevik
             {
                 // With three pages everything fits, but the right buttons are still enabled here,
                 // the same as in the branch for more than three pages.
-                imgScannedIamge[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '1' AND NAME = '" + sSmallFileNameSql + "'");
-                imgScannedIamge[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '2' AND NAME = '" + sSmallFileNameSql + "'");
-                imgScannedIamge[3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '3' AND NAME = '" + sSmallFileNameSql + "'");
-                pbPictureArray[0].Image = imgScannedIamge[1];
-                pbPictureArray[1].Image = imgScannedIamge[2];
-                pbPictureArray[2].Image = imgScannedIamge[3];
+                imgScannedImage[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '1' AND NAME = '" + sSmallFileNameSql + "'");
+                imgScannedImage[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '2' AND NAME = '" + sSmallFileNameSql + "'");
+                imgScannedImage[3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '3' AND NAME = '" + sSmallFileNameSql + "'");
+                pbPictureArray[0].Image = imgScannedImage[1];
+                pbPictureArray[1].Image = imgScannedImage[2];
+                pbPictureArray[2].Image = imgScannedImage[3];
 
                 SetLabelEnabledThreadSafe(bwsLeftButton, false);
                 SetLabelEnabledThreadSafe(bwsLeftEndButton, false);
@@ -131,15 +131,15 @@ namespace renlevik
             }
             else if (dSmallCountScan[sSmallFileName] > 3)
             {
-                imgScannedIamge[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '1' AND NAME = '" + sSmallFileNameSql + "'");
-                imgScannedIamge[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '2' AND NAME = '" + sSmallFileNameSql + "'");
-                imgScannedIamge[3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '3' AND NAME = '" + sSmallFileNameSql + "'");
+                imgScannedImage[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '1' AND NAME = '" + sSmallFileNameSql + "'");
+                imgScannedImage[2] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '2' AND NAME = '" + sSmallFileNameSql + "'");
+                imgScannedImage[3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '3' AND NAME = '" + sSmallFileNameSql + "'");
                 // Page 4 is loaded into slot 4 even though there are only three boxes, so it is
                 // not placed in any box here.
-                imgScannedIamge[4] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '4' AND NAME = '" + sSmallFileNameSql + "'");
-                pbPictureArray[0].Image = imgScannedIamge[1];
-                pbPictureArray[1].Image = imgScannedIamge[2];
-                pbPictureArray[2].Image = imgScannedIamge[3];
+                imgScannedImage[4] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocIdSql + "' AND SIDE = '4' AND NAME = '" + sSmallFileNameSql + "'");
+                pbPictureArray[0].Image = imgScannedImage[1];
+                pbPictureArray[1].Image = imgScannedImage[2];
+                pbPictureArray[2].Image = imgScannedImage[3];
 
                 SetLabelEnabledThreadSafe(bwsLeftButton, false);
                 SetLabelEnabledThreadSafe(bwsLeftEndButton, false);

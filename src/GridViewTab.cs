@@ -113,7 +113,7 @@ namespace renlevik
 		/// The array has five slots, all null until filled. Any index below 0 or above 4 throws
 		/// IndexOutOfRangeException.
 		/// </summary>
-		private Image[] imgScannedIamge = new Image[5];
+		private Image[] imgScannedImage = new Image[5];
 		/// <summary>
 		/// Both dictionaries are keyed by string and start empty. Filling one does not fill the
 		/// other, so a key found in one may be missing from the other.
