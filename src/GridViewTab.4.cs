@@ -49,7 +49,7 @@ namespace renlevik
              tlpAttachment = new TableLayoutPanel();
              tlpAttCenter = new TableLayoutPanel();
              tlpAttLeftTop = new TableLayoutPanel();
-             tlpAttLetfCenter = new TableLayoutPanel();
+             tlpAttLeftCenter = new TableLayoutPanel();
              tlpAttTop = new TableLayoutPanel();
              panelAttCenterBottom = new Panel();
              panelAttCenterTop = new Panel();

@@ -165,7 +165,7 @@ namespace renlevik
 		private Panel panelAttCenterTop;
 		private TableLayoutPanel tlpAttCenter;
 		private Panel panelAttCenterBottom;
-		private TableLayoutPanel tlpAttLetfCenter;
+		private TableLayoutPanel tlpAttLeftCenter;
 		private PimpedButton bwsAddDocument;
 		private PimpedButton bwsDeleteDocument;
 		private PimpedButton bwsAddNewAttachment;
