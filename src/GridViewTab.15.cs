@@ -304,14 +304,14 @@ namespace renlevik
 
         #region Methods
 
-        private void SetSizeMethod(System.Windows.Forms.Control c, Int32 iWitdh, Int32 iHeight)
+        private void SetSizeMethod(System.Windows.Forms.Control c, Int32 iWidth, Int32 iHeight)
         {
-            c.Size = new Size(iWitdh, iHeight);
+            c.Size = new Size(iWidth, iHeight);
         }
 
-        private void SetMaximumSizeMethod(System.Windows.Forms.Control c, Int32 iWitdh, Int32 iHeight)
+        private void SetMaximumSizeMethod(System.Windows.Forms.Control c, Int32 iWidth, Int32 iHeight)
         {
-            c.MaximumSize = new Size(iWitdh, iHeight);
+            c.MaximumSize = new Size(iWidth, iHeight);
         }
 
         private void SetSplitterDistanceMethod(SplitContainer sc, Int32 iSplit)

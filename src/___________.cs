@@ -48,11 +48,11 @@ namespace renlevik
         private delegate void SetEnabledPreview(int index, bool b);
         private delegate void SetLabelEnabled(Label l, bool b);
         private delegate void SetLabelText(Control lbl, string text);
-        private delegate void SetMaximumSizeInvoke(Control c, int iWitdh, int iHeight);
+        private delegate void SetMaximumSizeInvoke(Control c, int iWidth, int iHeight);
         private delegate void SetPreviewText(int index, string text);
         private delegate void SetRowInvoke(TableLayoutPanel tlp, Control c, int i);
         private delegate void SetSize(int iWidth, int iHeight);
-        private delegate void SetSizeInvoke(Control c, int iWitdh, int iHeight);
+        private delegate void SetSizeInvoke(Control c, int iWidth, int iHeight);
         private delegate void SetSplitterDistanceInvoke(SplitContainer sc, int iSplit);
         private delegate void SetToolStripMenuItemEnabled(ToolStripMenuItem l, bool b);
         #endregion
