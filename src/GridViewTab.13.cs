@@ -293,19 +293,19 @@ namespace renlevik
             // Builds a separate ListView holding only the selected attachments, all checked and
             // using the same image lists. SignAttachments receives exactly the selection no matter
             // what is checked in lvAttList.
-            System.Windows.Forms.ListView attachmentsItmem = new System.Windows.Forms.ListView();
-            attachmentsItmem.LargeImageList = lvAttList.LargeImageList;
-            attachmentsItmem.SmallImageList = lvAttList.SmallImageList;
+            System.Windows.Forms.ListView attachmentsItem = new System.Windows.Forms.ListView();
+            attachmentsItem.LargeImageList = lvAttList.LargeImageList;
+            attachmentsItem.SmallImageList = lvAttList.SmallImageList;
             foreach (System.Windows.Forms.ListViewItem item in lvAttList.SelectedItems)
             {
-                attachmentsItmem.Items.Add(item.Name, item.Text, item.ImageKey);
+                attachmentsItem.Items.Add(item.Name, item.Text, item.ImageKey);
             }
-            foreach (System.Windows.Forms.ListViewItem item in attachmentsItmem.Items)
+            foreach (System.Windows.Forms.ListViewItem item in attachmentsItem.Items)
             {
                 item.Checked = true;
             }
             // Cell 7 of the selected grid row is passed through to the signing step.
-            Sign.SignAttachments(attachmentsItmem, sDocId, dgvGrid.SelectedRows[0].Cells[7].Value.ToString());
+            Sign.SignAttachments(attachmentsItem, sDocId, dgvGrid.SelectedRows[0].Cells[7].Value.ToString());
             RefreshIconAndTsmi(sDocId);
             ReadInAttachments();
         }
