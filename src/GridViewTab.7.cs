@@ -311,10 +311,10 @@ namespace renlevik
         /// <param name="sFilter">Documents filter.</param>
         /// <param name="bSortColumns">Enable or disable column sorting.</param>
         /// <param name="sIconPath">Path to icon foldet.</param>
-        /// <param name="stringOprionsType">Name od GridViewTab page</param>
+        /// <param name="stringOptionsType">Name od GridViewTab page</param>
         /// <param name="boolAddColumns">Add  column headers. False - don't add.</param>
         /// <param name="sFolderFilter">Folder filter.</param>
-        private void AddToGrid(DataGridView dgvGrid, string sType, string sFilter, bool bSortColumns, string sIconPath, string stringOprionsType, bool boolAddColumns, string sFolderFilter)
+        private void AddToGrid(DataGridView dgvGrid, string sType, string sFilter, bool bSortColumns, string sIconPath, string stringOptionsType, bool boolAddColumns, string sFolderFilter)
         {
             DataBase dbFields = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             DataBase dbContents = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
@@ -412,18 +412,18 @@ namespace renlevik
 
                 if (DB.sDatabaseLocalization == "Local")
                 {
-                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOprionsType) + "' AND WAR > 0 ORDER BY WAR");
+                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 ORDER BY WAR");
 
                 }
                 else if (DB.sDatabaseLocalization == "Remote")
                 {
-                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOprionsType) + "' AND WAR > 0 AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "' ORDER BY WAR");
+                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "' ORDER BY WAR");
                 }
                 
 
                 if (fCount <= 0)
                 {
-                    dbFields.SelectRows("*", "TYPE_FIELD_PATTERN", "NAME = '" + QuoteSql(stringOprionsType) + "'");
+                    dbFields.SelectRows("*", "TYPE_FIELD_PATTERN", "NAME = '" + QuoteSql(stringOptionsType) + "'");
 
                     foreach (DataRow rowTmp in dbFields.dtTable.Rows)
                     {
@@ -444,12 +444,12 @@ namespace renlevik
 
                 if (DB.sDatabaseLocalization == "Local")
                 {
-                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOprionsType) + "' AND WAR > 0 ORDER BY WAR");
+                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 ORDER BY WAR");
 
                 }
                 else if (DB.sDatabaseLocalization == "Remote")
                 {
-                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOprionsType) + "' AND WAR > 0 AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "' ORDER BY WAR");
+                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "' ORDER BY WAR");
                 }
                 
                 
@@ -482,7 +482,7 @@ namespace renlevik
                 {
                     specGridColumn = 7;
                 }
-                if (stringOprionsType.Contains("REPORT"))
+                if (stringOptionsType.Contains("REPORT"))
                 {
                     
                     if (DB.sDatabaseLocalization == "Local")
@@ -504,7 +504,7 @@ namespace renlevik
                     {
                         fCount =
                     dbFields.SelectRows("FIELD, FIELDTYPE, WIDTH, VIS", "TYPE_FIELD",
-                                                    "NAME= '" + QuoteSql(stringOprionsType) +
+                                                    "NAME= '" + QuoteSql(stringOptionsType) +
                                                     "' AND SPECIALOWNER ='DEFAULT'");
                         
                     }
@@ -512,7 +512,7 @@ namespace renlevik
                     {
                         fCount =
                     dbFields.SelectRows("FIELD, FIELDTYPE, WIDTH, VIS", "TYPE_FIELD",
-                                                    "NAME= '" + QuoteSql(stringOprionsType) +
+                                                    "NAME= '" + QuoteSql(stringOptionsType) +
                                                     "' AND SPECIALOWNER ='DEFAULT' AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "'");
                         
                     }
