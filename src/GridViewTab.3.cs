@@ -613,11 +613,11 @@ namespace renlevik
         //Refresher method
         public void cpbRefreshJob(object _parent)
         {
-            ContinuousProgressBar fCountinous = new ContinuousProgressBar();
-            fCountinous.Show();
+            ContinuousProgressBar fContinuous = new ContinuousProgressBar();
+            fContinuous.Show();
             while (true)
             {
-                fCountinous.Refresh();
+                fContinuous.Refresh();
                 Thread.Sleep(150);
             }
         }
