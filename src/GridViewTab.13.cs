@@ -741,9 +741,9 @@ namespace renlevik
         private void RotLeftGraph()
         {
             string name = lvAttList.SelectedItems[0].Name;
-            string intSide = "1";
+            string sSide = "1";
             System.Drawing.RotateFlipType rotationType = System.Drawing.RotateFlipType.Rotate270FlipNone;
-            RotateImage(this.sDocId, intSide, name, rotationType);
+            RotateImage(this.sDocId, sSide, name, rotationType);
             LoadBigPreviewFromFile(pbxBigPreview);
         }
 
@@ -761,13 +761,13 @@ namespace renlevik
             // Reached for scanned pages, and also when nothing is selected, because
             // SelectedItems[0] then throws and the catch above falls through to here.
             string name = sSmallNames[iSmallScanAttach];
-            string intSide = this.iCurrentPreviewPage.ToString();
+            string sSide = this.iCurrentPreviewPage.ToString();
             System.Drawing.RotateFlipType rotationType = System.Drawing.RotateFlipType.Rotate270FlipNone;
-            RotateImage(this.sDocId, intSide, name, rotationType);
+            RotateImage(this.sDocId, sSide, name, rotationType);
             // Reloads the rotated thumbnail into slot page % 3 of imgScannedImage, so page 4 lands
             // in slot 1. The highlighted panel, drawn in colour (50, 79, 138), decides which
             // picture box and big preview show it.
-            imgScannedImage[this.iCurrentPreviewPage % 3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + intSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
+            imgScannedImage[this.iCurrentPreviewPage % 3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + sSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
             if (panelThree.BackColor == System.Drawing.Color.FromArgb(50, 79, 138))
             {
                 pbPictureThree.Image = imgScannedImage[this.iCurrentPreviewPage % 3];
@@ -791,9 +791,9 @@ namespace renlevik
         private void RotRightGraph()
         {
             string name = lvAttList.SelectedItems[0].Name;
-            string intSide = "1";
+            string sSide = "1";
             System.Drawing.RotateFlipType rotationType = System.Drawing.RotateFlipType.Rotate90FlipNone;
-            RotateImage(this.sDocId, intSide, name, rotationType);
+            RotateImage(this.sDocId, sSide, name, rotationType);
             LoadBigPreviewFromFile(pbxBigPreview);
         }
 
@@ -809,10 +809,10 @@ namespace renlevik
             }
             catch (Exception) { }
             string name = sSmallNames[iSmallScanAttach];
-            string intSide = this.iCurrentPreviewPage.ToString();
+            string sSide = this.iCurrentPreviewPage.ToString();
             System.Drawing.RotateFlipType rotationType = System.Drawing.RotateFlipType.Rotate90FlipNone;
-            RotateImage(this.sDocId, intSide, name, rotationType);
-            imgScannedImage[this.iCurrentPreviewPage % 3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + intSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
+            RotateImage(this.sDocId, sSide, name, rotationType);
+            imgScannedImage[this.iCurrentPreviewPage % 3] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + sSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
             if (panelThree.BackColor == System.Drawing.Color.FromArgb(50, 79, 138))
             {
                 pbPictureThree.Image = imgScannedImage[iCurrentPreviewPage % 3];
@@ -895,10 +895,10 @@ namespace renlevik
 
             // The first thumbnail shows the page two before dSmallCurrentScan[name]. With a
             // current value of 5, side 3 is rotated and reloaded into slot 1.
-            string intSide = (this.dSmallCurrentScan[name] - 2).ToString();
+            string sSide = (this.dSmallCurrentScan[name] - 2).ToString();
             System.Drawing.RotateFlipType rotationType = System.Drawing.RotateFlipType.Rotate270FlipNone;
-            RotateImage(this.sDocId, intSide, name, rotationType);
-            imgScannedImage[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + intSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
+            RotateImage(this.sDocId, sSide, name, rotationType);
+            imgScannedImage[1] = dbDataBase.DBToImage("BIN_SMALL", "DATA", "ID = '" + sDocId + "' AND SIDE = '" + sSide + "' AND NAME = '" + name.Replace("'", "''") + "'");
             this.pbPictureOne.Image = imgScannedImage[1];
             LoadBigPreview(pbPictureOne, iCurrentPreviewPage);
         }
