@@ -212,7 +212,7 @@ namespace renlevik
              dbL = null;
 
             int foundRecords = 0;
-            bool sOrder = true;
+            bool bSortColumns = true;
             
                 
             if (sFolderFilter != "")  
@@ -275,7 +275,7 @@ namespace renlevik
                     for (int n = 0; n < foundRecords; n++)
                     {
                         string str = "Icons\\Types\\" + dbTypes.dtTable.Rows[n].ItemArray[1].ToString();
-                        AddToGrid(dgvGrid, dbTypes.dtTable.Rows[n].ItemArray[0].ToString(), sDocumentFilter, sOrder, str, stringName, addColumns,"");
+                        AddToGrid(dgvGrid, dbTypes.dtTable.Rows[n].ItemArray[0].ToString(), sDocumentFilter, bSortColumns, str, stringName, addColumns,"");
                         addColumns = false;
                     }
                 }
