@@ -402,7 +402,7 @@ namespace renlevik
 
             }
 
-            int fCount = 0;
+            int iFieldCount = 0;
             StringBuilder strF;
 
 
@@ -412,16 +412,16 @@ namespace renlevik
 
                 if (DB.sDatabaseLocalization == "Local")
                 {
-                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 ORDER BY WAR");
+                    iFieldCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 ORDER BY WAR");
 
                 }
                 else if (DB.sDatabaseLocalization == "Remote")
                 {
-                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "' ORDER BY WAR");
+                    iFieldCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "' ORDER BY WAR");
                 }
                 
 
-                if (fCount <= 0)
+                if (iFieldCount <= 0)
                 {
                     dbFields.SelectRows("*", "TYPE_FIELD_PATTERN", "NAME = '" + QuoteSql(stringOptionsType) + "'");
 
@@ -444,20 +444,20 @@ namespace renlevik
 
                 if (DB.sDatabaseLocalization == "Local")
                 {
-                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 ORDER BY WAR");
+                    iFieldCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 ORDER BY WAR");
 
                 }
                 else if (DB.sDatabaseLocalization == "Remote")
                 {
-                    fCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "' ORDER BY WAR");
+                    iFieldCount = dbFields.SelectRows("FIELD, FIELDTYPE, VIS, WIDTH", "TYPE_FIELD", "NAME= '" + QuoteSql(stringOptionsType) + "' AND WAR > 0 AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "' ORDER BY WAR");
                 }
                 
                 
                
-                strF = new StringBuilder(fCount);
+                strF = new StringBuilder(iFieldCount);
                 strF.Append("ID_FIXED");
 
-                for (int f = 0; f < fCount; f++)
+                for (int f = 0; f < iFieldCount; f++)
                 {
                     if (boolAddColumns)
                     {
@@ -487,12 +487,12 @@ namespace renlevik
                     
                     if (DB.sDatabaseLocalization == "Local")
                     {
-                        fCount =
+                        iFieldCount =
                             dbFields.ExecIntQuery("SELECT FIELD, FIELDTYPE, WIDTH, VIS FROM TYPE_FIELD WHERE SPECIALOWNER='DEFAULT' AND NAME ='" + QuoteSql(sType) + "'");
                     }                    
                     else if (DB.sDatabaseLocalization == "Remote")
                     {
-                        fCount =dbFields.ExecIntQuery("SELECT FIELD, FIELDTYPE, WIDTH, VIS FROM TYPE_FIELD WHERE SPECIALOWNER='DEFAULT' AND NAME ='" + QuoteSql(sType) + "' AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "'");
+                        iFieldCount =dbFields.ExecIntQuery("SELECT FIELD, FIELDTYPE, WIDTH, VIS FROM TYPE_FIELD WHERE SPECIALOWNER='DEFAULT' AND NAME ='" + QuoteSql(sType) + "' AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "'");
 
                     }
                     
@@ -502,7 +502,7 @@ namespace renlevik
                     
                     if (DB.sDatabaseLocalization == "Local")
                     {
-                        fCount =
+                        iFieldCount =
                     dbFields.SelectRows("FIELD, FIELDTYPE, WIDTH, VIS", "TYPE_FIELD",
                                                     "NAME= '" + QuoteSql(stringOptionsType) +
                                                     "' AND SPECIALOWNER ='DEFAULT'");
@@ -510,7 +510,7 @@ namespace renlevik
                     }
                     else if (DB.sDatabaseLocalization == "Remote")
                     {
-                        fCount =
+                        iFieldCount =
                     dbFields.SelectRows("FIELD, FIELDTYPE, WIDTH, VIS", "TYPE_FIELD",
                                                     "NAME= '" + QuoteSql(stringOptionsType) +
                                                     "' AND SPECIALOWNER ='DEFAULT' AND LOGIN='" + QuoteSql(UserData.sUserLogin) + "'");
@@ -518,10 +518,10 @@ namespace renlevik
                     }
                 }
                 
-                strF = new StringBuilder(fCount);
+                strF = new StringBuilder(iFieldCount);
                 strF.Append("ID_FIXED");
 
-                for (int f = 0; f < fCount; f++)
+                for (int f = 0; f < iFieldCount; f++)
                 {
                     if (boolAddColumns)
                     {
@@ -542,7 +542,7 @@ namespace renlevik
                         specGridColumn++;
                     }
                     strF.Append(", " + dbFields.dtTable.Rows[f].ItemArray[0].ToString());
-                    iProgressTmp = 25 + f * 20 / fCount;
+                    iProgressTmp = 25 + f * 20 / iFieldCount;
                 }
 
                 #endregion
@@ -577,12 +577,12 @@ namespace renlevik
                         if (UserData.GetDocRight(dbContents.dtTable.Rows[n].ItemArray[0].ToString()) != "0")
                         {
                             DataGridViewRow dgvRow = new DataGridViewRow();
-                            for (int cl = 0; cl < (fCount + secondColumns); cl++)
+                            for (int cl = 0; cl < (iFieldCount + secondColumns); cl++)
                             {
                                 dgvRow.Cells.Add(new DataGridViewTextBoxCell());
                             }
 
-                            string[] content = new string[fCount + secondColumns];
+                            string[] content = new string[iFieldCount + secondColumns];
 
 
                             content[0] = sType;
@@ -593,7 +593,7 @@ namespace renlevik
                             content[5] = null;
 
 
-                            for (int f = 0; f < fCount; f++)
+                            for (int f = 0; f < iFieldCount; f++)
                             {
                                 if (dbFields.dtTable.Rows[f].ItemArray[0].ToString() == "CONTRAHENTID")
                                 {
