@@ -254,7 +254,7 @@ namespace renlevik
 
         #endregion scansommetod
 
-        #region CrownWood
+        #region Crownwood
 
         private void bwsPreviewCollapse_Click(object sender, EventArgs e)
         {
@@ -329,7 +329,7 @@ namespace renlevik
 
         #endregion Methods
 
-        #endregion CrownWood
+        #endregion Crownwood
 
     }
 }
