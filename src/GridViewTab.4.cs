@@ -1283,47 +1283,47 @@ namespace renlevik
             // only for an empty list, and naming an index past the last image throws.
             if (this.ilMimeTypes.Images.Count > 0)
             {
-                this.ilMimeTypes.Images.SetKeyName(0, "!scan".ToString());
-                this.ilMimeTypes.Images.SetKeyName(1, "!UNKNOWN".ToString());
-                this.ilMimeTypes.Images.SetKeyName(2, ".AIF".ToString());
-                this.ilMimeTypes.Images.SetKeyName(3, ".BMP".ToString());
-                this.ilMimeTypes.Images.SetKeyName(4, ".CDR".ToString());
-                this.ilMimeTypes.Images.SetKeyName(5, ".DLL".ToString());
-                this.ilMimeTypes.Images.SetKeyName(6, ".DOC".ToString());
-                this.ilMimeTypes.Images.SetKeyName(7, ".EPS".ToString());
-                this.ilMimeTypes.Images.SetKeyName(8, ".GIF".ToString());
-                this.ilMimeTypes.Images.SetKeyName(9, ".HTML".ToString());
-                this.ilMimeTypes.Images.SetKeyName(10, ".INI".ToString());
-                this.ilMimeTypes.Images.SetKeyName(11, ".JPG".ToString());
-                this.ilMimeTypes.Images.SetKeyName(12, ".JSP".ToString());
-                this.ilMimeTypes.Images.SetKeyName(13, ".MIDI".ToString());
-                this.ilMimeTypes.Images.SetKeyName(14, ".MOV".ToString());
-                this.ilMimeTypes.Images.SetKeyName(15, ".MP3".ToString());
-                this.ilMimeTypes.Images.SetKeyName(16, ".MPG".ToString());
-                this.ilMimeTypes.Images.SetKeyName(17, ".PDF".ToString());
-                this.ilMimeTypes.Images.SetKeyName(18, ".PFM".ToString());
-                this.ilMimeTypes.Images.SetKeyName(19, ".PHP".ToString());
-                this.ilMimeTypes.Images.SetKeyName(20, ".PNG".ToString());
-                this.ilMimeTypes.Images.SetKeyName(21, ".PPT".ToString());
-                this.ilMimeTypes.Images.SetKeyName(22, ".RAR".ToString());
-                this.ilMimeTypes.Images.SetKeyName(23, ".TIF".ToString());
-                this.ilMimeTypes.Images.SetKeyName(24, ".TXT".ToString());
-                this.ilMimeTypes.Images.SetKeyName(25, ".WAV".ToString());
-                this.ilMimeTypes.Images.SetKeyName(26, ".XLS".ToString());
-                this.ilMimeTypes.Images.SetKeyName(27, ".XML".ToString());
-                this.ilMimeTypes.Images.SetKeyName(28, ".ZIP".ToString());
-                this.ilMimeTypes.Images.SetKeyName(29, ".JPEG".ToString());
-                this.ilMimeTypes.Images.SetKeyName(30, ".TIFF".ToString());
-                this.ilMimeTypes.Images.SetKeyName(31, ".PPS".ToString());
+                this.ilMimeTypes.Images.SetKeyName(0, "!scan");
+                this.ilMimeTypes.Images.SetKeyName(1, "!UNKNOWN");
+                this.ilMimeTypes.Images.SetKeyName(2, ".AIF");
+                this.ilMimeTypes.Images.SetKeyName(3, ".BMP");
+                this.ilMimeTypes.Images.SetKeyName(4, ".CDR");
+                this.ilMimeTypes.Images.SetKeyName(5, ".DLL");
+                this.ilMimeTypes.Images.SetKeyName(6, ".DOC");
+                this.ilMimeTypes.Images.SetKeyName(7, ".EPS");
+                this.ilMimeTypes.Images.SetKeyName(8, ".GIF");
+                this.ilMimeTypes.Images.SetKeyName(9, ".HTML");
+                this.ilMimeTypes.Images.SetKeyName(10, ".INI");
+                this.ilMimeTypes.Images.SetKeyName(11, ".JPG");
+                this.ilMimeTypes.Images.SetKeyName(12, ".JSP");
+                this.ilMimeTypes.Images.SetKeyName(13, ".MIDI");
+                this.ilMimeTypes.Images.SetKeyName(14, ".MOV");
+                this.ilMimeTypes.Images.SetKeyName(15, ".MP3");
+                this.ilMimeTypes.Images.SetKeyName(16, ".MPG");
+                this.ilMimeTypes.Images.SetKeyName(17, ".PDF");
+                this.ilMimeTypes.Images.SetKeyName(18, ".PFM");
+                this.ilMimeTypes.Images.SetKeyName(19, ".PHP");
+                this.ilMimeTypes.Images.SetKeyName(20, ".PNG");
+                this.ilMimeTypes.Images.SetKeyName(21, ".PPT");
+                this.ilMimeTypes.Images.SetKeyName(22, ".RAR");
+                this.ilMimeTypes.Images.SetKeyName(23, ".TIF");
+                this.ilMimeTypes.Images.SetKeyName(24, ".TXT");
+                this.ilMimeTypes.Images.SetKeyName(25, ".WAV");
+                this.ilMimeTypes.Images.SetKeyName(26, ".XLS");
+                this.ilMimeTypes.Images.SetKeyName(27, ".XML");
+                this.ilMimeTypes.Images.SetKeyName(28, ".ZIP");
+                this.ilMimeTypes.Images.SetKeyName(29, ".JPEG");
+                this.ilMimeTypes.Images.SetKeyName(30, ".TIFF");
+                this.ilMimeTypes.Images.SetKeyName(31, ".PPS");
                 // .PPT is also the key at index 21. Key lookups in an ImageCollection return the
                 // first match and ignore case, so ".PPT" resolves to 21 and ".xades" also matches
                 // ".XADES".
-                this.ilMimeTypes.Images.SetKeyName(32, ".PPT".ToString());
-                this.ilMimeTypes.Images.SetKeyName(33, ".DOCX".ToString());
-                this.ilMimeTypes.Images.SetKeyName(34, ".XLSX".ToString());
-                this.ilMimeTypes.Images.SetKeyName(35, ".PPTX".ToString());
-                this.ilMimeTypes.Images.SetKeyName(36, ".PPSX".ToString());
-                this.ilMimeTypes.Images.SetKeyName(37, ".xades".ToString());
+                this.ilMimeTypes.Images.SetKeyName(32, ".PPT");
+                this.ilMimeTypes.Images.SetKeyName(33, ".DOCX");
+                this.ilMimeTypes.Images.SetKeyName(34, ".XLSX");
+                this.ilMimeTypes.Images.SetKeyName(35, ".PPTX");
+                this.ilMimeTypes.Images.SetKeyName(36, ".PPSX");
+                this.ilMimeTypes.Images.SetKeyName(37, ".xades");
             }
 
             // These resume the layouts suspended at the start of the method.
