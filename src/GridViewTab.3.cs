@@ -207,30 +207,30 @@ namespace renlevik
         {
             // Anything other than BINDERS or FOLDERS uses the auto-filter images, as in the arrow
             // handlers.
-            if (sParent == "BINDERS") this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._binder));
-            else if (sParent == "FOLDERS") this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._folder));
-            else this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._autofiltr));
+            if (sParent == "BINDERS") this.lblOpenParent.Image = global::Personal_Archive.Properties.Resources._binder;
+            else if (sParent == "FOLDERS") this.lblOpenParent.Image = global::Personal_Archive.Properties.Resources._folder;
+            else this.lblOpenParent.Image = global::Personal_Archive.Properties.Resources._autofiltr;
         }
 
         private void lblOpenParent_MouseHover(object sender, EventArgs e)
         {
-            if (sParent == "BINDERS") this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._Glow));
-            else if (sParent == "FOLDERS") this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._folderGlow));
-            else this.lblOpenParent.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources._autofiltrGlow));
+            if (sParent == "BINDERS") this.lblOpenParent.Image = global::Personal_Archive.Properties.Resources._Glow;
+            else if (sParent == "FOLDERS") this.lblOpenParent.Image = global::Personal_Archive.Properties.Resources._folderGlow;
+            else this.lblOpenParent.Image = global::Personal_Archive.Properties.Resources._autofiltrGlow;
         }
 
         private void lblCloseTab_MouseLeave(object sender, EventArgs e)
         {
-            if (sParent == "BINDERS") this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.x));
-            else if (sParent == "FOLDERS") this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xfolder));
-            else this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xautofiltr));
+            if (sParent == "BINDERS") this.lblCloseTab.Image = global::Personal_Archive.Properties.Resources.x;
+            else if (sParent == "FOLDERS") this.lblCloseTab.Image = global::Personal_Archive.Properties.Resources.xfolder;
+            else this.lblCloseTab.Image = global::Personal_Archive.Properties.Resources.xautofiltr;
         }
 
         private void lblCloseTab_MouseHover(object sender, EventArgs e)
         {
-            if (sParent == "BINDERS") this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xGlow));
-            else if (sParent == "FOLDERS") this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xfolderGlow));
-            else this.lblCloseTab.Image = ((System.Drawing.Image)(global::Personal_Archive.Properties.Resources.xautofiltrGlow));
+            if (sParent == "BINDERS") this.lblCloseTab.Image = global::Personal_Archive.Properties.Resources.xGlow;
+            else if (sParent == "FOLDERS") this.lblCloseTab.Image = global::Personal_Archive.Properties.Resources.xfolderGlow;
+            else this.lblCloseTab.Image = global::Personal_Archive.Properties.Resources.xautofiltrGlow;
         }
 
         private void lblCloseTab_Click(object sender, EventArgs e)
