@@ -708,14 +708,11 @@ namespace renlevik
                     else
                     {                     
 
-                        // This is the same object as dbDataBase, not a copy, so this query
-                        // replaces dbDataBase.dtTable.
-                        DataBase dbCheckFileName = dbDataBase;
                         // The new PDF name is "<cell 7>_<n>.pdf", where n starts at the match
                         // count and is raised past every existing number. For example,
                         // Invoice_1.pdf and Invoice_3.pdf give count 2, then 4, so the result is
                         // Invoice_4.pdf. With no match, n is 1.
-                        int iFileName = dbCheckFileName.SelectRows("NAME", "BIN", "ID ='" + sDocId + "' AND NAME LIKE '" + dgvGrid.SelectedRows[0].Cells[7].Value.ToString().Replace("'", "''") + "%' AND NAME LIKE '%.pdf'");
+                        int iFileName = dbDataBase.SelectRows("NAME", "BIN", "ID ='" + sDocId + "' AND NAME LIKE '" + dgvGrid.SelectedRows[0].Cells[7].Value.ToString().Replace("'", "''") + "%' AND NAME LIKE '%.pdf'");
                         if (iFileName == 0)
                         {
                             iFileName++;
