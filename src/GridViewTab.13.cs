@@ -277,7 +277,6 @@ namespace renlevik
             }
             catch (Exception ex)
             {
-                string name = " ";
                 AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("ERROR", "CANNOTADDATTACHMENT"), AIMsg.AIMsgButtons.Ok);
                 LogManager.Write(ex);
             }
