@@ -39,8 +39,6 @@ public partial class GridViewTab : IDisposable
         // up in it and cast; a missing name yields null, and a child of another type makes the
         // cast throw.
         tlpMain = (TableLayoutPanel)dnmTabPage.Controls[0];
-        Size sizeNewTabPage = dnmTabPage.Size;
-        int iHeightTabPage = sizeNewTabPage.Width;
         TableLayoutPanel tlpMasterPanel = (TableLayoutPanel)dnmTabPage.Controls[0];
         Panel panelRightPanel = (Panel)tlpMasterPanel.Controls["panelRight"];
             Panel expandedPanel = (Panel)tlpMasterPanel.Controls["panelRightTop"];
