@@ -378,7 +378,7 @@ namespace renlevik
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                Excel.ApplicationClass app = new Excel.ApplicationClass(); ;
+                Excel.ApplicationClass app = new Excel.ApplicationClass();
                 Excel.Workbook workbook = app.Workbooks.Add(System.Reflection.Missing.Value);
                 string workSheetName = string.Empty;
                 // The first worksheet's name is taken from the enumeration and the loop stops

@@ -174,7 +174,7 @@ namespace renlevik
              this.tsbDocumentEdit.ToolTipText = dctLang["ToolStripDocumenttsbDocumentEdit_tooltip"];
              this.tsbDocumentEdit.Enabled = false;
 
-             this.tsbDocumentDelete.DisplayStyle = ToolStripItemDisplayStyle.Image; ;
+             this.tsbDocumentDelete.DisplayStyle = ToolStripItemDisplayStyle.Image;
              this.tsbDocumentDelete.Image = global::Personal_Archive.Properties.Resources._24x24delete_document;
              this.tsbDocumentDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
              this.tsbDocumentDelete.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
@@ -185,7 +185,7 @@ namespace renlevik
 
              this.tsbDocumentSeparatorTwo.Size = new System.Drawing.Size(6, 25);
 
-             this.tsbDocumentAddAttachment.DisplayStyle = ToolStripItemDisplayStyle.Image; ;
+             this.tsbDocumentAddAttachment.DisplayStyle = ToolStripItemDisplayStyle.Image;
              this.tsbDocumentAddAttachment.Image = global::Personal_Archive.Properties.Resources._24x24add_attachment;
              this.tsbDocumentAddAttachment.ImageTransparentColor = System.Drawing.Color.Magenta;
              this.tsbDocumentAddAttachment.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
@@ -194,7 +194,7 @@ namespace renlevik
              this.tsbDocumentAddAttachment.ToolTipText = dctLang["ToolStripDocumenttsbDocumentAddAttachment_tooltip"];
              this.tsbDocumentAddAttachment.Enabled = false;
 
-             this.tsbDocumentDeleteAttachment.DisplayStyle = ToolStripItemDisplayStyle.Image; ;
+             this.tsbDocumentDeleteAttachment.DisplayStyle = ToolStripItemDisplayStyle.Image;
              this.tsbDocumentDeleteAttachment.Image = global::Personal_Archive.Properties.Resources._24x24delete_attachment;
              this.tsbDocumentDeleteAttachment.ImageTransparentColor = System.Drawing.Color.Magenta;
              this.tsbDocumentDeleteAttachment.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
@@ -203,7 +203,7 @@ namespace renlevik
              this.tsbDocumentDeleteAttachment.ToolTipText = dctLang["ToolStripDocumenttsbDocumentDeleteAttachment_tooltip"];
              this.tsbDocumentDeleteAttachment.Enabled = false;
 
-             this.tsbDocumentScan.DisplayStyle = ToolStripItemDisplayStyle.Image; ;
+             this.tsbDocumentScan.DisplayStyle = ToolStripItemDisplayStyle.Image;
              this.tsbDocumentScan.Image = global::Personal_Archive.Properties.Resources._24x24scan;
              this.tsbDocumentScan.ImageTransparentColor = System.Drawing.Color.Magenta;
              this.tsbDocumentScan.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
@@ -1074,7 +1074,7 @@ namespace renlevik
             bwsRightEndButton.Image = Personal_Archive.Properties.Resources.icoBig_rightFull;
             bwsRightEndButton.Enabled = false;
             bwsRightEndButton.Name = sName;
-            bwsRightEndButton.BackColor = Color.FromArgb(235, 234, 234); ;
+            bwsRightEndButton.BackColor = Color.FromArgb(235, 234, 234);
 
             // In right-to-left layouts the arrow images are mirrored between the left and right
             // buttons.
