@@ -480,7 +480,7 @@ namespace renlevik
             }
         }
 
-        public byte[] DBImageToByteInTrabsaction(string sTable, string sColumn, string sWhere, FbTransaction fb)
+        public byte[] DBImageToByteInTransaction(string sTable, string sColumn, string sWhere, FbTransaction fb)
         {
             //create the buffer
             byte[] Bytes = new byte[0];
