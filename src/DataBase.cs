@@ -1090,33 +1090,16 @@ namespace renlevik
 
         public void UpdateTable(string sTable, string sUpdateColumn, string sValue)
         {
-            string s1 = sTable;
-            string[] s2 = { sUpdateColumn };
-            string[] s3 = { sValue };
-            string s4 = "";
-            FbTransaction f5 = null;
-
-            UpdateTableP(s1, s2, s3, s4, f5);
+            UpdateTableP(sTable, new string[] { sUpdateColumn }, new string[] { sValue }, "", null);
         }
         public void UpdateTable(string sTable, string sUpdateColumn, string sValue, string sWhere)
         {
-            string s1 = sTable;
-            string[] s2 = { sUpdateColumn };
-            string[] s3 = { sValue };
-            string s4 = sWhere;
-
-            FbTransaction f5 = null;
-
-            UpdateTableP(s1, s2, s3, s4, f5);
+            UpdateTableP(sTable, new string[] { sUpdateColumn }, new string[] { sValue }, sWhere, null);
         }
 
         public void UpdateTableInTransaction(string sTable, string sUpdateColumn, string sValue, string sWhere, FbTransaction fb)
         {
-            string s1 = sTable;
-            string[] s2 = { sUpdateColumn };
-            string[] s3 = { sValue };
-            string s4 = sWhere;
-            UpdateTableP(s1, s2, s3, s4, fb);
+            UpdateTableP(sTable, new string[] { sUpdateColumn }, new string[] { sValue }, sWhere, fb);
         }
 
         public void UpdateTableP(string sTable, string[] sUpdateColumns, string[] sValues, string sWhere, FbTransaction fb)
