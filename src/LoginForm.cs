@@ -24,16 +24,16 @@ namespace renlevik
                 this.bwsLogin.Location = new System.Drawing.Point(287, 62);
                 this.bwsCancel.Location = new System.Drawing.Point(170, 62);
             }
-            DataBase owcDatabase = new DataBase(Program.AppDir + "\\USER.DAT", DataBase.DataBaseType.LocalUsers);
-            if (owcDatabase.SelectRows("USER_LOGIN, USER_PASSWORD", "LOCAL_USER") > 0)
+            DataBase dbLocalUsers = new DataBase(Program.AppDir + "\\USER.DAT", DataBase.DataBaseType.LocalUsers);
+            if (dbLocalUsers.SelectRows("USER_LOGIN, USER_PASSWORD", "LOCAL_USER") > 0)
             {
-                foreach (DataRow dtRow in owcDatabase.dtTable.Rows)
+                foreach (DataRow dtRow in dbLocalUsers.dtTable.Rows)
                 {
                     dctUsers.Add(dtRow[0].ToString(), dtRow[1].ToString());
                     cbxLogin.Items.Add(dtRow[0].ToString());
                 }
-                owcDatabase.Dispose();
-                owcDatabase = null;
+                dbLocalUsers.Dispose();
+                dbLocalUsers = null;
             }
             string[] sSerwer;
             sSerwer = DBName.sDBPath.Split(':');
@@ -73,9 +73,9 @@ namespace renlevik
             DB.sServerName = sSerwer[0];
             splashscreen.SetInformationText(DataLang.SelectLang("Authorization", "AuthorizationProgress"));
             splashscreen.Refresh();
-            DataBase owcDatabaseMD = new DataBase(sSerwer[0] + ":" + DB.sDirectory + "USERGROUP",
+            DataBase dbUserGroup = new DataBase(sSerwer[0] + ":" + DB.sDirectory + "USERGROUP",
                 DataBase.DataBaseType.UserGroup);
-            DataBase owcDatabaseLocal = new DataBase(Program.AppDir + "\\USER.DAT", DataBase.DataBaseType.LocalUsers);
+            DataBase dbLocalUsers = new DataBase(Program.AppDir + "\\USER.DAT", DataBase.DataBaseType.LocalUsers);
 
             string sLoginSql = cbxLogin.Text.Replace("'", "''");
             string sPassword = "";
@@ -89,53 +89,53 @@ namespace renlevik
                 sPassword = HashPassword.getMd5Hash(sData);
             }
 
-            int iCanLogin = owcDatabaseMD.SelectRows("LOGIN, USERPASSWORD", "USERTABLE",
+            int iCanLogin = dbUserGroup.SelectRows("LOGIN, USERPASSWORD", "USERTABLE",
                 "LOGIN='" + sLoginSql + "'");
             if (iCanLogin == 0)
             {
                 splashscreen.SetInformationText(DataLang.SelectLang("SaveDatabaseOption", "lblLoginIncorrect"));
             }
-            else if (sPassword == owcDatabaseMD.dtTable.Rows[0].ItemArray[1].ToString())
+            else if (sPassword == dbUserGroup.dtTable.Rows[0].ItemArray[1].ToString())
             {
-                DataBase owcDatabase = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-                DataBase owcDatabaseTime = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-                int iRowCount = owcDatabase.SelectRows("LOGIN, LOGGED_TIME, IS_LOGGED", "LOGGED_USERS", "LOGIN='" +
+                DataBase dbLoggedUsers = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+                DataBase dbTime = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+                int iRowCount = dbLoggedUsers.SelectRows("LOGIN, LOGGED_TIME, IS_LOGGED", "LOGGED_USERS", "LOGIN='" +
                     sLoginSql + "'");
 
                 if (iRowCount == 0)
                 {
-                    DateTime dtNow = owcDatabaseTime.GetTime();
-                    owcDatabase.InsertRow("LOGGED_USERS", new string[] { "LOGIN", "LOGGED_TIME", "IS_LOGGED" },
+                    DateTime dtNow = dbTime.GetTime();
+                    dbLoggedUsers.InsertRow("LOGGED_USERS", new string[] { "LOGIN", "LOGGED_TIME", "IS_LOGGED" },
                         new string[] { cbxLogin.Text, dtNow.Year.ToString() + "-" + dtNow.Month.ToString() + "-" +
                         dtNow.Day.ToString() + " " + dtNow.Hour.ToString() + ":" + dtNow.Minute.ToString() +
                         ":" + dtNow.Second.ToString(), "1" });
                 }
                 else
                 {
-                    DateTime dtNow = owcDatabaseTime.GetTime();
+                    DateTime dtNow = dbTime.GetTime();
 
                     string sDateTimeNow = dtNow.Year.ToString() + "-" + dtNow.Month.ToString() + "-" + dtNow.Day.ToString() +
                         " " + dtNow.Hour.ToString() + ":" + dtNow.Minute.ToString() + ":" + dtNow.Second.ToString();
-                    if (owcDatabase.dtTable.Rows[0].ItemArray[2].ToString() == "1")
+                    if (dbLoggedUsers.dtTable.Rows[0].ItemArray[2].ToString() == "1")
                     {
-                        DateTime dtCompare = DateTime.Parse(owcDatabase.dtTable.Rows[0].ItemArray[1].ToString());
+                        DateTime dtCompare = DateTime.Parse(dbLoggedUsers.dtTable.Rows[0].ItemArray[1].ToString());
                         if (dtCompare.AddMinutes(2) > dtNow)
                         {
                             splashscreen.SetInformationText(DataLang.SelectLang("AlreadyLoggedIn", "AlreadyLoggedIn"));
-                            owcDatabase.Dispose();
-                            owcDatabaseTime.Dispose();
+                            dbLoggedUsers.Dispose();
+                            dbTime.Dispose();
                             return;
                         }
                         else
-                            owcDatabase.UpdateTable("LOGGED_USERS", "LOGGED_TIME", sDateTimeNow, "LOGIN='" + sLoginSql + "'");
+                            dbLoggedUsers.UpdateTable("LOGGED_USERS", "LOGGED_TIME", sDateTimeNow, "LOGIN='" + sLoginSql + "'");
                     }
                     else
                     {
-                        owcDatabase.UpdateTable("LOGGED_USERS", "IS_LOGGED", "1", "LOGIN='" + sLoginSql + "'");
-                        owcDatabase.UpdateTable("LOGGED_USERS", "LOGGED_TIME", sDateTimeNow, "LOGIN='" + sLoginSql + "'");
+                        dbLoggedUsers.UpdateTable("LOGGED_USERS", "IS_LOGGED", "1", "LOGIN='" + sLoginSql + "'");
+                        dbLoggedUsers.UpdateTable("LOGGED_USERS", "LOGGED_TIME", sDateTimeNow, "LOGIN='" + sLoginSql + "'");
                     }
-                    owcDatabase.Dispose();
-                    owcDatabaseTime.Dispose();
+                    dbLoggedUsers.Dispose();
+                    dbTime.Dispose();
                 }
                 this.DialogResult = DialogResult.OK;
                 UserData.sUserLogin = cbxLogin.Text;
@@ -146,12 +146,12 @@ namespace renlevik
                 {
                     if (!dctUsers.ContainsKey(cbxLogin.Text))
                     {
-                        owcDatabaseLocal.InsertRow("LOCAL_USER", new string[] { "USER_LOGIN", "USER_PASSWORD" },
+                        dbLocalUsers.InsertRow("LOCAL_USER", new string[] { "USER_LOGIN", "USER_PASSWORD" },
                             new string[] { cbxLogin.Text, sPassword });
                     }
                     else
                     {
-                        owcDatabaseLocal.UpdateTable("LOCAL_USER", "USER_PASSWORD", sPassword,
+                        dbLocalUsers.UpdateTable("LOCAL_USER", "USER_PASSWORD", sPassword,
                             "USER_LOGIN='" + sLoginSql + "'");
                     }
                 }
@@ -160,8 +160,8 @@ namespace renlevik
             {
                 splashscreen.SetInformationText(DataLang.SelectLang("SaveDatabaseOption", "lblLoginIncorrect"));
             }
-            owcDatabaseLocal.Dispose(); owcDatabaseLocal = null;
-            owcDatabaseMD.Dispose(); owcDatabaseMD = null;
+            dbLocalUsers.Dispose(); dbLocalUsers = null;
+            dbUserGroup.Dispose(); dbUserGroup = null;
         }
 
         private void lblLogin_Click(object sender, EventArgs e)
