@@ -217,14 +217,14 @@ namespace renlevik
             // Centres three 100 px button columns by splitting the leftover width between two side
             // columns; for example, a 390 px panel gives (390 - 300) / 2 = 45 px each. A panel
             // narrower than 300 px makes the width negative.
-            float colbutw = (pMessagePanel.Width - 300) / 2f;
+            float fSideColumnWidth = (pMessagePanel.Width - 300) / 2f;
             tlpMTLPButtons = new System.Windows.Forms.TableLayoutPanel();
             tlpMTLPButtons.ColumnCount = 5;
-            tlpMTLPButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, colbutw));
+            tlpMTLPButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, fSideColumnWidth));
             tlpMTLPButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
             tlpMTLPButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
             tlpMTLPButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
-            tlpMTLPButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, colbutw));
+            tlpMTLPButtons.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, fSideColumnWidth));
             tlpMTLPButtons.Location = new Point(0, 75);
             tlpMTLPButtons.RowCount = 1;
             tlpMTLPButtons.Size = new Size(pMessagePanel.Width, 33);
