@@ -28,7 +28,7 @@ namespace renlevik
             List<string> lSQLTables = new List<string>();
             FbConnection new_Conn;
             bool bIsCreated;
-            DataBase dbg;
+            DataBase dbUserGroup;
             string strSQL;
             FbCommand fbCommand = null;
 
@@ -220,9 +220,9 @@ namespace renlevik
                 // The per-user layout rows are built from the logins in the USERGROUP database, so
                 // CreateUserDataBase must already have run on this server. If USERTABLE has no
                 // rows, TYPE_FIELD is created but stays empty.
-                dbg = new DataBase(sServerName + ":" + DB.sDirectory + "USERGROUP", DataBase.DataBaseType.UserGroup);
-                dbg.SelectRows("LOGIN", "USERTABLE");
-                foreach (DataRow dr in dbg.dtTable.Rows)
+                dbUserGroup = new DataBase(sServerName + ":" + DB.sDirectory + "USERGROUP", DataBase.DataBaseType.UserGroup);
+                dbUserGroup.SelectRows("LOGIN", "USERTABLE");
+                foreach (DataRow dr in dbUserGroup.dtTable.Rows)
                 {
                     // Single quotes in a login are doubled so the login stays one SQL string
                     // literal. For example, O'Neil becomes O''Neil.
@@ -311,8 +311,8 @@ namespace renlevik
                 }
                 // The USERGROUP database is released once its logins have been read. This happens
                 // before any statement is run on the new database.
-                dbg.Dispose();
-                dbg = null;
+                dbUserGroup.Dispose();
+                dbUserGroup = null;
 
                 lSQLTables.Add(strSQL = " CREATE TABLE TYPY ( IDTYP  SMALLINT NOT NULL, NAME      VARCHAR(30) NOT NULL, ICONFILE  VARCHAR(100) NOT NULL, USERNAME  VARCHAR(512))");
                 // IDTYP is the type key, so the order of these inserts does not matter; for
