@@ -420,9 +420,9 @@ namespace renlevik
                         // The user list comes from a separate USERGROUP database on the same
                         // server and directory. Its connection is not part of the transaction, and
                         // it is only read.
-                        DataBase DBUG = new DataBase(DB.sServerName + ":" + DB.sDirectory + "USERGROUP", DataBase.DataBaseType.UserGroup);
-                        DBUG.SelectRows("LOGIN", "USERTABLE");
-                        foreach (DataRow row in DBUG.dtTable.Rows)
+                        DataBase dbUserGroup = new DataBase(DB.sServerName + ":" + DB.sDirectory + "USERGROUP", DataBase.DataBaseType.UserGroup);
+                        dbUserGroup.SelectRows("LOGIN", "USERTABLE");
+                        foreach (DataRow row in dbUserGroup.dtTable.Rows)
                         {
                             DBDocument.InsertRow("TYPE_FIELD", new string[] { "NAME", "FIELDTYPE", "FIELD", "VIS", "WIDTH", "SPECIALOWNER", "DEFAULTFIELD", "WAR", "LOGIN" },
                             new string[] { "REPORT_" + iLastFilterId, "s", "ID", "True", "100", "DEFAULT", "0", "1", row[0].ToString() });
@@ -442,7 +442,7 @@ namespace renlevik
                             DBDocument.InsertRow("TYPE_FIELD", new string[] { "NAME", "FIELDTYPE", "FIELD", "VIS", "WIDTH", "SPECIALOWNER", "DEFAULTFIELD", "WAR", "LOGIN" },
                                 new string[] { "REPORT_" + iLastFilterId, "s", "DESCRIPTION", "True", "100", "DEFAULT", "0", "7", row[0].ToString() });
                         }
-                        DBUG.Dispose(); DBUG = null;
+                        dbUserGroup.Dispose(); dbUserGroup = null;
                     }
                     #endregion
                     // Commit comes before the form is told about the new report. AddFilterPanel
