@@ -1018,8 +1018,8 @@ namespace renlevik
         ***************************************************/
         private void cbFieldName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // va decides whether an AND/OR combo is offered. It is false only for CONTRAHENTID.
-            bool va = true;
+            // bAndOrEnabled decides whether an AND/OR combo is offered. It is false only for CONTRAHENTID.
+            bool bAndOrEnabled = true;
 
             (sender as System.Windows.Forms.ComboBox).Enabled = false;
             // The row index is found from the combo's parent panel, not from its Name. Names keep
@@ -1085,7 +1085,7 @@ namespace renlevik
             }
             else if (fieldname == "CONTRAHENTID")
             {
-                va = false;
+                bAndOrEnabled = false;
                 frlstFilter[i].lstFromStateValues.Clear();
                 frlstFilter[i].lstFromStateValues.Add("IS_EQUAL");
                 frlstFilter[i].lstFromStateValues.Add("IS_NOT_EQUAL");
@@ -1318,7 +1318,7 @@ namespace renlevik
             #region AndOr
             // The AND/OR combo is set up on every field choice. Since the field combo is disabled
             // after one choice, this runs once per row.
-            if (va == true)
+            if (bAndOrEnabled == true)
             {
                 frlstFilter[i].cbAndOr.Location = new System.Drawing.Point(0, 0);
                 frlstFilter[i].cbAndOr.Dock = System.Windows.Forms.DockStyle.Fill;
