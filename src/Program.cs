@@ -78,8 +78,7 @@ namespace renlevik
                         if (sLine.Contains("dir"))
                         {
                             iEqual = sLine.IndexOf('=');
-                            string CUSTOMRP = sLine.Substring(iEqual + 1);
-                            DB.sDirectory = CUSTOMRP;
+                            DB.sDirectory = sLine.Substring(iEqual + 1);
                         }
 
                         if (sLine.Contains("port"))
