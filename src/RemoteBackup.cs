@@ -110,7 +110,7 @@ namespace renlevik
                 string sBackupTime = dtTime.Year.ToString() + "-" + dtTime.Month.ToString() + "-" + dtTime.Day.ToString()
                     + " " + dtTime.Hour.ToString() + ":" + dtTime.Minute.ToString() + ":" + dtTime.Second.ToString();
 
-                FbBackupRestore fbbrSRB = new FbBackupRestore();
+                FbBackupRestore fbBackupRestore = new FbBackupRestore();
                 string sPath = fbdBrowserDialog.SelectedPath;
                 string sToday;
                 if (Program.bPersianCalendar)
@@ -133,12 +133,12 @@ namespace renlevik
                 // the "host/port:path" form.
                 if (DB.sPort == "3050")
                 {
-                    bToCont = fbbrSRB.BackupRemote(cbxServerName.Text + ":" + DB.sDirectory + cbxRecent.Text,
+                    bToCont = fbBackupRestore.BackupRemote(cbxServerName.Text + ":" + DB.sDirectory + cbxRecent.Text,
                         sPath + tmp[tmp.Length - 1] + sToday + ".aitb");
                 }
                 else
                 {
-                    bToCont = fbbrSRB.BackupRemote(cbxServerName.Text + "/" + DB.sPort + ":" + DB.sDirectory + cbxRecent.Text,
+                    bToCont = fbBackupRestore.BackupRemote(cbxServerName.Text + "/" + DB.sPort + ":" + DB.sDirectory + cbxRecent.Text,
                         sPath + tmp[tmp.Length - 1] + sToday + ".aitb");
                 }
                 if (!bToCont)
