@@ -426,9 +426,9 @@ namespace renlevik
           
             foreach (DataRow drg in db.dtTable.Rows)
             {   
-                int  trueC = dba.SelectRows("FOL_BIND_ID, ACCESSLEVEL, ELEMENT_TYPE", "PERMISSION", "GROUP_ID='" + EscapeSql(drg[0].ToString()) + "'");
+                int  iPermissionRows = dba.SelectRows("FOL_BIND_ID, ACCESSLEVEL, ELEMENT_TYPE", "PERMISSION", "GROUP_ID='" + EscapeSql(drg[0].ToString()) + "'");
                 
-                if (trueC > 0)
+                if (iPermissionRows > 0)
                 {
                     int count = 0;
                     // count resets for each group, so the sFilter check also catches clauses left
