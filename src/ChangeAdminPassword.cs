@@ -77,8 +77,8 @@ namespace renlevik
             {
                 if (cbxRememberUser.Checked == true)
                 {
-                    int passTrue = localdb.SelectRows("*", "LOCAL_USER", "USER_LOGIN='admin'");
-                    if(passTrue==0)
+                    int iAdminRows = localdb.SelectRows("*", "LOCAL_USER", "USER_LOGIN='admin'");
+                    if(iAdminRows==0)
                     {
                         localdb.InsertRow("LOCAL_USER", new string[] { "USER_LOGIN", "USER_PASSWORD" }, new string[] { "admin", HashPassword.getMd5Hash(tbxNewPassword.Text) });
                     } else
