@@ -79,17 +79,17 @@ namespace renlevik
 
             bwsAccept.Enabled = false;
             DataBase Base = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-            DataBase basedel = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbHistory = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             Base.SelectRows("NAME", "BIN", "EXT = '.xades' AND ID = '" + sDocId + "'");
-            int del = 0, elem = 0;
+            int iDeleteCount = 0, iSignCount = 0;
             foreach (System.Data.DataRow r in Base.dtTable.Rows)
             {
                 // A signature stays listed only while its SIGN result exceeds its DELETE result.
                 // For example, signed twice and deleted once gives 2 > 1, so it is listed. VERIFY
                 // and NOVERIFY rows never change this count.
-                del = basedel.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + r[0].ToString().Replace("'", "''") + "' AND ACTION='DELETE'");
-                elem = basedel.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + r[0].ToString().Replace("'", "''") + "' AND ACTION='SIGN'");
-                if (elem > del)
+                iDeleteCount = dbHistory.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + r[0].ToString().Replace("'", "''") + "' AND ACTION='DELETE'");
+                iSignCount = dbHistory.SelectRows("ID", "SIGN_HISTORY", "ID_DOC = '" + sDocId + "' AND NAME='" + r[0].ToString().Replace("'", "''") + "' AND ACTION='SIGN'");
+                if (iSignCount > iDeleteCount)
                 {
                     listSignAtt.Items.Add(r[0].ToString(), r[0].ToString(), ".xades");
                 }
@@ -103,8 +103,8 @@ namespace renlevik
             listSignAtt.Select();
             Base.Dispose();
             Base = null;
-            basedel.Dispose();
-            basedel = null;
+            dbHistory.Dispose();
+            dbHistory = null;
         }
 
         #region Eventy
