@@ -17,7 +17,7 @@ namespace renlevik
     private IContainer components;
 
     public ListBox listboxScanBox;
-    private OfficeExtender dnmScanDeviseExtender;
+    private OfficeExtender dnmScanDeviceExtender;
     /// <summary>
     /// vsTwain is never created here; the caller must assign it before the form loads.
     /// </summary>
@@ -57,7 +57,7 @@ namespace renlevik
     {
       this.components = new System.ComponentModel.Container();
       this.listboxScanBox = new System.Windows.Forms.ListBox();
-      this.dnmScanDeviseExtender = new Crownwood.DotNetMagic.Controls.OfficeExtender(this.components);
+      this.dnmScanDeviceExtender = new Crownwood.DotNetMagic.Controls.OfficeExtender(this.components);
       this.SuspendLayout();
       // 
       // listboxScanBox
@@ -67,15 +67,15 @@ namespace renlevik
       this.listboxScanBox.FormattingEnabled = true;
       this.listboxScanBox.Location = new System.Drawing.Point(8, 8);
       this.listboxScanBox.Name = "listboxScanBox";
-      this.dnmScanDeviseExtender.SetOffice2003BackColor(this.listboxScanBox, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
-      this.dnmScanDeviseExtender.SetOffice2007BackColor(this.listboxScanBox, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
+      this.dnmScanDeviceExtender.SetOffice2003BackColor(this.listboxScanBox, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
+      this.dnmScanDeviceExtender.SetOffice2007BackColor(this.listboxScanBox, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
       this.listboxScanBox.Size = new System.Drawing.Size(206, 80);
       this.listboxScanBox.TabIndex = 0;
       this.listboxScanBox.SelectedIndexChanged += new System.EventHandler(this.listboxScanBox_SelectedIndexChanged);
       // 
-      // dnmScanDeviseExtender
+      // dnmScanDeviceExtender
       // 
-      this.dnmScanDeviseExtender.Office2007Variant = Crownwood.DotNetMagic.Controls.Office2007Variant.Default;
+      this.dnmScanDeviceExtender.Office2007Variant = Crownwood.DotNetMagic.Controls.Office2007Variant.Default;
       // 
       // ScanForm_Device
       // 
@@ -88,8 +88,8 @@ namespace renlevik
       this.MaximizeBox = false;
       this.MinimizeBox = false;
       this.Name = "ScanForm_Device";
-      this.dnmScanDeviseExtender.SetOffice2003BackColor(this, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
-      this.dnmScanDeviseExtender.SetOffice2007BackColor(this, Crownwood.DotNetMagic.Controls.OfficeColor.Window);
+      this.dnmScanDeviceExtender.SetOffice2003BackColor(this, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
+      this.dnmScanDeviceExtender.SetOffice2007BackColor(this, Crownwood.DotNetMagic.Controls.OfficeColor.Window);
       this.Padding = new System.Windows.Forms.Padding(8);
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
