@@ -56,7 +56,7 @@ namespace renlevik
 		private PimpedButton bwsBrowseButton;
 		private Crownwood.DotNetMagic.Controls.TabPage tabpagePassword;
 		private Crownwood.DotNetMagic.Controls.TabPage tabpageButtonPassword;
-		private TitleBar tbPassowrdTitle;
+		private TitleBar tbPasswordTitle;
 		private TextBox tbConfirmPassword;
 		private TextBox tbPassword;
 		private Label lblConfirmPassword;
@@ -177,7 +177,7 @@ namespace renlevik
                 this.Text = DataLang.SelectLang("BackupAndRestore", "form_restore");
                 this.tbFolderTitle.Text = DataLang.SelectLang("BackupAndRestore", "tbFolderTitle_restore");
                 this.lblFolderText.Text = DataLang.SelectLang("BackupAndRestore", "lblFolderText_restore");
-                this.tbPassowrdTitle.Text = DataLang.SelectLang("BackupAndRestore", "tbPassowrdTitle_restore");
+                this.tbPasswordTitle.Text = DataLang.SelectLang("BackupAndRestore", "tbPassowrdTitle_restore");
                 this.tbEndTitle.Text = DataLang.SelectLang("BackupAndRestore", "tbEndTitle_restore");
                 this.lblMakeLabel.Text = DataLang.SelectLang("BackupAndRestore", "lblMakeLabel_restore");
                 this.lblEnd.Text = DataLang.SelectLang("BackupAndRestore", "lblEnd_restore");
@@ -188,7 +188,7 @@ namespace renlevik
                 this.Text = DataLang.SelectLang("BackupAndRestore", "form_backup");
                 this.tbFolderTitle.Text = DataLang.SelectLang("BackupAndRestore", "tbFolderTitle_backup");
                 this.lblFolderText.Text = DataLang.SelectLang("BackupAndRestore", "lblFolderText_backup");
-                this.tbPassowrdTitle.Text = DataLang.SelectLang("BackupAndRestore", "tbPassowrdTitle_backup");
+                this.tbPasswordTitle.Text = DataLang.SelectLang("BackupAndRestore", "tbPassowrdTitle_backup");
                 this.tbEndTitle.Text = DataLang.SelectLang("BackupAndRestore", "tbEndTitle_backup");
                 this.lblMakeLabel.Text = DataLang.SelectLang("BackupAndRestore", "lblMakeLabel_backup");
                 this.lblEnd.Text = DataLang.SelectLang("BackupAndRestore", "lblEnd_backup");
@@ -831,7 +831,7 @@ namespace renlevik
 			this.lblConfirmPassword = new System.Windows.Forms.Label();
 			this.lblPassword = new System.Windows.Forms.Label();
 			this.rbPassword = new System.Windows.Forms.RadioButton();
-			this.tbPassowrdTitle = new Crownwood.DotNetMagic.Controls.TitleBar();
+			this.tbPasswordTitle = new Crownwood.DotNetMagic.Controls.TitleBar();
 			this.tabpageMake = new Crownwood.DotNetMagic.Controls.TabPage();
 			this.lblMakeLabel = new System.Windows.Forms.Label();
 			this.pbProgress = new System.Windows.Forms.ProgressBar();
@@ -980,7 +980,7 @@ namespace renlevik
 			this.tabpagePassword.Controls.Add(this.lblConfirmPassword);
 			this.tabpagePassword.Controls.Add(this.lblPassword);
 			this.tabpagePassword.Controls.Add(this.rbPassword);
-			this.tabpagePassword.Controls.Add(this.tbPassowrdTitle);
+			this.tabpagePassword.Controls.Add(this.tbPasswordTitle);
 			this.tabpagePassword.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
 			this.tabpagePassword.InactiveBackColor = System.Drawing.Color.Empty;
 			this.tabpagePassword.InactiveTextBackColor = System.Drawing.Color.Empty;
@@ -1071,18 +1071,18 @@ namespace renlevik
 			this.rbPassword.UseVisualStyleBackColor = true;
 			this.rbPassword.CheckedChanged += new System.EventHandler(this.rbPassword_CheckedChanged);
 			// 
-			// tbPassowrdTitle
+			// tbPasswordTitle
 			// 
-			this.tbPassowrdTitle.Dock = System.Windows.Forms.DockStyle.Top;
-			this.tbPassowrdTitle.GradientColoring = Crownwood.DotNetMagic.Controls.GradientColoring.DarkStart;
-			this.tbPassowrdTitle.Location = new System.Drawing.Point(0, 0);
-			this.tbPassowrdTitle.MouseOverColor = System.Drawing.Color.Empty;
-			this.tbPassowrdTitle.Name = "tbPassowrdTitle";
-			this.dnmBackupExtender.SetOffice2003BackColor(this.tbPassowrdTitle, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
-			this.dnmBackupExtender.SetOffice2007BackColor(this.tbPassowrdTitle, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
-			this.tbPassowrdTitle.Size = new System.Drawing.Size(382, 22);
-			this.tbPassowrdTitle.TabIndex = 0;
-			this.tbPassowrdTitle.Text = "Choose Password";
+			this.tbPasswordTitle.Dock = System.Windows.Forms.DockStyle.Top;
+			this.tbPasswordTitle.GradientColoring = Crownwood.DotNetMagic.Controls.GradientColoring.DarkStart;
+			this.tbPasswordTitle.Location = new System.Drawing.Point(0, 0);
+			this.tbPasswordTitle.MouseOverColor = System.Drawing.Color.Empty;
+			this.tbPasswordTitle.Name = "tbPasswordTitle";
+			this.dnmBackupExtender.SetOffice2003BackColor(this.tbPasswordTitle, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
+			this.dnmBackupExtender.SetOffice2007BackColor(this.tbPasswordTitle, Crownwood.DotNetMagic.Controls.OfficeColor.Default);
+			this.tbPasswordTitle.Size = new System.Drawing.Size(382, 22);
+			this.tbPasswordTitle.TabIndex = 0;
+			this.tbPasswordTitle.Text = "Choose Password";
 			// 
 			// tabpageMake
 			// 
