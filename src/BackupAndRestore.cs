@@ -550,10 +550,10 @@ namespace renlevik
 			}
 
 			String file = "";
-			for(int i = 0; i < 6; i++)
+			for(int i = 0; i < PASS_TAG.Length; i++)
 			{
 				file += Convert.ToChar(byteData[i]).ToString();
-				if(file == "IsPass")
+				if(file == Encoding.ASCII.GetString(PASS_TAG))
 				{
 					return true;
 				}
