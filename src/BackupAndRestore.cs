@@ -148,7 +148,7 @@ namespace renlevik
             dbFont.Dispose();
             dbFont = null;
 
-            return new Font(fname, (float)fsize, fontStyle);
+            return new Font(fname, fsize, fontStyle);
         }
         private void LoadFont()
         {
@@ -398,7 +398,7 @@ namespace renlevik
                     // follows is never read as data. For example, 307200 bytes gives 2 full
                     // 131072-byte reads and a slack of 45056.
                     long numReads = lFPos / BUFFER_SIZE;
-                    long slack = (long)(lFPos % BUFFER_SIZE);
+                    long slack = lFPos % BUFFER_SIZE;
 
                     for (int i = 0; i < numReads; ++i)
                     {
