@@ -1177,7 +1177,7 @@ namespace renlevik
 			// leaves sCondition empty so every binder is read.
 			if (lstShelf[cbxShelf.SelectedIndex] != "ALL" && lstBinder[cbxBinder.SelectedIndex] == "ALL")
 			{
-				sCondition = "(" + GetMachesBinder() + ")";
+				sCondition = "(" + GetMatchesBinder() + ")";
 			}
 			else if (lstShelf[cbxShelf.SelectedIndex] != "ALL" && lstBinder[cbxBinder.SelectedIndex] != "ALL" || lstShelf[cbxShelf.SelectedIndex] == "ALL" && lstBinder[cbxBinder.SelectedIndex] != "ALL")
 			{
@@ -1393,7 +1393,7 @@ namespace renlevik
 			return sCondition;
 		}
 
-		private string GetMachesBinder()
+		private string GetMatchesBinder()
 		{
 			string sCondition = "";
 
