@@ -401,7 +401,7 @@ namespace renlevik
                 tsmiVisibleItem.Name = this.dgvGrid.Columns[i].Name;
                 tsmiVisibleItem.Size = new System.Drawing.Size(152, 22);
                 tsmiVisibleItem.Text = DataLang.SelectLang("ContactFields", this.dgvGrid.Columns[i].Name);
-                tsmiVisibleItem.Click += new System.EventHandler(this.tsmiContactsHeaderVisibelItem_Click);
+                tsmiVisibleItem.Click += new System.EventHandler(this.tsmiContactsHeaderVisibleItem_Click);
                 tsmiVisibleItem.Checked = this.dgvGrid.Columns[i].Visible;
                 // CheckOnClick toggles the tick, and the click handler toggles the column, keeping
                 // the two in step.
@@ -1015,7 +1015,7 @@ namespace renlevik
             Cursor.Current = Cursors.Arrow;
         }
 
-        private void tsmiContactsHeaderVisibelItem_Click(object sender, EventArgs e)
+        private void tsmiContactsHeaderVisibleItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem tsmiVisibleItem = (ToolStripMenuItem) sender;
             string sItemName = tsmiVisibleItem.Name;
