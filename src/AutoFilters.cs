@@ -329,14 +329,14 @@ namespace renlevik
         {
             TextBox tb = sender as TextBox;
             // jeżeli wciśnięto esc
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 bEditMode = false;
                 tb.Visible = false;
                 tb.Parent.Controls[1].Visible = true;
             }
             // jeżeli wciśnięto enter
-            else if (e.KeyValue == 13)
+            else if (e.KeyValue == (int)Keys.Enter)
             {
                 EditFilterName(tb.Name, tb.Text);
 

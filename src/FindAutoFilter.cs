@@ -570,7 +570,7 @@ namespace renlevik
         private void tbName_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter searches at once, without waiting for the timer.
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 SearchFilter();
             }

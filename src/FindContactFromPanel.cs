@@ -223,7 +223,7 @@ namespace renlevik
         /// </summary>
         private void tbName_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
                 SearchContact();
         }
 

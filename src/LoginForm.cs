@@ -212,7 +212,7 @@ namespace renlevik
 
         private void cbxLogin_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 Login();
 
@@ -221,7 +221,7 @@ namespace renlevik
 
         private void tbPassword_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 Login();
 
