@@ -612,14 +612,14 @@ namespace renlevik
                         {
                             // Documents can be added more than once, since lstDelDocument is a
                             // list and is not checked for duplicates.
-                            lstDelDocument.Add(keyValue.Key.ToString());
-                            if (dctEditDoc.ContainsKey(keyValue.Key.ToString()))
+                            lstDelDocument.Add(keyValue.Key);
+                            if (dctEditDoc.ContainsKey(keyValue.Key))
                             {
-                                dctEditDoc.Remove(keyValue.Key.ToString());
+                                dctEditDoc.Remove(keyValue.Key);
                             }
-                            if (dctAddDoc.ContainsKey(keyValue.Key.ToString()))
+                            if (dctAddDoc.ContainsKey(keyValue.Key))
                             {
-                                dctAddDoc.Remove(keyValue.Key.ToString());
+                                dctAddDoc.Remove(keyValue.Key);
                             }
                         }
                     }
@@ -640,14 +640,14 @@ namespace renlevik
                     {
                         if (keyValue2.Value.sType == sId)
                         {
-                            lstDelDocument.Add(keyValue2.Key.ToString());
-                            if (dctEditDoc.ContainsKey(keyValue2.Key.ToString()))
+                            lstDelDocument.Add(keyValue2.Key);
+                            if (dctEditDoc.ContainsKey(keyValue2.Key))
                             {
-                                dctEditDoc.Remove(keyValue2.Key.ToString());
+                                dctEditDoc.Remove(keyValue2.Key);
                             }
-                            if (dctAddDoc.ContainsKey(keyValue2.Key.ToString()))
+                            if (dctAddDoc.ContainsKey(keyValue2.Key))
                             {
-                                dctAddDoc.Remove(keyValue2.Key.ToString());
+                                dctAddDoc.Remove(keyValue2.Key);
                             }
                         }
                     }
