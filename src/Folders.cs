@@ -894,7 +894,7 @@ namespace renlevik
                         }
                         dataBaseDocuments.DBToFile("BIN", "DATA", "ID = '" + id + "' AND EXT = '" + dataRow.ItemArray[0].ToString() + "' AND NAME='" + dataRow.ItemArray[1].ToString().Replace("'", "''") + "'", targetFile);
                     }
-                    else if(dataRow.ItemArray[0].ToString().ToString().Equals("!scan") && dataRow.ItemArray[2].ToString().ToString().Equals("1"))
+                    else if(dataRow.ItemArray[0].ToString().Equals("!scan") && dataRow.ItemArray[2].ToString().Equals("1"))
                     {
                         string pdfPath = PathInFolder(folderUserName, dataRow.ItemArray[1].ToString() + ".pdf");
                         if (pdfPath == null)
