@@ -145,7 +145,7 @@ namespace renlevik
             Int32 iSize = Convert.ToInt32(db.dtTable.Rows[0].ItemArray[1].ToString());
             db.Dispose();
             db = null;
-            return new System.Drawing.Font(sName, (float)iSize,fnStyle);
+            return new System.Drawing.Font(sName, iSize,fnStyle);
         }
 
         private void LoadLang()

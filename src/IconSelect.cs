@@ -49,7 +49,7 @@ namespace renlevik
             dbConfig.Dispose();
             dbConfig = null;
 
-            return new Font(FONT, (float)FONT_SIZE, FONT_STYLE);
+            return new Font(FONT, FONT_SIZE, FONT_STYLE);
         }
 
         private void LoadLang()
