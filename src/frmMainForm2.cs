@@ -23,7 +23,7 @@ namespace renlevik
             strCommand = "CREATE TABLE TYPE_FIELD (NAME VARCHAR(100), FIELDTYPE VARCHAR(10), FIELD VARCHAR(100), " +
                 "VIS VARCHAR(8), WIDTH VARCHAR(10), SPECIALOWNER VARCHAR(20), DEFAULTFIELD SMALLINT, " +
                 "WAR SMALLINT, USERNAME VARCHAR(512))";
-           FbCommand fbComand = new FbCommand(strCommand, dbDataBase.fbConnection);
+           FbCommand fbCommand = new FbCommand(strCommand, dbDataBase.fbConnection);
 
            dbTypeFieldTable = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
            dbOptionTable = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
@@ -32,7 +32,7 @@ namespace renlevik
             {
                 // Everything below depends on this CREATE succeeding. Any exception from here on
                 // skips the rest, including the DROP TABLE OPTIONS and the column swaps.
-                fbComand.ExecuteNonQuery();
+                fbCommand.ExecuteNonQuery();
 
                 dbDataBase.SelectRows("NAME, FIELDTYPE, DEFAULTFIELD", "OPTIONS");
 
@@ -197,50 +197,50 @@ namespace renlevik
                 {
                     //usuwanie niepotrzebnych pól z tablic SQL
                     string strCommand2 = "ALTER TABLE TFACTURE DROP FLDFACNUMBER";                    
-                    fbComand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
-                    fbComand.ExecuteNonQuery();
+                    fbCommand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
+                    fbCommand.ExecuteNonQuery();
 
                     //dodawanie odpowiednijących pól NUMBER w SQL
 
                     strCommand2 = "ALTER TABLE TFACTURE ADD NUMBER VARCHAR(128)";
-                    fbComand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
-                    fbComand.ExecuteNonQuery();
+                    fbCommand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
+                    fbCommand.ExecuteNonQuery();
                 }
                 catch
                 { }
                 try
                 {
                     string strCommand2 = "ALTER TABLE TCONTRACT DROP FLDCONNUMBER";
-                    fbComand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
-                    fbComand.ExecuteNonQuery();
+                    fbCommand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
+                    fbCommand.ExecuteNonQuery();
 
                     strCommand2 = "ALTER TABLE TCONTRACT ADD NUMBER VARCHAR(128)";
-                    fbComand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
-                    fbComand.ExecuteNonQuery();
+                    fbCommand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
+                    fbCommand.ExecuteNonQuery();
                 }
                 catch
                 { }
                 try
                 {
                     string strCommand2 = "ALTER TABLE TBANKBILL DROP FLDBANKPERIOD";
-                    fbComand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
-                    fbComand.ExecuteNonQuery();
+                    fbCommand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
+                    fbCommand.ExecuteNonQuery();
 
                     strCommand2 = "ALTER TABLE TBANKBILL ADD PERIOD VARCHAR(128)";
-                    fbComand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
-                    fbComand.ExecuteNonQuery();
+                    fbCommand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
+                    fbCommand.ExecuteNonQuery();
                 }
                 catch
                 { }
                 try
                 {
                     string strCommand2 = "ALTER TABLE TTAXES DROP FLDTAXPERIOD";
-                    fbComand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
-                    fbComand.ExecuteNonQuery();
+                    fbCommand = new FbCommand(strCommand2, dbDataBase.fbConnection);                    
+                    fbCommand.ExecuteNonQuery();
 
                     strCommand2 = "ALTER TABLE TTAXES ADD PERIOD VARCHAR(128)";
-                    fbComand = new FbCommand(strCommand2, dbDataBase.fbConnection);
-                    fbComand.ExecuteNonQuery();
+                    fbCommand = new FbCommand(strCommand2, dbDataBase.fbConnection);
+                    fbCommand.ExecuteNonQuery();
                 }
                 catch
                 { }
@@ -256,7 +256,7 @@ namespace renlevik
                 if (dbWorkTable != null) { dbWorkTable.Dispose(); dbWorkTable = null; }
                 if (dbTypeFieldTable != null) { dbTypeFieldTable.Dispose(); dbTypeFieldTable = null;  }
                 if (dbOptionTable != null) { dbOptionTable.Dispose(); dbOptionTable = null; }
-                if (fbComand != null) { fbComand.Dispose(); fbComand = null; }
+                if (fbCommand != null) { fbCommand.Dispose(); fbCommand = null; }
             }            
         }
 
@@ -276,14 +276,14 @@ namespace renlevik
             for (int i = 0; i < strTabelName.Length; i++)
             {
                 string strCommand = "ALTER TABLE " + strTabelName[i] + " ADD USERNAME VARCHAR(512)";
-                FbCommand fbComand = new FbCommand(strCommand, dbDataBase.fbConnection);
+                FbCommand fbCommand = new FbCommand(strCommand, dbDataBase.fbConnection);
 
                 DataBase dbWorkTable = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
                 DataBase dbLangDB = new DataBase(Program.AppDir + "\\LANGDB.DAT" , DataBase.DataBaseType.LangDB);
 
                 try
                 {
-                    fbComand.ExecuteNonQuery();
+                    fbCommand.ExecuteNonQuery();
 
                     dbDataBase.SelectRows("NAME, USERLANG", "USER_LANG", "CONTROL='" + strTabelName[i] + "'");
                                                                                 
@@ -320,8 +320,8 @@ namespace renlevik
                 {
                     dbWorkTable.Dispose();
                     dbLangDB.Dispose();
-                    fbComand.Dispose();
-                    fbComand = null;
+                    fbCommand.Dispose();
+                    fbCommand = null;
                 }
             }
 
@@ -330,19 +330,19 @@ namespace renlevik
             string strCommand1 = "DROP TABLE USER_LANG";
             // USER_LANG is dropped even when every per-table copy above failed. Anything that
             // still reads USER_LANG from this database must run before this call.
-            FbCommand fbComand1 = new FbCommand(strCommand1, dbDataBase.fbConnection);
+            FbCommand fbCommand1 = new FbCommand(strCommand1, dbDataBase.fbConnection);
 
             try
             {                
-                fbComand1.ExecuteNonQuery();
+                fbCommand1.ExecuteNonQuery();
             }
             catch
             {                
             }
             finally
             {               
-                fbComand1.Dispose();
-                fbComand1 = null;
+                fbCommand1.Dispose();
+                fbCommand1 = null;
             }
 
             #endregion
@@ -356,7 +356,7 @@ namespace renlevik
         {
             DataBase dbScanDataBase = new DataBase(Program.AppDir + "\\SCANDB.DAT", DataBase.DataBaseType.ScanDB);
             string strCommand = "ALTER TABLE PROFIL ADD USERNAME VARCHAR(512)";
-            FbCommand fbComand = new FbCommand(strCommand, dbScanDataBase.fbConnection);
+            FbCommand fbCommand = new FbCommand(strCommand, dbScanDataBase.fbConnection);
 
             DataBase dbDocumetDataBase = new DataBase(Program.AppDir + "\\STDBASE.DAT", DataBase.DataBaseType.Document);
 
@@ -368,7 +368,7 @@ namespace renlevik
 
                 // Throws when PROFIL already has USERNAME. The catch then repeats the select and
                 // only refreshes the labels.
-                fbComand.ExecuteNonQuery();
+                fbCommand.ExecuteNonQuery();
 
                 // A null table from the select is skipped instead of iterated.
                 if (dbDocumetDataBase.dtTable != null)
@@ -403,18 +403,18 @@ namespace renlevik
                 dbDocumetDataBase.Dispose();
                 dbDocumetDataBase = null;
 
-                fbComand.Dispose();
-                fbComand = null;
+                fbCommand.Dispose();
+                fbCommand = null;
             }
         }
 
         private void AlterParentIDToFolders(DataBase dbDataBase)
         {
             string strCommand = "ALTER TABLE FOLDERS ADD PARENTID VARCHAR(50)";
-            FbCommand fbComand = new FbCommand(strCommand, dbDataBase.fbConnection);
+            FbCommand fbCommand = new FbCommand(strCommand, dbDataBase.fbConnection);
             try
             {
-                fbComand.ExecuteNonQuery();
+                fbCommand.ExecuteNonQuery();
                 // Runs only when the column was just added, so on a rerun the existing parent
                 // links are kept.
                 dbDataBase.UpdateTable("FOLDERS", "PARENTID", "0");
@@ -424,8 +424,8 @@ namespace renlevik
             }
             finally
             {                
-                fbComand.Dispose();
-                fbComand = null;
+                fbCommand.Dispose();
+                fbCommand = null;
             }
         }
 
@@ -434,12 +434,12 @@ namespace renlevik
         {
             DataBase dbConfigDataBase = new DataBase(Program.AppDir + "\\config", DataBase.DataBaseType.config);
             string strCommand = "ALTER TABLE PARAMS ADD RECENTDOCFIELD VARCHAR(5)";
-            FbCommand fbComand = new FbCommand(strCommand, dbConfigDataBase.fbConnection);
+            FbCommand fbCommand = new FbCommand(strCommand, dbConfigDataBase.fbConnection);
 
 
             try
             {
-                fbComand.ExecuteNonQuery();
+                fbCommand.ExecuteNonQuery();
                 // Runs only right after the ALTER succeeds, so on a rerun the stored value is
                 // kept.
                 dbConfigDataBase.UpdateTable("PARAMS", "RECENTDOCFIELD", "0");
@@ -451,8 +451,8 @@ namespace renlevik
             {
                 dbConfigDataBase.Dispose();
                 dbConfigDataBase = null;
-                fbComand.Dispose();
-                fbComand = null;
+                fbCommand.Dispose();
+                fbCommand = null;
             }
 
         }
