@@ -358,22 +358,22 @@ namespace renlevik
             string strCommand = "ALTER TABLE PROFIL ADD USERNAME VARCHAR(512)";
             FbCommand fbCommand = new FbCommand(strCommand, dbScanDataBase.fbConnection);
 
-            DataBase dbDocumetDataBase = new DataBase(Program.AppDir + "\\STDBASE.DAT", DataBase.DataBaseType.Document);
+            DataBase dbDocumentDataBase = new DataBase(Program.AppDir + "\\STDBASE.DAT", DataBase.DataBaseType.Document);
 
             try
             {                
                 // The labels are read before the ALTER, so they are available whether or not the
                 // column already exists.
-                dbDocumetDataBase.SelectRows("NAME, USERLANG", "USER_LANG", "NAME LIKE 'profile_%'");
+                dbDocumentDataBase.SelectRows("NAME, USERLANG", "USER_LANG", "NAME LIKE 'profile_%'");
 
                 // Throws when PROFIL already has USERNAME. The catch then repeats the select and
                 // only refreshes the labels.
                 fbCommand.ExecuteNonQuery();
 
                 // A null table from the select is skipped instead of iterated.
-                if (dbDocumetDataBase.dtTable != null)
+                if (dbDocumentDataBase.dtTable != null)
                 {
-                    foreach (DataRow row in dbDocumetDataBase.dtTable.Rows)
+                    foreach (DataRow row in dbDocumentDataBase.dtTable.Rows)
                     {
                         dbScanDataBase.UpdateTable("PROFIL", "USERNAME", row[1].ToString(), "PROFILE_NAME='" + row[0].ToString().Replace("'", "''") + "'");
                     }
@@ -383,13 +383,13 @@ namespace renlevik
             }
             catch
             {
-                dbDocumetDataBase.SelectRows("NAME, USERLANG", "USER_LANG", "NAME LIKE 'profile_%'");
+                dbDocumentDataBase.SelectRows("NAME, USERLANG", "USER_LANG", "NAME LIKE 'profile_%'");
 
                 // jak update już jest zrobiony to tylko update usernme
 
-                if (dbDocumetDataBase.dtTable != null)
+                if (dbDocumentDataBase.dtTable != null)
                 {
-                    foreach (DataRow row in dbDocumetDataBase.dtTable.Rows)
+                    foreach (DataRow row in dbDocumentDataBase.dtTable.Rows)
                     {
                         dbScanDataBase.UpdateTable("PROFIL", "USERNAME", row[1].ToString(), "PROFILE_NAME='" + row[0].ToString().Replace("'", "''") + "'");
                     }
@@ -400,8 +400,8 @@ namespace renlevik
                 dbScanDataBase.Dispose();
                 dbScanDataBase = null;
                 
-                dbDocumetDataBase.Dispose();
-                dbDocumetDataBase = null;
+                dbDocumentDataBase.Dispose();
+                dbDocumentDataBase = null;
 
                 fbCommand.Dispose();
                 fbCommand = null;
