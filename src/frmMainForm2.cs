@@ -271,11 +271,11 @@ namespace renlevik
         {
             #region "Update bazy dokumentu"
 
-            string[] strTabelName = new string[] { "FOLDERS" , "BINDERS" , "FILTERS" , "TYPY"};
+            string[] strTableNames = new string[] { "FOLDERS" , "BINDERS" , "FILTERS" , "TYPY"};
 
-            for (int i = 0; i < strTabelName.Length; i++)
+            for (int i = 0; i < strTableNames.Length; i++)
             {
-                string strCommand = "ALTER TABLE " + strTabelName[i] + " ADD USERNAME VARCHAR(512)";
+                string strCommand = "ALTER TABLE " + strTableNames[i] + " ADD USERNAME VARCHAR(512)";
                 FbCommand fbCommand = new FbCommand(strCommand, dbDataBase.fbConnection);
 
                 DataBase dbWorkTable = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
@@ -285,19 +285,19 @@ namespace renlevik
                 {
                     fbCommand.ExecuteNonQuery();
 
-                    dbDataBase.SelectRows("NAME, USERLANG", "USER_LANG", "CONTROL='" + strTabelName[i] + "'");
+                    dbDataBase.SelectRows("NAME, USERLANG", "USER_LANG", "CONTROL='" + strTableNames[i] + "'");
                                                                                 
                     for (int j = 0; j < dbDataBase.dtTable.Rows.Count; j++)
                     {
                         string Name = dbDataBase.dtTable.Rows[j].ItemArray[0].ToString();
                         string UserName = dbDataBase.dtTable.Rows[j].ItemArray[1].ToString();
 
-                        dbWorkTable.UpdateTable(strTabelName[i], "USERNAME", UserName, "NAME='" + Name.Replace("'", "''") + "'");
+                        dbWorkTable.UpdateTable(strTableNames[i], "USERNAME", UserName, "NAME='" + Name.Replace("'", "''") + "'");
                     }
 
                     // For TYPY, labels from LANGDB in the current language are applied after the
                     // USER_LANG ones. Where both have the same NAME, the LANGDB text wins.
-                    if (strTabelName[i] == "TYPY")
+                    if (strTableNames[i] == "TYPY")
                     {
                         // The value returned by Language.GetLanguage() is used as a column name of
                         // LANG.
@@ -308,7 +308,7 @@ namespace renlevik
                             string Name = dbLangDB.dtTable.Rows[j].ItemArray[0].ToString();
                             string UserName = dbLangDB.dtTable.Rows[j].ItemArray[1].ToString();
 
-                            dbWorkTable.UpdateTable(strTabelName[i], "USERNAME", UserName, "NAME='" + Name.Replace("'", "''") + "'");
+                            dbWorkTable.UpdateTable(strTableNames[i], "USERNAME", UserName, "NAME='" + Name.Replace("'", "''") + "'");
                         }
                     }
                     
