@@ -31,7 +31,7 @@ namespace renlevik
 
         private frmMainForm2 frmMainForm;
 
-        public int iConctactPanelHeight = 174;
+        public int iContactPanelHeight = 174;
 
         public Contacts(frmMainForm2 frmMainForm, FlowLayoutPanel flpContacts, Panel panelDetails)
         {

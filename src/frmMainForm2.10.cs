@@ -532,7 +532,7 @@ namespace renlevik
             }
             else if (this.dnmTabControl.TabPages["Contacts"].Selected == true)
             {
-                contacts.ScrollUp(contacts.iConctactPanelHeight);
+                contacts.ScrollUp(contacts.iContactPanelHeight);
             }
         }
 

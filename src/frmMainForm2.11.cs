@@ -146,7 +146,7 @@ namespace renlevik
         private void panelContactsDown_Click(object sender, EventArgs e)
         {
             // Each click scrolls by one contact panel height.
-            contacts.ScrollDown(contacts.iConctactPanelHeight);
+            contacts.ScrollDown(contacts.iContactPanelHeight);
         }
 
         private void lblFindContactTxt_Click(object sender, EventArgs e)

@@ -267,7 +267,7 @@ public partial class frmMainForm2 : System.Windows.Forms.Form
 	private void panelContactsUp_Click(object sender, System.EventArgs e)
 	{
 		// Scrolls by exactly one contact panel height per click.
-		contacts.ScrollUp(contacts.iConctactPanelHeight);
+		contacts.ScrollUp(contacts.iContactPanelHeight);
 	}
 	private void panelFoldersUp_Click(object sender, System.EventArgs e)
 	{
