@@ -145,7 +145,7 @@ namespace renlevik
             ManageBinders();
         }
 
-        private void tmsiMMenuAbout_Click(object sender, EventArgs e)
+        private void tsmiMMenuAbout_Click(object sender, EventArgs e)
         {
             About f = new About();
             f.ShowDialog();
