@@ -525,14 +525,14 @@ namespace renlevik
             sOldSelected = "";
         }
 
-        public void CloseAllTabs(string sPreviusUser)
+        public void CloseAllTabs(string sPreviousUser)
         {
             // The loop walks backwards because every pass removes the selected page and shifts the
             // later indices. Fixed tabs survive, because CloseTabUser returns early for them.
             for (int i = dnmTabControl.TabPages.Count - 1; i >= 0; i--)
             {
                 dnmTabControl.TabPages[i].Selected = true;
-                CloseTabUser(sPreviusUser);
+                CloseTabUser(sPreviousUser);
             }
             
             // The bottom strip is cleared separately here, and the tutorial label is kept. The
