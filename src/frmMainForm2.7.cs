@@ -148,7 +148,7 @@ namespace renlevik
 						dbDataBase=null;
 						dbDataBase = new DataBase(DBName.sDBPath,DataBase.DataBaseType.Document);
 
-						string sLangage = Language.GetLanguage();
+						string sLanguage = Language.GetLanguage();
 						if(Program.bDocShelf)
 						{
 							dbDataBase.UpdateTable("SHELF_TABLE","USERNAME","DocSHELF","ID=1");
@@ -159,12 +159,12 @@ namespace renlevik
 
 						if(sBridgeDBPath == "" || sBridgeDBPath ==null)
 						{
-							LoadLangToTypeField(sLangage,null);
+							LoadLangToTypeField(sLanguage,null);
 						}
 						else
 						{				
 							DataBase dbDataBase3 = new DataBase(DBName.sDBPath,DataBase.DataBaseType.Document);
-							LoadLangToTypeField(sLangage,dbDataBase3);
+							LoadLangToTypeField(sLanguage,dbDataBase3);
 						}						
 					}
 					else
