@@ -388,10 +388,10 @@ namespace renlevik
 				{	
 					try
 					{
-						FileInfo t = new FileInfo(System.Windows.Forms.Application.StartupPath + "\\" + "test");
-						FileStream	tedt = t.Create();
-						tedt.Close();
-						t.Delete();
+						FileInfo fiTest = new FileInfo(System.Windows.Forms.Application.StartupPath + "\\" + "test");
+						FileStream	fsTest = fiTest.Create();
+						fsTest.Close();
+						fiTest.Delete();
 					}
 					catch(Exception)
 					{
