@@ -839,8 +839,8 @@ namespace renlevik
 		
 		private void optionsToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
-			Options Uopt= new Options();
-			Uopt.ShowDialog();
+			Options frmOptions= new Options();
+			frmOptions.ShowDialog();
 		}
 		
 		#endregion
