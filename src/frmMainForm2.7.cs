@@ -103,10 +103,10 @@ namespace renlevik
 					{
 						this.splashscreenRef.SetInformationText(DataLang.SelectLang("SplashScreen","lblLoginToDatabase") + " " + DBName.sDBName);
 					
-						PasswordToLocalDB PsswdRform = new PasswordToLocalDB(dbDataBase.dtTable.Rows[0].ItemArray[1].ToString(),DBName.sDBPath,splashscreenRef);
-						PsswdRform.StartPosition = FormStartPosition.Manual; 
-						PsswdRform.Location = new Point(this.splashscreenRef.Location.X + 235, this.splashscreenRef.Location.Y + 260); 
-						if(PsswdRform.ShowDialog()==DialogResult.Cancel)
+						PasswordToLocalDB frmPassword = new PasswordToLocalDB(dbDataBase.dtTable.Rows[0].ItemArray[1].ToString(),DBName.sDBPath,splashscreenRef);
+						frmPassword.StartPosition = FormStartPosition.Manual; 
+						frmPassword.Location = new Point(this.splashscreenRef.Location.X + 235, this.splashscreenRef.Location.Y + 260); 
+						if(frmPassword.ShowDialog()==DialogResult.Cancel)
 						{
 							splashscreenRef.SetInformationText(DataLang.SelectLang("OpenDatabase","OpenStdBaseinProgress"));
 													
