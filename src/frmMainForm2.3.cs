@@ -573,12 +573,12 @@ namespace renlevik
             {
                 if (Program.bRestart == false)
                 {
-                    FrmBackupQuestionLocal bkupq = new FrmBackupQuestionLocal("Local", sBackupDir);
-                    if (bkupq.ShowDialog() == DialogResult.Yes)
+                    FrmBackupQuestionLocal frmBackupQuestion = new FrmBackupQuestionLocal("Local", sBackupDir);
+                    if (frmBackupQuestion.ShowDialog() == DialogResult.Yes)
                     {
-                        sBackupDir = bkupq.sBackupDir;
+                        sBackupDir = frmBackupQuestion.sBackupDir;
                         dbTmp.UpdateTable("PARAMS", "BACKUPDIR", sBackupDir);
-                        backup = new FileInfo(bkupq.sBackupDir + "\\" + sFileName + ".aitb");
+                        backup = new FileInfo(frmBackupQuestion.sBackupDir + "\\" + sFileName + ".aitb");
                     }
                     else
                     {
@@ -648,8 +648,8 @@ namespace renlevik
                 // the user is asked.
                 if ((!bCheck || (dtCurrent.Date - dtLastBackup.Date).Days >= Convert.ToInt32(sBackupDays)) && !Program.bRestart)
                 {
-                    FrmBackupQuestion bkupq = new FrmBackupQuestion("Remote", "");
-                    DialogResult drTMP = bkupq.ShowDialog();
+                    FrmBackupQuestion frmBackupQuestion = new FrmBackupQuestion("Remote", "");
+                    DialogResult drTMP = frmBackupQuestion.ShowDialog();
                     if (drTMP == DialogResult.Yes)
                     {
                         RemoteBackup rb = new RemoteBackup();
@@ -684,12 +684,12 @@ namespace renlevik
                     {
                         if (Program.bRestart == false)
                         {
-                            FrmBackupQuestionLocal bkupq = new FrmBackupQuestionLocal("Local", sBackupDir);
-                            if (bkupq.ShowDialog() == DialogResult.Yes)
+                            FrmBackupQuestionLocal frmBackupQuestion = new FrmBackupQuestionLocal("Local", sBackupDir);
+                            if (frmBackupQuestion.ShowDialog() == DialogResult.Yes)
                             {
-                                sBackupDir = bkupq.sBackupDir;
+                                sBackupDir = frmBackupQuestion.sBackupDir;
                                 dbTmp.UpdateTable("PARAMS", "BACKUPDIR", sBackupDir);
-                                backup = new FileInfo(bkupq.sBackupDir + "\\" + sFileName + ".aitb");
+                                backup = new FileInfo(frmBackupQuestion.sBackupDir + "\\" + sFileName + ".aitb");
                             }
                             else
                             {

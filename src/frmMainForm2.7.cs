@@ -898,12 +898,12 @@ namespace renlevik
 				FileInfo f = new FileInfo(DBName.sDBPath);
 				string sDBName = f.Name.Remove(f.Name.Length - f.Extension.Length, f.Extension.Length).ToString();
 				
-				FrmBackupQuestionLocal bf2 = new FrmBackupQuestionLocal("Local", backupDir);
-				if (bf2.ShowDialog() == DialogResult.Yes)
+				FrmBackupQuestionLocal frmBackupQuestion = new FrmBackupQuestionLocal("Local", backupDir);
+				if (frmBackupQuestion.ShowDialog() == DialogResult.Yes)
 				{
-					backupDir = bf2.sBackupDir;
+					backupDir = frmBackupQuestion.sBackupDir;
 					db.UpdateTable("PARAMS", "BACKUPDIR", backupDir);
-					FileInfo myFile = new FileInfo(bf2.sBackupDir + "\\" + sDBName + ".aitb");
+					FileInfo myFile = new FileInfo(frmBackupQuestion.sBackupDir + "\\" + sDBName + ".aitb");
 				}
 				else
 				{
