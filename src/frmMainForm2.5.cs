@@ -318,7 +318,7 @@ namespace renlevik
                 Node t = new Node(DataLang.SelectLang("AllDocuments", "AllDocuments"));
                 t.Key = "ALL_DOCUMENTS";
                 // nodeType must be empty on entry. The all-documents node and its image take index
-                // 0 in both the tree and ilTreeImages, so the type loop starts hh and ii at 1 and
+                // 0 in both the tree and ilTreeImages, so the type loop starts iNode and iImage at 1 and
                 // keeps node, image and sArrayTypes indexes in step.
                 nodeType.Nodes.Add(t);
 
@@ -326,15 +326,15 @@ namespace renlevik
                 nodeType.Nodes[0].Image = ResizedImage.FixedSize(ilTreeImages.Images[0], 24, 24);
 
 
-                int hh = 1;
-                int ii = 1;
+                int iNode = 1;
+                int iImage = 1;
                 // The return of SelectRows is used as the row count. Slot 0 stays empty for the
                 // all-documents node, so with 3 types the array has 4 slots and type names land at
                 // 1..3, matching their tree nodes.
                 sArrayTypes = new string[db.SelectRows("NAME, ICONFILE, USERNAME", "TYPY") + 1];
                 foreach (DataRow row in db.dtTable.Rows)
                 {
-                    sArrayTypes[hh] = row[0].ToString();
+                    sArrayTypes[iNode] = row[0].ToString();
                     Node n = new Node(row[2].ToString());
                     n.Key = row[0].ToString();
                     nodeType.Nodes.Add(n);
@@ -352,9 +352,9 @@ namespace renlevik
                     // Images are keyed by type NAME, and the node gets a 24x24 copy of the stored
                     // image.
                     ilTreeImages.Images.Add(row[0].ToString(), image);
-                    nodeType.Nodes[hh].Image = ResizedImage.FixedSize(ilTreeImages.Images[ii], 24, 24);
-                    hh++;
-                    ii++;
+                    nodeType.Nodes[iNode].Image = ResizedImage.FixedSize(ilTreeImages.Images[iImage], 24, 24);
+                    iNode++;
+                    iImage++;
 
                 }
             }
