@@ -498,7 +498,7 @@ namespace renlevik
         /// <summary>
         /// Enables or disables the menu items that need an open database.
         /// </summary>
-        void IsPath(bool bValue)
+        void SetDatabaseMenusEnabled(bool bValue)
         {
             tsmiCloseDB.Enabled = bValue;
             tsmiTypeMngr.Enabled = bValue;
@@ -508,12 +508,12 @@ namespace renlevik
 
         private void DisableInputs()
         {
-            IsPath(false);
+            SetDatabaseMenusEnabled(false);
         }
 
         private void EnableInputs()
         {
-            IsPath(true);
+            SetDatabaseMenusEnabled(true);
         }
 
         private void SaveDatabaseAs()

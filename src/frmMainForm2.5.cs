@@ -705,7 +705,7 @@ namespace renlevik
                             refreshThread.AbortThread();
                         }
                         refreshThread = new RefreshThread(this);
-                        IsPath(true);
+                        SetDatabaseMenusEnabled(true);
                         bDbIsLocal = false;
 
                         HideOptions();
@@ -762,7 +762,7 @@ namespace renlevik
                         dbParams = null;
 
                         this.Cursor = Cursors.Arrow;
-                        IsPath(true);
+                        SetDatabaseMenusEnabled(true);
                         bDbIsLocal = true;
 
                         HideOptions();

@@ -182,7 +182,7 @@ namespace renlevik
 			}
 			else
 			{
-				IsPath(false);
+				SetDatabaseMenusEnabled(false);
 			}					
 			
 			splashscreenRef.pbSplashProgress.Value=70;
