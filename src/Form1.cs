@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace renlevik
 {
-    public class FlowClass
+    public class BinderFlowState
     {
         public int iClickCount;
 
@@ -11,7 +11,7 @@ namespace renlevik
 
         public int iDistanceToRight;
 
-        public FlowClass(int iClickCount, int iRightClick, int iDistanceToRight)
+        public BinderFlowState(int iClickCount, int iRightClick, int iDistanceToRight)
         {
             this.iClickCount = iClickCount;
 

@@ -527,7 +527,7 @@ namespace renlevik
 
         private Dictionary<Label, int> lstShelfes = new Dictionary<Label, int>();
         private List<Label> lstBottomTab = new List<Label>();
-        private Dictionary<FlowLayoutPanel, FlowClass> dctBindersFlp = new Dictionary<FlowLayoutPanel, FlowClass>();
+        private Dictionary<FlowLayoutPanel, BinderFlowState> dctBindersFlp = new Dictionary<FlowLayoutPanel, BinderFlowState>();
         
         public string sFolderSelected = "";
         public string sShelfSelected = "";

@@ -578,7 +578,7 @@ namespace renlevik
         private void dnmTabControl_Resize(object sender, EventArgs e)
         {
             // Each flow panel is kept 50 px narrower than its parent, at a fixed height of 160.
-            foreach (KeyValuePair<FlowLayoutPanel, FlowClass> kvp in dctBindersFlp)
+            foreach (KeyValuePair<FlowLayoutPanel, BinderFlowState> kvp in dctBindersFlp)
             {
                 kvp.Key.Size = new Size(kvp.Key.Parent.Size.Width - 50, 160);
 
