@@ -567,7 +567,7 @@ namespace renlevik
             FileInfo fl = new FileInfo(DBName.sDBPath);
             // Strips the extension, e.g. docs.dat gives docs, and the backup becomes
             // <dir>\docs.aitb.
-            string sFileName = fl.Name.Remove(fl.Name.Length - fl.Extension.Length, fl.Extension.Length).ToString();
+            string sFileName = fl.Name.Remove(fl.Name.Length - fl.Extension.Length, fl.Extension.Length);
 
             if (sBackupDir == "1" || sBackupDir == "")
             {
@@ -679,7 +679,7 @@ namespace renlevik
                         return;
                     }
                     FileInfo fl = new FileInfo(DBName.sDBPath);
-                    string sFileName = fl.Name.Remove(fl.Name.Length - fl.Extension.Length, fl.Extension.Length).ToString();
+                    string sFileName = fl.Name.Remove(fl.Name.Length - fl.Extension.Length, fl.Extension.Length);
                     if (sBackupDir == "1" || sBackupDir == "")
                     {
                         if (Program.bRestart == false)

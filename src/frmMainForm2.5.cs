@@ -222,7 +222,7 @@ namespace renlevik
                     bool bTabExists2 = true;
                     for (int i = 0; i < this.dnmTabControl.TabPages.Count; i++)
                     {
-                        if (this.dnmTabControl.TabPages[i].Name.ToString() == sName)
+                        if (this.dnmTabControl.TabPages[i].Name == sName)
                         {
                             this.dnmTabControl.TabPages[i].Selected = true;
                             this.dnmTabControl.TabPages[i].Title = sTitle;
@@ -243,7 +243,7 @@ namespace renlevik
                     for (int i = 0; i < this.dnmTabControl.TabPages.Count; i++)
                     {
                         //Sprawdzanie czy istnieje panel Dokumentu
-                        if (this.dnmTabControl.TabPages[i].Name.ToString() == "DOCUMENT" && this.dnmTabControl.TabPages[i].Title == sTitle)
+                        if (this.dnmTabControl.TabPages[i].Name == "DOCUMENT" && this.dnmTabControl.TabPages[i].Title == sTitle)
                         {
                             this.dnmTabControl.TabPages[i].Selected = true;
                             this.dnmTabControl.TabPages[i].Title = sTitle;
@@ -251,7 +251,7 @@ namespace renlevik
                             return false;
                         }
                         //Sprawdza czy istnieje panel dokument, ale o innej nazwie('nadpisuje' tabPage.Controls.Clear jesli sie powtarza)
-                        if (this.dnmTabControl.TabPages[i].Name.ToString() == "DOCUMENT" && this.dnmTabControl.TabPages[i].Title != sTitle)
+                        if (this.dnmTabControl.TabPages[i].Name == "DOCUMENT" && this.dnmTabControl.TabPages[i].Title != sTitle)
                         {
                             // A different title reuses the same DOCUMENT page. Its controls are
                             // cleared so it can be filled again for the new title, and false is

@@ -224,15 +224,15 @@ namespace renlevik
 				
 				if(sStartTab!="VIEW_WELCOMESCREEN" && sStartTab!="")
 				{
-					string sNode = sStartTab.ToString().Split('.')[0];
-					string sNodeKey=sStartTab.ToString().Split('.')[1];
+					string sNode = sStartTab.Split('.')[0];
+					string sNodeKey=sStartTab.Split('.')[1];
 					
 					switch(sNode)
 					{
 						case "TYPE":
 							for(int i=0;i<nodeType.Nodes.Count;i++)
 							{
-								if(nodeType.Nodes[i].Key.ToString() == sNodeKey)
+								if(nodeType.Nodes[i].Key == sNodeKey)
 								{
 									nodeType.Nodes[i].Select();
 								}
@@ -241,7 +241,7 @@ namespace renlevik
 						case "FOLDER":
 							for(int i=0;i<nodeFolder.Nodes.Count;i++)
 							{
-								if(nodeFolder.Nodes[i].Key.ToString() == sNodeKey)
+								if(nodeFolder.Nodes[i].Key == sNodeKey)
 								{
 									nodeFolder.Nodes[i].Select();
 								}
@@ -250,7 +250,7 @@ namespace renlevik
 						case "BINDER":
 							for(int i=0;i<nodeBinder.Nodes.Count;i++)
 							{
-								if(nodeBinder.Nodes[i].Key.ToString() == sNodeKey)
+								if(nodeBinder.Nodes[i].Key == sNodeKey)
 								{
 									nodeBinder.Nodes[i].Select();
 								}
@@ -260,7 +260,7 @@ namespace renlevik
 						case "FILTER":
 							for(int i=0;i<nodeFilters.Nodes.Count;i++)
 							{
-								if(nodeFilters.Nodes[i].Key.ToString()==sNodeKey)
+								if(nodeFilters.Nodes[i].Key==sNodeKey)
 								{
 									nodeFilters.Nodes[i].Select();
 								}
@@ -896,7 +896,7 @@ namespace renlevik
 				db.SelectRows("BACKUPDAYS, BACKUPDIR, RECENT_BACKUP_TIME", "PARAMS");
 				backupDir = db.dtTable.Rows[0].ItemArray[1].ToString();
 				FileInfo f = new FileInfo(DBName.sDBPath);
-				string sDBName = f.Name.Remove(f.Name.Length - f.Extension.Length, f.Extension.Length).ToString();
+				string sDBName = f.Name.Remove(f.Name.Length - f.Extension.Length, f.Extension.Length);
 				
 				FrmBackupQuestionLocal frmBackupQuestion = new FrmBackupQuestionLocal("Local", backupDir);
 				if (frmBackupQuestion.ShowDialog() == DialogResult.Yes)
