@@ -843,8 +843,8 @@ namespace renlevik
         {
 
             float iTmpWidth = 0;
-            float labelPointWidth = (float)iWidth;
-            float labelPointHeight = (float)iHeight;
+            float labelPointWidth = iWidth;
+            float labelPointHeight = iHeight;
             float x = 0;
             float y = 0;
 
@@ -858,13 +858,13 @@ namespace renlevik
 
             if (sourceImage.Width >= 0.7 * sourceImage.Height)
             {
-                iTmpWidth = (float)labelPointWidth / sourceImage.Width;
+                iTmpWidth = labelPointWidth / sourceImage.Width;
                 labelPointHeight = sourceImage.Height * iTmpWidth;
                 y = (iHeight - labelPointHeight) / 2;
             }
             else if (sourceImage.Width < 0.7 * sourceImage.Height)
             {
-                iTmpWidth = (float)labelPointHeight / sourceImage.Height;
+                iTmpWidth = labelPointHeight / sourceImage.Height;
                 labelPointWidth = sourceImage.Width * iTmpWidth;x = (iWidth - labelPointWidth) / 2;
  
             }
