@@ -842,7 +842,7 @@ namespace renlevik
         public Bitmap ImagePosition(Image sourceImage, int iWidth, int iHeight)
         {
 
-            float iTmpWidth = 0;
+            float fScale = 0;
             float labelPointWidth = iWidth;
             float labelPointHeight = iHeight;
             float x = 0;
@@ -858,14 +858,14 @@ namespace renlevik
 
             if (sourceImage.Width >= 0.7 * sourceImage.Height)
             {
-                iTmpWidth = labelPointWidth / sourceImage.Width;
-                labelPointHeight = sourceImage.Height * iTmpWidth;
+                fScale = labelPointWidth / sourceImage.Width;
+                labelPointHeight = sourceImage.Height * fScale;
                 y = (iHeight - labelPointHeight) / 2;
             }
             else if (sourceImage.Width < 0.7 * sourceImage.Height)
             {
-                iTmpWidth = labelPointHeight / sourceImage.Height;
-                labelPointWidth = sourceImage.Width * iTmpWidth;x = (iWidth - labelPointWidth) / 2;
+                fScale = labelPointHeight / sourceImage.Height;
+                labelPointWidth = sourceImage.Width * fScale;x = (iWidth - labelPointWidth) / 2;
  
             }
             graph.DrawImage(sourceImage, new Rectangle((int)x, (int)y, (int)labelPointWidth, (int)labelPointHeight), 0, 0,
