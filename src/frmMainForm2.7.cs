@@ -708,7 +708,7 @@ namespace renlevik
 					sWhere = "CONTRAHENTID='"+(sName ?? "").Replace("'","''")+"'";
 				}
 				
-				gvt = new GridViewTab (dnmTabControl, (System.Windows.Forms.TableLayoutPanel) null, pbStatus1, sName, sParentName, sLang);
+				gvt = new GridViewTab (dnmTabControl, null, pbStatus1, sName, sParentName, sLang);
 				gvt.Parent = this;
 				gvt.InitializeGrid();
 				gvt.CreateEvents();
