@@ -276,9 +276,6 @@ namespace renlevik
         {
             // On a right button press, a left press and release are injected at the current cursor
             // position. No move flag is given, so the 0, 0 offsets leave the pointer where it is.
-            const int MOUSEEVENTF_LEFTDOWN = 0x0002;
-            const int MOUSEEVENTF_LEFTUP = 0x0004;
-
             if (e.Button == MouseButtons.Right)
             {
                 mouse_event(MOUSEEVENTF_LEFTDOWN, 0, 0, 0, 0);
