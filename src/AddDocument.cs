@@ -267,35 +267,35 @@ namespace renlevik
         private bool LoadRecentDocumentField()
         {
             DataBase confDB = new DataBase(Program.AppDir + "\\config", DataBase.DataBaseType.config);
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             try
             {
                 confDB.SelectRows("RECENTDOCFIELD", "PARAMS");
                 // Only the exact text "True" turns the prefill on.
                 if (confDB.dtTable.Rows[0].ItemArray[0].ToString() == "True")
                 {
-                    int rowCount = DrrDB.ExecIntQuery("SELECT COUNT(ID) FROM " + stringDocType);
+                    int rowCount = dbDocument.ExecIntQuery("SELECT COUNT(ID) FROM " + stringDocType);
                     if (rowCount > 0)
                     {
                         // Firebird's ROWS n TO n returns the single nth row. With n equal to the
                         // count, that is the last row in the table's returned order.
-                        DrrDB.ExecIntQuery("SELECT ID FROM " + stringDocType + " ROWS " + rowCount.ToString() + " TO " + rowCount.ToString());
-                        sDocId = DrrDB.dtTable.Rows[0].ItemArray[0].ToString();
+                        dbDocument.ExecIntQuery("SELECT ID FROM " + stringDocType + " ROWS " + rowCount.ToString() + " TO " + rowCount.ToString());
+                        sDocId = dbDocument.dtTable.Rows[0].ItemArray[0].ToString();
                         boolEdit = true;
                         sDocType = stringDocType;
 
                     }
                 }
-                DrrDB.Dispose();
-                DrrDB = null;
+                dbDocument.Dispose();
+                dbDocument = null;
                 confDB.Dispose();
                 confDB = null;
                 return true;
             }
             catch
             {
-                DrrDB.Dispose();
-                DrrDB = null;
+                dbDocument.Dispose();
+                dbDocument = null;
                 confDB.Dispose();
                 confDB = null;
                 return false;
@@ -596,11 +596,11 @@ namespace renlevik
         /// </summary>
         private void FillContrahentsCmb(String sID)
         {
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
             try
             {
-                DrrDB.SelectRows("ID, NAME, SURNAME, COMPANY", "CONTRAHENTS");
+                dbDocument.SelectRows("ID, NAME, SURNAME, COMPANY", "CONTRAHENTS");
             }
             catch (Exception e)
             {
@@ -610,36 +610,36 @@ namespace renlevik
 
             cbContrahent.Items.Clear();
             lstContrahent.Clear();
-            for (Int32 iIndex = 0; iIndex < DrrDB.dtTable.Rows.Count; iIndex++)
+            for (Int32 iIndex = 0; iIndex < dbDocument.dtTable.Rows.Count; iIndex++)
             {
                 try
                 {
-                    lstContrahent.Add(DrrDB.dtTable.Rows[iIndex].ItemArray[0].ToString());
+                    lstContrahent.Add(dbDocument.dtTable.Rows[iIndex].ItemArray[0].ToString());
                     String sContrahent = "";
                     // A single space counts as empty, the same as "".
-                    if (DrrDB.dtTable.Rows[iIndex].ItemArray[1].ToString() != " " && DrrDB.dtTable.Rows[iIndex].ItemArray[1].ToString() != "")
+                    if (dbDocument.dtTable.Rows[iIndex].ItemArray[1].ToString() != " " && dbDocument.dtTable.Rows[iIndex].ItemArray[1].ToString() != "")
                     {
-                        sContrahent += DrrDB.dtTable.Rows[iIndex].ItemArray[1].ToString() + " ";
+                        sContrahent += dbDocument.dtTable.Rows[iIndex].ItemArray[1].ToString() + " ";
                     }
-                    if (DrrDB.dtTable.Rows[iIndex].ItemArray[2].ToString() != " " && DrrDB.dtTable.Rows[iIndex].ItemArray[2].ToString() != "")
+                    if (dbDocument.dtTable.Rows[iIndex].ItemArray[2].ToString() != " " && dbDocument.dtTable.Rows[iIndex].ItemArray[2].ToString() != "")
                     {
-                        sContrahent += DrrDB.dtTable.Rows[iIndex].ItemArray[2].ToString() + " ";
+                        sContrahent += dbDocument.dtTable.Rows[iIndex].ItemArray[2].ToString() + " ";
                     }
                     if (sContrahent != "")
                     {
                         sContrahent += "- ";
                     }
-                    if (DrrDB.dtTable.Rows[iIndex].ItemArray[3].ToString() != " " && DrrDB.dtTable.Rows[iIndex].ItemArray[3].ToString() != "")
+                    if (dbDocument.dtTable.Rows[iIndex].ItemArray[3].ToString() != " " && dbDocument.dtTable.Rows[iIndex].ItemArray[3].ToString() != "")
                     {
-                        sContrahent += DrrDB.dtTable.Rows[iIndex].ItemArray[3].ToString();
+                        sContrahent += dbDocument.dtTable.Rows[iIndex].ItemArray[3].ToString();
                     }
                     if (sContrahent == "")
                     {
-                        sContrahent = AddLeadingZeros(DrrDB.dtTable.Rows[iIndex].ItemArray[0].ToString(), 5);
+                        sContrahent = AddLeadingZeros(dbDocument.dtTable.Rows[iIndex].ItemArray[0].ToString(), 5);
                     }
 
                     cbContrahent.Items.Add(sContrahent);
-                    if (DrrDB.dtTable.Rows[iIndex].ItemArray[0].ToString() == sID)
+                    if (dbDocument.dtTable.Rows[iIndex].ItemArray[0].ToString() == sID)
                     {
                         cbContrahent.SelectedIndex = iIndex;
                     }
@@ -651,8 +651,8 @@ namespace renlevik
                 }
             }
 
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
         }
         private void ShowDefaultDocFields()
         {
@@ -1009,33 +1009,33 @@ namespace renlevik
             cbBinder.SelectedIndexChanged += new System.EventHandler(cbBinder_SelectedIndexChanged);
             if ((boolEdit == true))
             {
-                DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+                DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
                 // The binder's shelf is found first, and selecting that shelf refills cbBinder and
                 // lstBinder through cbShelf_SelectedIndexChanged. Only then can the binder index
                 // be looked up, so this order must stay.
-                DrrDB.SelectRows("SHELF_ID", "BINDERS", "NAME='" + EscapeQuotes(sBinderEdit) + "'");
+                dbDocument.SelectRows("SHELF_ID", "BINDERS", "NAME='" + EscapeQuotes(sBinderEdit) + "'");
                 // This assumes the binder row exists. A missing row throws here.
-                String sShelfId = DrrDB.dtTable.Rows[0].ItemArray[0].ToString();
+                String sShelfId = dbDocument.dtTable.Rows[0].ItemArray[0].ToString();
                 cbShelf.SelectedIndex = lstShelf.FindIndex(r => r == sShelfId);
                 cbBinder.SelectedIndex = lstBinder.FindIndex(r => r == sBinderEdit);
                 bBinderOK = true;
                 bBlinkBinder = false;
-                DrrDB.Dispose();
-                DrrDB = null;
+                dbDocument.Dispose();
+                dbDocument = null;
             }
             else
             {
                 if (bSetBinder == true)
                 {
-                    DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-                    DrrDB.SelectRows("SHELF_ID", "BINDERS", "NAME='" + EscapeQuotes(sBinderName) + "'");
-                    String sShelfId = DrrDB.dtTable.Rows[0].ItemArray[0].ToString();
+                    DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+                    dbDocument.SelectRows("SHELF_ID", "BINDERS", "NAME='" + EscapeQuotes(sBinderName) + "'");
+                    String sShelfId = dbDocument.dtTable.Rows[0].ItemArray[0].ToString();
                     cbShelf.SelectedIndex = lstShelf.FindIndex(r => r == sShelfId);
                     cbBinder.SelectedIndex = lstBinder.FindIndex(r => r == sBinderName);
                     bBinderOK = true;
                     bBlinkBinder = false;
-                    DrrDB.Dispose();
-                    DrrDB = null;
+                    dbDocument.Dispose();
+                    dbDocument = null;
                 }
             }
             // These assignments run after the binder branches and override their bBlinkBinder =
@@ -1569,14 +1569,14 @@ namespace renlevik
         /// </summary>
         private void FillTypesCmb()
         {
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
-            DrrDB.SelectRows("NAME, USERNAME", "TYPY");
+            dbDocument.SelectRows("NAME, USERNAME", "TYPY");
             cbDocumentType.Items.Clear();
             lstDocumentType.Clear();
 
             int iTypeIndex = 0;
-            foreach (DataRow MyRow in DrrDB.dtTable.Rows)
+            foreach (DataRow MyRow in dbDocument.dtTable.Rows)
             {
                 if (MyRow[0].ToString().Contains("TUSER"))
                 {
@@ -1620,8 +1620,8 @@ namespace renlevik
                 iTypeIndex++;
             }
 
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
         }
 
         /// <summary>
@@ -1660,18 +1660,18 @@ namespace renlevik
             {
                 return;
             }
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             String sShelfId;
             try
             {            
                 sShelfId = lstShelf[cbShelf.SelectedIndex];            
                 if (sShelfId == "All")
                 {
-                    DrrDB.ExecIntQuery("SELECT NAME, USERNAME FROM BINDERS ORDER BY UPPER(USERNAME) ");
+                    dbDocument.ExecIntQuery("SELECT NAME, USERNAME FROM BINDERS ORDER BY UPPER(USERNAME) ");
                 }
                 else
                 {
-                    DrrDB.ExecIntQuery("SELECT NAME, USERNAME FROM BINDERS WHERE SHELF_ID='" + EscapeQuotes(sShelfId) + "' ORDER BY UPPER(USERNAME) ");
+                    dbDocument.ExecIntQuery("SELECT NAME, USERNAME FROM BINDERS WHERE SHELF_ID='" + EscapeQuotes(sShelfId) + "' ORDER BY UPPER(USERNAME) ");
                 }
             }
             catch (Exception ex)
@@ -1683,7 +1683,7 @@ namespace renlevik
             int iBinderIndex = 0;
             cbBinder.Items.Clear();
             lstBinder.Clear();
-            foreach (DataRow MyRow in DrrDB.dtTable.Rows)
+            foreach (DataRow MyRow in dbDocument.dtTable.Rows)
             {
                 if (UserData.CheckBinderWrite(MyRow[0].ToString()))
                 {
@@ -1693,8 +1693,8 @@ namespace renlevik
                 }
             }
 
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
             // A new binder list means no binder is chosen yet, so the binder prompt is turned back
             // on.
             bBlinkBinder = true;
@@ -1785,9 +1785,9 @@ namespace renlevik
         {
             DataBase langDB = new DataBase(Program.AppDir + "\\LANGDB.DAT", DataBase.DataBaseType.LangDB);
 
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
-            DataBase DrrDB2 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument2 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
             FolderMngr dorMng = new FolderMngr(fMainForm);
 
@@ -1799,7 +1799,7 @@ namespace renlevik
 
             try
             {
-                DrrDB.SelectRows("NAME, USERNAME", "BINDERS");
+                dbDocument.SelectRows("NAME, USERNAME", "BINDERS");
             }
             catch (Exception ex)
             {
@@ -1810,7 +1810,7 @@ namespace renlevik
 
             cbBinder.Items.Clear();
             lstBinder.Clear();
-            foreach (DataRow MyRow in DrrDB.dtTable.Rows)
+            foreach (DataRow MyRow in dbDocument.dtTable.Rows)
             {
                 cbBinder.Items.Add(MyRow[1].ToString());
                 lstBinder.Add(MyRow[0].ToString());
@@ -1824,12 +1824,12 @@ namespace renlevik
 
             dorMng.Dispose();
             dorMng = null;
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
             langDB.Dispose();
             langDB = null;
-            DrrDB2.Dispose();
-            DrrDB2 = null;
+            dbDocument2.Dispose();
+            dbDocument2 = null;
         }
 
         private void bwsAddFolder1_Click(object sender, EventArgs e)
@@ -1931,12 +1931,12 @@ namespace renlevik
         /// </summary>
         private void ReadInAttachments(String sID, ListView lvList)
         {
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
             try
             {
                 lvList.Items.Clear();
-                DrrDB.SelectRows("NAME, EXT", "BIN", "SIDE = '1' AND (ID = '" + EscapeQuotes(sID) + "' OR ID='" + sRandDocID + "')");
+                dbDocument.SelectRows("NAME, EXT", "BIN", "SIDE = '1' AND (ID = '" + EscapeQuotes(sID) + "' OR ID='" + sRandDocID + "')");
             }
             catch (Exception e)
             {
@@ -1944,7 +1944,7 @@ namespace renlevik
                 LogManager.Write(e);
             }
 
-            foreach (DataRow MyRow in DrrDB.dtTable.Rows)
+            foreach (DataRow MyRow in dbDocument.dtTable.Rows)
             {
                 try
                 {
@@ -1983,8 +1983,8 @@ namespace renlevik
                 }
             }
 
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
         }
 
 
@@ -2052,12 +2052,12 @@ namespace renlevik
                         FileIcon = "!UNKNOWN";
                     }
 
-                    DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+                    DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
                     // A name already present under the document or the staged ID is refused with a
                     // warning, so names are unique per document.
-                    if (DrrDB.SelectRows("NAME", "BIN", "NAME='" + FileName.Replace("'", "''") + "' AND (ID='" + EscapeQuotes(sDocId) + "' OR ID='" + sRandDocID + "')") == 0)
+                    if (dbDocument.SelectRows("NAME", "BIN", "NAME='" + FileName.Replace("'", "''") + "' AND (ID='" + EscapeQuotes(sDocId) + "' OR ID='" + sRandDocID + "')") == 0)
                     {
-                        if (DrrDB.AddAttachmentB(sRandDocID, 1, byteContent, FileExt, FileName) == true)
+                        if (dbDocument.AddAttachmentB(sRandDocID, 1, byteContent, FileExt, FileName) == true)
                         {
                             lvAttachments.View = View.List;
                             lvAttachments.LargeImageList = ilMimeTypes;
@@ -2097,8 +2097,8 @@ namespace renlevik
                         sMSGTemp += DataLang.SelectLang("ERROR", "ATTACHEXIST2");
                         AIMsg.Show(AIMsg.AIMsgIcons.Warning, sMSGTemp, AIMsg.AIMsgButtons.Ok);
                     }
-                    DrrDB.Dispose();
-                    DrrDB = null;
+                    dbDocument.Dispose();
+                    dbDocument = null;
                     Cursor.Current = Cursors.Arrow;
                 }
             }
@@ -2184,10 +2184,10 @@ namespace renlevik
                             FileIcon = "!UNKNOWN";
                         }
 
-                        DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-                        if (DrrDB.SelectRows("NAME", "BIN", "NAME='" + FileName.Replace("'", "''") + "' AND (ID='" + EscapeQuotes(sDocId) + "' OR ID='" + sRandDocID + "')") == 0)
+                        DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+                        if (dbDocument.SelectRows("NAME", "BIN", "NAME='" + FileName.Replace("'", "''") + "' AND (ID='" + EscapeQuotes(sDocId) + "' OR ID='" + sRandDocID + "')") == 0)
                         {
-                            if (DrrDB.AddAttachmentB(sRandDocID, 1, byteContent, FileExt, FileName) == true)
+                            if (dbDocument.AddAttachmentB(sRandDocID, 1, byteContent, FileExt, FileName) == true)
                             {
                                 lvAttachments.View = View.List;
                                 lvAttachments.LargeImageList = ilMimeTypes;
@@ -2223,8 +2223,8 @@ namespace renlevik
                             sMSGTemp += DataLang.SelectLang("ERROR", "ATTACHEXIST2");
                             AIMsg.Show(AIMsg.AIMsgIcons.Warning, sMSGTemp, AIMsg.AIMsgButtons.Ok);
                         }
-                        DrrDB.Dispose();
-                        DrrDB = null;
+                        dbDocument.Dispose();
+                        dbDocument = null;
                         Cursor.Current = Cursors.Arrow;
                     }
                 }
@@ -2269,11 +2269,11 @@ namespace renlevik
             }
             remQuery += ")";
 
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             try
             {
-                DrrDB.DeleteRows("BIN", remQuery);
-                DrrDB.DeleteRows("BIN_SMALL", remQuery);
+                dbDocument.DeleteRows("BIN", remQuery);
+                dbDocument.DeleteRows("BIN_SMALL", remQuery);
             }
             catch (Exception ex)
             {
@@ -2281,8 +2281,8 @@ namespace renlevik
                 LogManager.Write(ex);
             }
 
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
         }
 
         /// <summary>
@@ -2316,16 +2316,16 @@ namespace renlevik
         {
             int rowCount = 10;
 
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             DataBase LangDB = new DataBase(Program.AppDir + "\\LANGDB.DAT", DataBase.DataBaseType.LangDB);
             try
             {
                 // The shown text is resolved first against user type names in TYPY, then against
                 // translated built-in names in LANGDB. If neither matches, sDBName keeps its
                 // previous value.
-                if (DrrDB.SelectRows("NAME", "TYPY", "USERNAME = '" + cbDocumentType.Text.Replace("'", "''") + "'") > 0)
+                if (dbDocument.SelectRows("NAME", "TYPY", "USERNAME = '" + cbDocumentType.Text.Replace("'", "''") + "'") > 0)
                 {
-                    sDBName = DrrDB.dtTable.Rows[0].ItemArray[0].ToString();
+                    sDBName = dbDocument.dtTable.Rows[0].ItemArray[0].ToString();
                 }
                 else if (LangDB.SelectRows("NAME", "LANG", sLang + " = '" + cbDocumentType.Text.Replace("'", "''") + "' AND CONTROL = 'Typ'") > 0)
                 {
@@ -2352,8 +2352,8 @@ namespace renlevik
             ShowAttachmentsFields(rowCount);
             bwsScanDocument.Enabled = true;
             bwsAddAttachment.Enabled = true;
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
             LangDB.Dispose();
             LangDB = null;
         }
@@ -2367,7 +2367,7 @@ namespace renlevik
         {
             tlpAddDocument.Controls.Remove(pPanel);
 
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             DataBase langDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             DataBase langDB2 = new DataBase(Program.AppDir + "\\LANGDB.DAT", DataBase.DataBaseType.LangDB);
 
@@ -2483,8 +2483,8 @@ namespace renlevik
             // must return the same fields so that indexes j, k and i stay within those sizes.
             try //textbox
             {
-                DrrDB.SelectRows("FIELD, FIELDTYPE", sTableToUse, "WAR <> '0' AND NAME ='" + EscapeQuotes(sDBName) + "' AND (FIELDTYPE='s' OR FIELDTYPE='n') AND SPECIALOWNER <> 'DEFAULT'");
-                tbTextBoxAdd = new TextBox[DrrDB.dtTable.Rows.Count];
+                dbDocument.SelectRows("FIELD, FIELDTYPE", sTableToUse, "WAR <> '0' AND NAME ='" + EscapeQuotes(sDBName) + "' AND (FIELDTYPE='s' OR FIELDTYPE='n') AND SPECIALOWNER <> 'DEFAULT'");
+                tbTextBoxAdd = new TextBox[dbDocument.dtTable.Rows.Count];
             }
             catch (Exception ex)
             {
@@ -2493,14 +2493,14 @@ namespace renlevik
             }
             try //calendar
             {
-                DrrDB.SelectRows("FIELD, FIELDTYPE", sTableToUse, "NAME ='" + EscapeQuotes(sDBName) + "' AND (WAR <> '0') AND (FIELDTYPE='d') AND (SPECIALOWNER <> 'DEFAULT')");
+                dbDocument.SelectRows("FIELD, FIELDTYPE", sTableToUse, "NAME ='" + EscapeQuotes(sDBName) + "' AND (WAR <> '0') AND (FIELDTYPE='d') AND (SPECIALOWNER <> 'DEFAULT')");
                 if (Program.bPersianCalendar == true)
                 {
-                    faDateAdd = new FarsiLibrary.Win.Controls.FADatePicker[DrrDB.dtTable.Rows.Count];
+                    faDateAdd = new FarsiLibrary.Win.Controls.FADatePicker[dbDocument.dtTable.Rows.Count];
                 }
                 else
                 {
-                    dtpDateAdd = new DateTimePicker[DrrDB.dtTable.Rows.Count];
+                    dtpDateAdd = new DateTimePicker[dbDocument.dtTable.Rows.Count];
                 }
             }
             catch (Exception ex)
@@ -2510,9 +2510,9 @@ namespace renlevik
             }
             try //combo
             {
-                DrrDB.SelectRows("FIELD, FIELDTYPE", sTableToUse, "NAME ='" + EscapeQuotes(sDBName) + "' AND (WAR <>'0') AND (FIELDTYPE='c') AND (SPECIALOWNER <> 'DEFAULT')");
-                cbComboAdd = new ComboBox[DrrDB.dtTable.Rows.Count];
-                lstComboAdd = new List<string>[DrrDB.dtTable.Rows.Count];
+                dbDocument.SelectRows("FIELD, FIELDTYPE", sTableToUse, "NAME ='" + EscapeQuotes(sDBName) + "' AND (WAR <>'0') AND (FIELDTYPE='c') AND (SPECIALOWNER <> 'DEFAULT')");
+                cbComboAdd = new ComboBox[dbDocument.dtTable.Rows.Count];
+                lstComboAdd = new List<string>[dbDocument.dtTable.Rows.Count];
             }
             catch (Exception ex)
             {
@@ -2523,7 +2523,7 @@ namespace renlevik
             // arrays in the same slot order, pairing each control's Name with its value.
             try // all fields again
             {
-                DrrDB.SelectRows("FIELD, FIELDTYPE, DEFAULTFIELD, USERNAME", sTableToUse, "NAME ='" + EscapeQuotes(sDBName) + "' AND (WAR <>'0') AND (SPECIALOWNER <> 'DEFAULT')");
+                dbDocument.SelectRows("FIELD, FIELDTYPE, DEFAULTFIELD, USERNAME", sTableToUse, "NAME ='" + EscapeQuotes(sDBName) + "' AND (WAR <>'0') AND (SPECIALOWNER <> 'DEFAULT')");
             }
             catch (Exception ex)
             {
@@ -2535,8 +2535,8 @@ namespace renlevik
 
 
 
-            DataBase DrrDB2 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-            foreach (DataRow MyRow in DrrDB.dtTable.Rows)
+            DataBase dbDocument2 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            foreach (DataRow MyRow in dbDocument.dtTable.Rows)
             {
                 // "e" rows are skipped entirely except for the TFACTURE type. There they take a
                 // layout slot and are marked "EMPTY", which leaves a gap.
@@ -2610,8 +2610,8 @@ namespace renlevik
                                 {
                                     // In edit mode each field value is read separately by ID_FIXED
                                     // from the type's table. A missing row throws here.
-                                    DrrDB2.SelectRows((MyRow[0].ToString()), sDBName, "ID_FIXED= '" + EscapeQuotes(sDocId) + "'");
-                                    tbTextBoxAdd[j].Text = DrrDB2.dtTable.Rows[0].ItemArray[0].ToString();
+                                    dbDocument2.SelectRows((MyRow[0].ToString()), sDBName, "ID_FIXED= '" + EscapeQuotes(sDocId) + "'");
+                                    tbTextBoxAdd[j].Text = dbDocument2.dtTable.Rows[0].ItemArray[0].ToString();
                                 }
                                 else
                                 {
@@ -2670,10 +2670,10 @@ namespace renlevik
                                     }
                                     if (boolEdit == true)
                                     {
-                                        DrrDB2.SelectRows(MyRow[0].ToString(), sDBName, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
-                                        if (DrrDB2.dtTable.Rows[0].ItemArray[0].ToString() != "")
+                                        dbDocument2.SelectRows(MyRow[0].ToString(), sDBName, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
+                                        if (dbDocument2.dtTable.Rows[0].ItemArray[0].ToString() != "")
                                         {
-                                            faDateAdd[k].Text = FarsiLibrary.Utils.PersianDateConverter.ToPersianDate(DrrDB2.dtTable.Rows[0].ItemArray[0].ToString()).ToString();
+                                            faDateAdd[k].Text = FarsiLibrary.Utils.PersianDateConverter.ToPersianDate(dbDocument2.dtTable.Rows[0].ItemArray[0].ToString()).ToString();
                                         }
                                         else
                                         {
@@ -2718,10 +2718,10 @@ namespace renlevik
                                     }
                                     if (boolEdit == true)
                                     {
-                                        DrrDB2.SelectRows(MyRow[0].ToString(), sDBName, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
-                                        if (DrrDB2.dtTable.Rows[0].ItemArray[0].ToString() != "")
+                                        dbDocument2.SelectRows(MyRow[0].ToString(), sDBName, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
+                                        if (dbDocument2.dtTable.Rows[0].ItemArray[0].ToString() != "")
                                         {
-                                            dtpDateAdd[k].Text = DateTime.Parse(DrrDB2.dtTable.Rows[0].ItemArray[0].ToString()).ToShortDateString();
+                                            dtpDateAdd[k].Text = DateTime.Parse(dbDocument2.dtTable.Rows[0].ItemArray[0].ToString()).ToShortDateString();
                                         }
                                         else
                                         {
@@ -2777,8 +2777,8 @@ namespace renlevik
                                         lstComboAdd[i].Add(MyItem[0].ToString());
                                         if (boolEdit == true)
                                         {
-                                            DrrDB2.SelectRows(MyRow[0].ToString(), sDBName, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
-                                            if (MyItem[0].ToString() == DrrDB2.dtTable.Rows[0].ItemArray[0].ToString())
+                                            dbDocument2.SelectRows(MyRow[0].ToString(), sDBName, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
+                                            if (MyItem[0].ToString() == dbDocument2.dtTable.Rows[0].ItemArray[0].ToString())
                                             {
                                                 cbComboAdd[i].SelectedIndex = selVal;
                                             }
@@ -2805,8 +2805,8 @@ namespace renlevik
                                         lstComboAdd[i].Add(MyItem[0].ToString());
                                         if (boolEdit == true)
                                         {
-                                            DrrDB2.SelectRows(MyRow[0].ToString(), sDBName, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
-                                            if (MyItem[0].ToString() == DrrDB2.dtTable.Rows[0].ItemArray[0].ToString())
+                                            dbDocument2.SelectRows(MyRow[0].ToString(), sDBName, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
+                                            if (MyItem[0].ToString() == dbDocument2.dtTable.Rows[0].ItemArray[0].ToString())
                                             {
                                                 cbComboAdd[i].SelectedIndex = selVal;
                                             }
@@ -2854,14 +2854,14 @@ namespace renlevik
                     lblLabelAdd.Visible = true;
                 }
             }
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
             langDB.Dispose();
             langDB = null;
             langDB2.Dispose();
             langDB2 = null;
-            DrrDB2.Dispose();
-            DrrDB2 = null;
+            dbDocument2.Dispose();
+            dbDocument2 = null;
             // The row count is rounded up. 5 fields give 3 rows and a height of 26*3 + 2*4 = 86.
             // No fields still reserve 1 row.
             iRow = (ctrlLoop / 2) + ((ctrlLoop % 2 > 0) ? 1 : 0);
@@ -2881,13 +2881,13 @@ namespace renlevik
         /// </summary>
         private void bwsCancelAddDocument_Click(object sender, System.EventArgs e)
         {
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             if (boolEdit == false)
             {
                 try
                 {
-                    DrrDB.DeleteRows("BIN", "ID='" + this.sRandDocID + "'");
-                    DrrDB.DeleteRows("BIN_SMALL", "ID='" + this.sRandDocID + "'");
+                    dbDocument.DeleteRows("BIN", "ID='" + this.sRandDocID + "'");
+                    dbDocument.DeleteRows("BIN_SMALL", "ID='" + this.sRandDocID + "'");
                 }
                 catch (Exception ex)
                 {
@@ -2897,8 +2897,8 @@ namespace renlevik
             }
             this.DialogResult = DialogResult.Cancel;
             this.Close();
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
         }
 
         /// <summary>
@@ -2927,31 +2927,31 @@ namespace renlevik
         private bool CheckDocumentID(string ID)
         {
 
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-            DataBase DrrDB2 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument2 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
-            DrrDB.SelectRows("NAME", "TYPY");
+            dbDocument.SelectRows("NAME", "TYPY");
 
             int iFound;
 
-            foreach (DataRow MyRow in DrrDB.dtTable.Rows)
+            foreach (DataRow MyRow in dbDocument.dtTable.Rows)
             {
                 // The type name from TYPY is used directly as the table name for the lookup.
-                iFound = DrrDB2.SelectRows("ID", MyRow[0].ToString(), "ID='" + ID.Replace("'", "''") + "'");
+                iFound = dbDocument2.SelectRows("ID", MyRow[0].ToString(), "ID='" + ID.Replace("'", "''") + "'");
                 if (iFound > 0)
                 {
-                    DrrDB.Dispose();
-                    DrrDB = null;
-                    DrrDB2.Dispose();
-                    DrrDB2 = null;
+                    dbDocument.Dispose();
+                    dbDocument = null;
+                    dbDocument2.Dispose();
+                    dbDocument2 = null;
                     return false;
                 }
             }
 
-            DrrDB.Dispose();
-            DrrDB = null;
-            DrrDB2.Dispose();
-            DrrDB2 = null;
+            dbDocument.Dispose();
+            dbDocument = null;
+            dbDocument2.Dispose();
+            dbDocument2 = null;
             return true;
         }
 
@@ -2960,7 +2960,7 @@ namespace renlevik
             int iICounter;
             Boolean bUnique = false;
 
-            DataBase DrrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
             if (tbID.Text == "")
             {
@@ -3037,7 +3037,7 @@ namespace renlevik
                 values = new String[7 + tbTextBoxAdd.Length + (Program.bPersianCalendar ? faDateAdd.Length : dtpDateAdd.Length) + cbComboAdd.Length];
                 names = new String[7 + tbTextBoxAdd.Length + (Program.bPersianCalendar ? faDateAdd.Length : dtpDateAdd.Length) + cbComboAdd.Length];
                 names[names.Length - 1] = "UTIME";
-                values[values.Length - 1] = DrrDB.GetTime().ToString();
+                values[values.Length - 1] = dbDocument.GetTime().ToString();
             }
             else
             {
@@ -3049,7 +3049,7 @@ namespace renlevik
                 values = new String[8 + tbTextBoxAdd.Length + (Program.bPersianCalendar ? faDateAdd.Length : dtpDateAdd.Length) + cbComboAdd.Length];
                 names = new String[8 + tbTextBoxAdd.Length + (Program.bPersianCalendar ? faDateAdd.Length : dtpDateAdd.Length) + cbComboAdd.Length];
                 names[names.Length - 2] = "UTIME";
-                values[values.Length - 2] = DrrDB.GetTime().ToString();
+                values[values.Length - 2] = dbDocument.GetTime().ToString();
             }
 
             names[0] = "ID";
@@ -3135,27 +3135,27 @@ namespace renlevik
                     values[iOffset + iICounter] = "";
                 }
             }
-            DataBase DrrDB2 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbDocument2 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             // Every write below shares this transaction. Any exception rolls all of it back,
             // including the counter increment and the attachment moves.
-            FbTransaction ft = DrrDB2.fbConnection.BeginTransaction();
+            FbTransaction ft = dbDocument2.fbConnection.BeginTransaction();
             try
             {
                 if (boolEdit == true)
                 {
-                    DrrDB2.fbCommand.Transaction = ft;
+                    dbDocument2.fbCommand.Transaction = ft;
                     if (Program.bSign)
                     {
                         // In edit mode, numbering looks only at PDFs already stored under this
                         // document whose name starts with the user-visible ID.
-                        int curDoc = DrrDB2.SelectRowsInTransaction("NAME", "BIN", "ID ='" + EscapeQuotes(sDocId) + "' AND NAME LIKE '" + tbID.Text.Replace("'", "''") + "%' AND NAME LIKE '%.pdf'", ft);
+                        int curDoc = dbDocument2.SelectRowsInTransaction("NAME", "BIN", "ID ='" + EscapeQuotes(sDocId) + "' AND NAME LIKE '" + tbID.Text.Replace("'", "''") + "%' AND NAME LIKE '%.pdf'", ft);
                         if (curDoc == 0)
                         {
                             curDoc++;
                         }
                         else
                         {
-                            foreach (DataRow attRow in DrrDB2.dtTable.Rows)
+                            foreach (DataRow attRow in dbDocument2.dtTable.Rows)
                             {
                                 string numStr = attRow[0].ToString();
                                 // Splitting on '_' and '.' turns "00012_3.pdf" into
@@ -3169,9 +3169,9 @@ namespace renlevik
                                 }
                             }
                         }
-                        DrrDB2.UpdateTable("BIN", "NAME", tbID.Text + '_' + curDoc.ToString() + ".pdf", "ID='" + sRandDocID + "' AND NAME = 'zeskanowany dokument'");
+                        dbDocument2.UpdateTable("BIN", "NAME", tbID.Text + '_' + curDoc.ToString() + ".pdf", "ID='" + sRandDocID + "' AND NAME = 'zeskanowany dokument'");
                         // Staged rows are moved onto the existing ID_FIXED of the edited document.
-                        DrrDB2.UpdateTable("BIN", "ID", sDocId, "ID='" + sRandDocID + "'");
+                        dbDocument2.UpdateTable("BIN", "ID", sDocId, "ID='" + sRandDocID + "'");
                         foreach (ListViewItem MyRow in lvAttachments.Items)
                         {
                             if (MyRow.Name.Contains("zeskanowany dokument"))
@@ -3183,30 +3183,30 @@ namespace renlevik
                     }
                     else
                     {
-                        DrrDB2.UpdateTable("BIN", "ID", sDocId, "ID='" + sRandDocID + "'");
-                        DrrDB2.UpdateTable("BIN_SMALL", "ID", sDocId, "ID='" + sRandDocID + "'");
+                        dbDocument2.UpdateTable("BIN", "ID", sDocId, "ID='" + sRandDocID + "'");
+                        dbDocument2.UpdateTable("BIN_SMALL", "ID", sDocId, "ID='" + sRandDocID + "'");
                     }
-                    DrrDB.fbCommand.Transaction = ft;
+                    dbDocument.fbCommand.Transaction = ft;
                     // The row is located by ID_FIXED, so changing the user-visible ID here never
                     // creates a new document.
-                    DrrDB.UpdateTableP(sDBName, names, values, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'", null);
+                    dbDocument.UpdateTableP(sDBName, names, values, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'", null);
                     OperationHistory.AddToHistoryTable(sDocId, values[3], "EDITDOC", values[values.Length - 1], sDBName, ft);
                     if (tvcFolder1.SelectedNode != null)
                     {
                         // In edit mode, a folder link is added only if the folder table has no row
                         // yet for this type and document. Existing links are never removed here.
-                        if (DrrDB.SelectRowsInTransaction("*", tvcFolder1.SelectedNode.Name, "TNAME = '" + EscapeQuotes(sDBName) + "' AND ID='" + EscapeQuotes(sDocId) + "'", ft) <= 0)
+                        if (dbDocument.SelectRowsInTransaction("*", tvcFolder1.SelectedNode.Name, "TNAME = '" + EscapeQuotes(sDBName) + "' AND ID='" + EscapeQuotes(sDocId) + "'", ft) <= 0)
                         {
-                            DrrDB.InsertRow(tvcFolder1.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { sDocId, sDBName });
+                            dbDocument.InsertRow(tvcFolder1.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { sDocId, sDBName });
                             OperationHistory.AddToHistoryTable(sDocId, tvcFolder1.SelectedNode.Name, "ADDDOCTOFOLDER", values[values.Length - 1], ft);
                             UserData.AddDocToFolder(sDocId, tvcFolder1.SelectedNode.Name);
                         }
                     }
                     if (tvcFolder2.SelectedNode != null)
                     {
-                        if (DrrDB.SelectRowsInTransaction("*", tvcFolder2.SelectedNode.Name, "TNAME = '" + EscapeQuotes(sDBName) + "' AND ID='" + EscapeQuotes(sDocId) + "'", ft) <= 0)
+                        if (dbDocument.SelectRowsInTransaction("*", tvcFolder2.SelectedNode.Name, "TNAME = '" + EscapeQuotes(sDBName) + "' AND ID='" + EscapeQuotes(sDocId) + "'", ft) <= 0)
                         {
-                            DrrDB.InsertRow(tvcFolder2.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { sDocId, sDBName });
+                            dbDocument.InsertRow(tvcFolder2.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { sDocId, sDBName });
                             OperationHistory.AddToHistoryTable(sDocId, tvcFolder2.SelectedNode.Name, "ADDDOCTOFOLDER", values[values.Length - 1], ft);
                             UserData.AddDocToFolder(sDocId, tvcFolder2.SelectedNode.Name);
                         }
@@ -3217,18 +3217,18 @@ namespace renlevik
                     // The counter is read inside the transaction, and the new document takes the
                     // next value. A stored 41 gives ID_FIXED 42. The counter is then stored as 42
                     // so the next add starts from there.
-                    DrrDB.SelectRowsInTransaction("ADDDOCLASTID", "PARAMS", ft);
-                    DrrDB.fbCommand.Transaction = ft;
-                    iIDFixed = Int32.Parse(DrrDB.dtTable.Rows[0].ItemArray[0].ToString());
-                    DrrDB.UpdateTable("PARAMS", "ADDDOCLASTID", (iIDFixed + 1).ToString());
+                    dbDocument.SelectRowsInTransaction("ADDDOCLASTID", "PARAMS", ft);
+                    dbDocument.fbCommand.Transaction = ft;
+                    iIDFixed = Int32.Parse(dbDocument.dtTable.Rows[0].ItemArray[0].ToString());
+                    dbDocument.UpdateTable("PARAMS", "ADDDOCLASTID", (iIDFixed + 1).ToString());
                     names[names.Length - 1] = "ID_FIXED";
                     // This fills the slot reserved at Length-1 in the add branch.
                     values[names.Length - 1] = (iIDFixed + 1).ToString();
-                    DrrDB.UpdateTable("PARAMS", "ADDDOCDATE", DateTime.Today.Year.ToString() + "-" + DateTime.Today.Month.ToString() + "-" + DateTime.Today.Day.ToString());
+                    dbDocument.UpdateTable("PARAMS", "ADDDOCDATE", DateTime.Today.Year.ToString() + "-" + DateTime.Today.Month.ToString() + "-" + DateTime.Today.Day.ToString());
                     // Rows in BIN whose ID already equals the new ID_FIXED are flagged as saved
                     // before the staged rows are moved onto that ID.
-                    DrrDB.UpdateTable("BIN", "SAVED", "true", "ID='" + (iIDFixed + 1).ToString() + "'");
-                    DrrDB.InsertRow(sDBName, names, values);
+                    dbDocument.UpdateTable("BIN", "SAVED", "true", "ID='" + (iIDFixed + 1).ToString() + "'");
+                    dbDocument.InsertRow(sDBName, names, values);
                     OperationHistory.AddToHistoryTable((iIDFixed + 1).ToString(), values[3], "ADDDOC", values[values.Length - 2], sDBName, ft);
                     // With signing on, a scanned attachment gets a numbered PDF name made of the
                     // user ID, an underscore and a running number. The number is one past the
@@ -3237,14 +3237,14 @@ namespace renlevik
                     {
                         // This counts staged rows whose name starts with the user-visible ID. With
                         // none found, numbering starts at 1.
-                        int curDoc = DrrDB.SelectRows("NAME", "BIN", "ID ='" + sRandDocID + "' AND NAME LIKE '" + tbID.Text.Replace("'", "''") + "%'");
+                        int curDoc = dbDocument.SelectRows("NAME", "BIN", "ID ='" + sRandDocID + "' AND NAME LIKE '" + tbID.Text.Replace("'", "''") + "%'");
                         if (curDoc == 0)
                         {
                             curDoc++;
                         }
                         else
                         {
-                            foreach (DataRow attRow in DrrDB.dtTable.Rows)
+                            foreach (DataRow attRow in dbDocument.dtTable.Rows)
                             {
                                 string numStr = attRow[0].ToString();
                                 // The number is taken after the last underscore. A stored name
@@ -3259,10 +3259,10 @@ namespace renlevik
                         }
                         // Only rows still carrying the literal scan placeholder name are renamed.
                         // After the rename they no longer match the placeholder.
-                        DrrDB.UpdateTable("BIN", "NAME", tbID.Text + '_' + curDoc.ToString() + ".pdf", "ID='" + sRandDocID + "' AND NAME = 'zeskanowany dokument'");
+                        dbDocument.UpdateTable("BIN", "NAME", tbID.Text + '_' + curDoc.ToString() + ".pdf", "ID='" + sRandDocID + "' AND NAME = 'zeskanowany dokument'");
                         // This moves every staged row from the random negative ID onto the new
                         // ID_FIXED, which attaches the files to the saved document.
-                        DrrDB.UpdateTable("BIN", "ID", (iIDFixed + 1).ToString(), "ID='" + sRandDocID + "'");
+                        dbDocument.UpdateTable("BIN", "ID", (iIDFixed + 1).ToString(), "ID='" + sRandDocID + "'");
                         foreach (ListViewItem MyRow in lvAttachments.Items)
                         {
                             if (MyRow.Name.Contains("zeskanowany dokument"))
@@ -3276,20 +3276,20 @@ namespace renlevik
                     {
                         // Without signing, both the full and small attachment tables are moved
                         // from the staged ID to the new ID_FIXED.
-                        DrrDB.UpdateTable("BIN", "ID", (iIDFixed + 1).ToString(), "ID='" + sRandDocID + "'");
-                        DrrDB.UpdateTable("BIN_SMALL", "ID", (iIDFixed + 1).ToString(), "ID='" + sRandDocID + "'");
+                        dbDocument.UpdateTable("BIN", "ID", (iIDFixed + 1).ToString(), "ID='" + sRandDocID + "'");
+                        dbDocument.UpdateTable("BIN_SMALL", "ID", (iIDFixed + 1).ToString(), "ID='" + sRandDocID + "'");
                     }
                     UserData.AddDoc((iIDFixed + 1).ToString(), (String)lstBinder[cbBinder.SelectedIndex], sDBName);
                     if (tvcFolder1.SelectedNode != null)
                     {
-                        DrrDB.InsertRow(tvcFolder1.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { (iIDFixed + 1).ToString(), sDBName });
+                        dbDocument.InsertRow(tvcFolder1.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { (iIDFixed + 1).ToString(), sDBName });
                         OperationHistory.AddToHistoryTable((iIDFixed + 1).ToString(), tvcFolder1.SelectedNode.Name, "ADDDOCTOFOLDER", values[values.Length - 2], ft);
                         UserData.AddDocToFolder((iIDFixed + 1).ToString(), tvcFolder1.SelectedNode.Name);
                         // The second folder is skipped when it names the same folder table as the
                         // first, so the document is not inserted twice into one folder.
                         if ((tvcFolder2.SelectedNode != null) && (tvcFolder1.SelectedNode.Name != tvcFolder2.SelectedNode.Name))
                         {
-                            DrrDB.InsertRow(tvcFolder2.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { (iIDFixed + 1).ToString(), sDBName });
+                            dbDocument.InsertRow(tvcFolder2.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { (iIDFixed + 1).ToString(), sDBName });
                             OperationHistory.AddToHistoryTable((iIDFixed + 1).ToString(), tvcFolder2.SelectedNode.Name, "ADDDOCTOFOLDER", values[values.Length - 2], ft);
                             UserData.AddDocToFolder((iIDFixed + 1).ToString(), tvcFolder2.SelectedNode.Name);
                         }
@@ -3298,7 +3298,7 @@ namespace renlevik
                     {
                         if (tvcFolder2.SelectedNode != null)
                         {
-                            DrrDB.InsertRow(tvcFolder2.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { (iIDFixed + 1).ToString(), sDBName });
+                            dbDocument.InsertRow(tvcFolder2.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { (iIDFixed + 1).ToString(), sDBName });
                             OperationHistory.AddToHistoryTable((iIDFixed + 1).ToString(), tvcFolder2.SelectedNode.Name, "ADDDOCTOFOLDER", values[values.Length - 2], ft);
                             UserData.AddDocToFolder((iIDFixed + 1).ToString(), tvcFolder2.SelectedNode.Name);
                         }
@@ -3313,8 +3313,8 @@ namespace renlevik
                 ft.Rollback();
                 AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("ERROR", "CANNOTSAVE"), AIMsg.AIMsgButtons.Ok);
                 LogManager.Write(ex);
-                DrrDB.Dispose();
-                DrrDB = null;
+                dbDocument.Dispose();
+                dbDocument = null;
                 return;
             }
             // These public fields report the chosen type, binder and folder tables to the caller.
@@ -3339,8 +3339,8 @@ namespace renlevik
                 stringFolder2 = tvcFolder2.SelectedNode.Name;
             }
 
-            DrrDB.Dispose();
-            DrrDB = null;
+            dbDocument.Dispose();
+            dbDocument = null;
             // Attachments are signed against ID_FIXED. When adding, that is the value just taken,
             // iIDFixed + 1.
             if (checkSign.Checked)
