@@ -800,13 +800,13 @@ namespace renlevik
                 LogManager.Write(e);
             }
 
-            DataBase drrDB = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            DataBase dbEditedDocument = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
             if (boolEdit == true)
             {
                 // Edit mode loads the row by ID_FIXED. If none is found, the form is closed right
                 // away.
-                int rowCount = drrDB.SelectRows("DATEADD, DATEIN, BINDER, CONTRAHENTID, DESCRIPTION, ID", sDocType, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
+                int rowCount = dbEditedDocument.SelectRows("DATEADD, DATEIN, BINDER, CONTRAHENTID, DESCRIPTION, ID", sDocType, "ID_FIXED = '" + EscapeQuotes(sDocId) + "'");
                 if (rowCount == 0)
                 {
                     AIMsg.Show(AIMsg.AIMsgIcons.Warning, "Dokument nie istnieje", AIMsg.AIMsgButtons.Ok);
@@ -816,9 +816,9 @@ namespace renlevik
                 }
                 try
                 {
-                    tbID.Text = drrDB.dtTable.Rows[0].ItemArray[5].ToString();
-                    sDocIDUserVisible = drrDB.dtTable.Rows[0].ItemArray[5].ToString();
-                    sBinderEdit = drrDB.dtTable.Rows[0].ItemArray[2].ToString();
+                    tbID.Text = dbEditedDocument.dtTable.Rows[0].ItemArray[5].ToString();
+                    sDocIDUserVisible = dbEditedDocument.dtTable.Rows[0].ItemArray[5].ToString();
+                    sBinderEdit = dbEditedDocument.dtTable.Rows[0].ItemArray[2].ToString();
                 }
                 catch (Exception e)
                 {
@@ -835,7 +835,7 @@ namespace renlevik
 
             if (boolEdit == true)
             {
-                dtpAddDate.Text = DateTime.Parse(drrDB.dtTable.Rows[0].ItemArray[0].ToString()).ToShortDateString();
+                dtpAddDate.Text = DateTime.Parse(dbEditedDocument.dtTable.Rows[0].ItemArray[0].ToString()).ToShortDateString();
             }
 
             //Document Type Label
@@ -919,7 +919,7 @@ namespace renlevik
                 {
                     // The first 10 characters of the Persian date string are kept, so only the
                     // date part is shown.
-                    faReceiveDate.Text = FarsiLibrary.Utils.PersianDateConverter.ToPersianDate(drrDB.dtTable.Rows[0].ItemArray[1].ToString()).ToString().Substring(0, 10);
+                    faReceiveDate.Text = FarsiLibrary.Utils.PersianDateConverter.ToPersianDate(dbEditedDocument.dtTable.Rows[0].ItemArray[1].ToString()).ToString().Substring(0, 10);
                 }
                 else
                 {
@@ -938,7 +938,7 @@ namespace renlevik
 
                 if (boolEdit == true)
                 {
-                    dtpReceiveDate.Text = DateTime.Parse(drrDB.dtTable.Rows[0].ItemArray[1].ToString()).ToShortDateString();
+                    dtpReceiveDate.Text = DateTime.Parse(dbEditedDocument.dtTable.Rows[0].ItemArray[1].ToString()).ToShortDateString();
                 }
 
                 tlpDocument.SetColumnSpan(dtpReceiveDate, 3);
@@ -1236,7 +1236,7 @@ namespace renlevik
             cbContrahent.SelectedValueChanged += new System.EventHandler(cbContrahent_SelectedValueChanged);
             if (boolEdit == true)
             {
-                FillContrahentsCmb(drrDB.dtTable.Rows[0].ItemArray[3].ToString());
+                FillContrahentsCmb(dbEditedDocument.dtTable.Rows[0].ItemArray[3].ToString());
             }
             else
             {
@@ -1297,7 +1297,7 @@ namespace renlevik
             tbDescription.MaxLength = 512;
             if (boolEdit == true)
             {
-                tbDescription.Text = drrDB.dtTable.Rows[0].ItemArray[4].ToString();
+                tbDescription.Text = dbEditedDocument.dtTable.Rows[0].ItemArray[4].ToString();
             }
 
             tlpDescription.Controls.Add(tbDescription, 3, 3);
@@ -1509,10 +1509,10 @@ namespace renlevik
             }
             extFolder1.LoadChildControl();
             extFolder2.LoadChildControl();
-            if (drrDB != null)
+            if (dbEditedDocument != null)
             {
-                drrDB.Dispose();
-                drrDB = null;
+                dbEditedDocument.Dispose();
+                dbEditedDocument = null;
             }
         }
 
