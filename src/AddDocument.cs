@@ -1789,13 +1789,13 @@ namespace renlevik
 
             DataBase dbDocument2 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 
-            FolderMngr dorMng = new FolderMngr(fMainForm);
+            FolderMngr binderMngr = new FolderMngr(fMainForm);
 
-            dorMng.sLang = sLang;
-            dorMng.ELEMENTS_TYPE = dorMng.BINDERS;
-            dorMng.ICONS_PATH = dorMng.BINDER_ICONS_PATH;
+            binderMngr.sLang = sLang;
+            binderMngr.ELEMENTS_TYPE = binderMngr.BINDERS;
+            binderMngr.ICONS_PATH = binderMngr.BINDER_ICONS_PATH;
 
-            DialogResult returnValue = dorMng.ShowDialog();
+            DialogResult returnValue = binderMngr.ShowDialog();
 
             try
             {
@@ -1819,11 +1819,11 @@ namespace renlevik
 
             if (returnValue == DialogResult.OK)
             {
-                cbBinder.Text = dorMng.sChosenFolder;
+                cbBinder.Text = binderMngr.sChosenFolder;
             }
 
-            dorMng.Dispose();
-            dorMng = null;
+            binderMngr.Dispose();
+            binderMngr = null;
             dbDocument.Dispose();
             dbDocument = null;
             langDB.Dispose();
@@ -1834,13 +1834,13 @@ namespace renlevik
 
         private void bwsAddFolder1_Click(object sender, EventArgs e)
         {
-            FolderMngr dorMng = new FolderMngr(fMainForm);
+            FolderMngr folderMngr = new FolderMngr(fMainForm);
 
-            dorMng.sLang = sLang;
-            dorMng.ELEMENTS_TYPE = dorMng.FOLDERS;
-            dorMng.ICONS_PATH = dorMng.FOLDER_ICONS_PATH;
+            folderMngr.sLang = sLang;
+            folderMngr.ELEMENTS_TYPE = folderMngr.FOLDERS;
+            folderMngr.ICONS_PATH = folderMngr.FOLDER_ICONS_PATH;
 
-            DialogResult returnValue = dorMng.ShowDialog();
+            DialogResult returnValue = folderMngr.ShowDialog();
 
             // Selections are kept by node Name across the refill. A folder that no longer exists
             // leaves the selection as the refill set it.
@@ -1863,11 +1863,11 @@ namespace renlevik
             {
                 // Selecting the new folder by key in cbFolder1 relies on lstAddDocFolders. Only
                 // the tree refill ran above, and it clears that list.
-                cbFolder1.SelectedIndex = lstAddDocFolders.FindIndex(r => r == dorMng.sChosenFolderName);
-                cbFolder1.Text = dorMng.sChosenFolder;
+                cbFolder1.SelectedIndex = lstAddDocFolders.FindIndex(r => r == folderMngr.sChosenFolderName);
+                cbFolder1.Text = folderMngr.sChosenFolder;
                 try
                 {
-                    tvcFolder1.SelectedNode = tvcFolder1.Nodes.Find(dorMng.sChosenFolder, true)[0];
+                    tvcFolder1.SelectedNode = tvcFolder1.Nodes.Find(folderMngr.sChosenFolder, true)[0];
                     extFolder1.LoadChildControl();
                 }
                 catch
@@ -1876,19 +1876,19 @@ namespace renlevik
                 }
             }
 
-            dorMng.Dispose();
-            dorMng = null;
+            folderMngr.Dispose();
+            folderMngr = null;
         }
 
         private void bwsAddFolder2_Click(object sender, EventArgs e)
         {
-            FolderMngr dorMng = new FolderMngr(fMainForm);
+            FolderMngr folderMngr = new FolderMngr(fMainForm);
 
-            dorMng.sLang = sLang;
-            dorMng.ELEMENTS_TYPE = dorMng.FOLDERS;
-            dorMng.ICONS_PATH = dorMng.FOLDER_ICONS_PATH;
+            folderMngr.sLang = sLang;
+            folderMngr.ELEMENTS_TYPE = folderMngr.FOLDERS;
+            folderMngr.ICONS_PATH = folderMngr.FOLDER_ICONS_PATH;
 
-            DialogResult returnValue = dorMng.ShowDialog();
+            DialogResult returnValue = folderMngr.ShowDialog();
 
             TreeNode tnChosen1 = tvcFolder1.SelectedNode;
             TreeNode tnChosen2 = tvcFolder2.SelectedNode;
@@ -1907,11 +1907,11 @@ namespace renlevik
 
             if (returnValue == DialogResult.OK)
             {
-                cbFolder2.SelectedIndex = lstAddDocFolders.FindIndex(r => r == dorMng.sChosenFolderName);
-                cbFolder2.Text = dorMng.sChosenFolder;
+                cbFolder2.SelectedIndex = lstAddDocFolders.FindIndex(r => r == folderMngr.sChosenFolderName);
+                cbFolder2.Text = folderMngr.sChosenFolder;
                 try
                 {
-                    tvcFolder2.SelectedNode = tvcFolder2.Nodes.Find(dorMng.sChosenFolder, true)[0];
+                    tvcFolder2.SelectedNode = tvcFolder2.Nodes.Find(folderMngr.sChosenFolder, true)[0];
                     extFolder2.LoadChildControl();
                 }
                 catch
@@ -1920,8 +1920,8 @@ namespace renlevik
                 }
             }
 
-            dorMng.Dispose();
-            dorMng = null;
+            folderMngr.Dispose();
+            folderMngr = null;
         }
 
 
