@@ -448,7 +448,7 @@ namespace renlevik
                 sResult += "0";
             }
 
-            sResult += sNumber.ToString();
+            sResult += sNumber;
             return (sResult);
         }
 
@@ -3076,7 +3076,7 @@ namespace renlevik
             values[2] = DateTime.Today.Year.ToString() + "-" + DateTime.Today.Month.ToString() + "-" + DateTime.Today.Day.ToString();
 
             names[3] = "BINDER";
-            values[3] = (String)lstBinder[cbBinder.SelectedIndex];
+            values[3] = lstBinder[cbBinder.SelectedIndex];
 
             names[4] = "CONTRAHENTID";
             // An empty contact is stored as a single space, not an empty string or null.
@@ -3279,7 +3279,7 @@ namespace renlevik
                         dbDocument.UpdateTable("BIN", "ID", (iIDFixed + 1).ToString(), "ID='" + sRandDocID + "'");
                         dbDocument.UpdateTable("BIN_SMALL", "ID", (iIDFixed + 1).ToString(), "ID='" + sRandDocID + "'");
                     }
-                    UserData.AddDoc((iIDFixed + 1).ToString(), (String)lstBinder[cbBinder.SelectedIndex], sDBName);
+                    UserData.AddDoc((iIDFixed + 1).ToString(), lstBinder[cbBinder.SelectedIndex], sDBName);
                     if (tvcFolder1.SelectedNode != null)
                     {
                         dbDocument.InsertRow(tvcFolder1.SelectedNode.Name, new String[] { "ID", "TNAME" }, new String[] { (iIDFixed + 1).ToString(), sDBName });
