@@ -561,7 +561,7 @@ namespace renlevik
             FontStyle myFontStyle = FontStyle.Regular;
             if (db.dtTable.Rows[0].ItemArray[2].ToString().Contains("Regular"))
             {
-                myFontStyle = myFontStyle;
+                myFontStyle = FontStyle.Regular;
             }
             if (db.dtTable.Rows[0].ItemArray[2].ToString().Contains("Bold"))
             {
