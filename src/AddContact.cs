@@ -676,7 +676,7 @@ namespace renlevik
         {
             DataBase dataBase = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             FbTransaction fbTransaction = dataBase.fbConnection.BeginTransaction();
-            int myVar = 0;
+            int iId = 0;
             bool bError = false;
 
             if (this.bEditExisting == false)
@@ -692,9 +692,9 @@ namespace renlevik
                         if ((dataBase.SelectRowsInTransaction("MAX(ID)", "CONTRAHENTS", fbTransaction) > 0))
                         {
                             this.sID = dataBase.dtTable.Rows[0].ItemArray[0].ToString();
-                            myVar = Convert.ToInt32(this.sID);
-                            myVar++;
-                            this.sID = myVar.ToString();
+                            iId = Convert.ToInt32(this.sID);
+                            iId++;
+                            this.sID = iId.ToString();
                         }
                         else
                         {
