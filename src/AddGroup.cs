@@ -34,10 +34,10 @@ namespace renlevik
             // left-to-right only; Save and Cancel swap sides.
             if (Program.rightLeft == RightToLeft.Yes) {
                 this.RightToLeftLayout = true;
-                this.lblGroupName.Location = new Point(227, 0x3b);
-                this.tbxGroupName.Location = new Point(0x16, 0x39);
-                this.lblInfo.Location = new Point(0x18, 10);
-                this.bwsSave.Location = new Point(0x93, 1);
+                this.lblGroupName.Location = new Point(227, 59);
+                this.tbxGroupName.Location = new Point(22, 57);
+                this.lblInfo.Location = new Point(24, 10);
+                this.bwsSave.Location = new Point(147, 1);
                 this.bwsCancel.Location = new Point(1, 1);
             }
         }
