@@ -519,19 +519,19 @@ namespace renlevik
                 }
                 else
                 {
-                    string s1 = "";
+                    string sMaxId = "";
                     // The new ID is MAX(ID) + 1, with "1" as the base when the table is empty. An
                     // empty table therefore gives ID 2, and a maximum of 7 gives ID 8 and the name
                     // "BINDERS_ITEM8".
                     if (db.SelectRowsInTransaction("*", "BINDERS", trans) > 0)
-                        s1 = db.SelectRowsInTransaction("MAX(ID)", "BINDERS", trans) <= 0 ? "1" : db.dtTable.Rows[0].ItemArray[0].ToString();
+                        sMaxId = db.SelectRowsInTransaction("MAX(ID)", "BINDERS", trans) <= 0 ? "1" : db.dtTable.Rows[0].ItemArray[0].ToString();
                     else
-                        s1 = "1";
-                    int int32 = Convert.ToInt32(s1) + 1;
-                    string s2 = int32.ToString();
+                        sMaxId = "1";
+                    int iNewId = Convert.ToInt32(sMaxId) + 1;
+                    string sNewId = iNewId.ToString();
                     // sName is overwritten with the generated name, so after an add the caller
                     // reads the new binder's key from here.
-                    sName = "BINDERS_ITEM" + s2;
+                    sName = "BINDERS_ITEM" + sNewId;
                     // The shelf ID has its quotes doubled because it is pasted into SQL text. The
                     // raw value goes to InsertRow below.
                     string shelfId = (vlBinderSelected.sShelfID ?? "").Replace("'", "''");
@@ -553,7 +553,7 @@ namespace renlevik
             "ELEM_TYPE"
                     }, new string[7]
                     {
-            s2,
+            sNewId,
             sName,
             sIconName,
             sUserName,
@@ -561,7 +561,7 @@ namespace renlevik
             iBinderPosition.ToString(),
             "B"
                     });
-                    OperationHistory.AddToHistoryTable("BINDERS_ITEM" + s2, "ADDBINDER", db.GetTime().ToString());
+                    OperationHistory.AddToHistoryTable("BINDERS_ITEM" + sNewId, "ADDBINDER", db.GetTime().ToString());
                     // This runs inside the same transaction, so the new binder and its default
                     // columns are committed together.
                     InsertToTypeField(sName, trans);
