@@ -418,22 +418,22 @@ namespace renlevik
         {
             DataBase dataBase = new DataBase(Program.AppDir + "\\config", DataBase.DataBaseType.config);
             dataBase.SelectRows("FONTNAME,FONTSIZE,FONTSTYLE", "PARAMS");
-            FontStyle regular = FontStyle.Regular;
+            FontStyle fontStyle = FontStyle.Regular;
             if (dataBase.dtTable.Rows[0].ItemArray[2].ToString().Contains("Regular"))
-                regular |= FontStyle.Regular;
+                fontStyle |= FontStyle.Regular;
             if (dataBase.dtTable.Rows[0].ItemArray[2].ToString().Contains("Bold"))
-                regular |= FontStyle.Bold;
+                fontStyle |= FontStyle.Bold;
             if (dataBase.dtTable.Rows[0].ItemArray[2].ToString().Contains("Italic"))
-                regular |= FontStyle.Italic;
+                fontStyle |= FontStyle.Italic;
             if (dataBase.dtTable.Rows[0].ItemArray[2].ToString().Contains("Strikeout"))
-                regular |= FontStyle.Strikeout;
+                fontStyle |= FontStyle.Strikeout;
             if (dataBase.dtTable.Rows[0].ItemArray[2].ToString().Contains("Underline"))
-                regular |= FontStyle.Underline;
+                fontStyle |= FontStyle.Underline;
             string name = dataBase.dtTable.Rows[0].ItemArray[0].ToString();
             int size = Convert.ToInt32(dataBase.dtTable.Rows[0].ItemArray[1].ToString());
             dataBase.Dispose();
             dataBase = null;
-            return new Font(name, size, regular);
+            return new Font(name, size, fontStyle);
         }
 
         private void LoadLang()
