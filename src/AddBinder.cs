@@ -936,15 +936,14 @@ namespace renlevik
             tbName.Text = sUserName;
             if (bEdit)
             {
-                sIconName.Length.ToString();
-                string s = "";
+                string sIconTag = "";
                 // Icon names containing "Glow" are mapped back to a panel tag by dropping their
                 // first seven characters and prefixing "seg". Any other name must equal a panel
                 // tag exactly, or no panel is preselected.
-                s = !sIconName.Contains("Glow") ? sIconName : "seg" + sIconName.Substring(7);
+                sIconTag = !sIconName.Contains("Glow") ? sIconName : "seg" + sIconName.Substring(7);
                 for (int index = 0; index < flpBinderIcon.Controls.Count; ++index)
                 {
-                    if ((flpBinderIcon.Controls[index] as Panel).BackgroundImage.Tag.ToString() == s)
+                    if ((flpBinderIcon.Controls[index] as Panel).BackgroundImage.Tag.ToString() == sIconTag)
                     {
                         SelectBinder((Panel)flpBinderIcon.Controls[index]);
                         break;
