@@ -151,14 +151,7 @@ namespace renlevik
 			{
 				// DEFAULTFIELD on the field's own "c" row holds the zero-based index of the
 				// default choice. When there is no such row, index 0 is used.
-				if (dataBase.SelectRows("DEFAULTFIELD", "TYPE_FIELD", string.Concat(new string[]
-				{
-					"NAME= 'USERFIELD' AND FIELD='",
-					EscapeSql(sFieldID),
-					"' AND FIELDTYPE='",
-					"c",
-					"'"
-				})) > 0)
+				if (dataBase.SelectRows("DEFAULTFIELD", "TYPE_FIELD", "NAME= 'USERFIELD' AND FIELD='" + EscapeSql(sFieldID) + "' AND FIELDTYPE='c'") > 0)
 				{
 					this.iDefaultElement = Convert.ToInt32(dataBase.dtTable.Rows[0].ItemArray[0].ToString());
 					return;
@@ -168,14 +161,7 @@ namespace renlevik
 			}
 			else
 			{
-				if (dataBase.SelectRows("DEFAULTFIELD", "TYPE_FIELD_PATTERN", string.Concat(new string[]
-				{
-					"NAME= 'USERFIELD' AND FIELD='",
-					EscapeSql(sFieldID),
-					"' AND FIELDTYPE='",
-					"c",
-					"'"
-				})) > 0)
+				if (dataBase.SelectRows("DEFAULTFIELD", "TYPE_FIELD_PATTERN", "NAME= 'USERFIELD' AND FIELD='" + EscapeSql(sFieldID) + "' AND FIELDTYPE='c'") > 0)
 				{
 					this.iDefaultElement = Convert.ToInt32(dataBase.dtTable.Rows[0].ItemArray[0].ToString());
 					return;
