@@ -131,19 +131,19 @@ namespace renlevik
 			// and their text is in USERNAME. In LIKE the underscore matches any single character,
 			// so the pattern is broader than the literal prefix.
 			DataBase dataBase = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-			int num;
+			int iChoiceCount;
 			if (DB.sDatabaseLocalization == "Local")
 			{
-				num = dataBase.SelectRows("USERNAME", "TYPE_FIELD", "FIELD LIKE '" + EscapeSql(sFieldID) + "_COMBO%'");
+				iChoiceCount = dataBase.SelectRows("USERNAME", "TYPE_FIELD", "FIELD LIKE '" + EscapeSql(sFieldID) + "_COMBO%'");
 			}
 			else
 			{
-				num = dataBase.SelectRows("USERNAME", "TYPE_FIELD_PATTERN", "FIELD LIKE '" + EscapeSql(sFieldID) + "_COMBO%'");
+				iChoiceCount = dataBase.SelectRows("USERNAME", "TYPE_FIELD_PATTERN", "FIELD LIKE '" + EscapeSql(sFieldID) + "_COMBO%'");
 			}
 			// The array takes the row count returned by SelectRows; zero matching rows gives an
 			// empty array rather than null.
-			this.arrComboValues = new string[num];
-			for (int i = 0; i < num; i++)
+			this.arrComboValues = new string[iChoiceCount];
+			for (int i = 0; i < iChoiceCount; i++)
 			{
 				this.arrComboValues[i] = dataBase.dtTable.Rows[i].ItemArray[0].ToString();
 			}
