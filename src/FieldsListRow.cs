@@ -256,8 +256,8 @@ namespace renlevik
 						// example "Red (default)" becomes "Red".
 						if (addListValues.listAddList.Items[i].ToString().Contains("(default)"))
 						{
-							int num = addListValues.listAddList.Items[i].ToString().LastIndexOf('(') - 1;
-							this.arrComboValues[i] = addListValues.listAddList.Items[i].ToString().Remove(num);
+							int iSuffixStart = addListValues.listAddList.Items[i].ToString().LastIndexOf('(') - 1;
+							this.arrComboValues[i] = addListValues.listAddList.Items[i].ToString().Remove(iSuffixStart);
 						}
 						else
 						{
@@ -289,8 +289,8 @@ namespace renlevik
 					{
 						if (addListValues.listAddList.Items[i].ToString().Contains("(default)"))
 						{
-							int num = addListValues.listAddList.Items[i].ToString().LastIndexOf('(') - 1;
-							this.arrComboValues[i] = addListValues.listAddList.Items[i].ToString().Remove(num);
+							int iSuffixStart = addListValues.listAddList.Items[i].ToString().LastIndexOf('(') - 1;
+							this.arrComboValues[i] = addListValues.listAddList.Items[i].ToString().Remove(iSuffixStart);
 						}
 						else
 						{
