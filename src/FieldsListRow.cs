@@ -400,13 +400,10 @@ namespace renlevik
 								{
 									for (int i = 0; i < this.arrComboValues.Length; i++)
 									{
-										string text = this.sFieldID;
-										string str = "_COMBO";
-										int num = i + 1;
 										// Child IDs are one-based, for example ID "F3" with three
 										// choices gives F3_COMBO1, F3_COMBO2 and F3_COMBO3. WAR
 										// holds the same one-based number.
-										string str2 = text + str + num.ToString();
+										string sChoiceId = this.sFieldID + "_COMBO" + (i + 1).ToString();
 										string text2 = "0";
 										string str3 = "";
 										if (DB.sDatabaseLocalization == "Local")
@@ -424,8 +421,6 @@ namespace renlevik
 										{
 											text2 = "1";
 										}
-										DataBase dataBase4 = dataBase;
-										string table = str3;
 										string[] fields = new string[]
 										{
 											"NAME",
@@ -442,7 +437,7 @@ namespace renlevik
 										{
 											"USERFIELD",
 											"c",
-											str2,
+											sChoiceId,
 											"True",
 											"100",
 											this.sFieldID,
@@ -450,7 +445,7 @@ namespace renlevik
 											(i + 1).ToString(),
 											this.arrComboValues[i]
 										};
-										dataBase4.InsertRow(table, fields, values);
+										dataBase.InsertRow(str3, fields, values);
 										// On shared setups, each choice is also inserted into
 										// TYPE_FIELD once for every login in USERTABLE. So N
 										// choices and U users add N times U rows here.
@@ -465,8 +460,6 @@ namespace renlevik
 											dataBase5.SelectRows("LOGIN", "USERTABLE");
 											foreach (DataRow dataRow in dataBase5.dtTable.Rows)
 											{
-												DataBase dataBase6 = dataBase;
-												string table2 = "TYPE_FIELD";
 												string[] fields2 = new string[]
 												{
 													"NAME",
@@ -484,7 +477,7 @@ namespace renlevik
 												{
 													"USERFIELD",
 													"c",
-													str2,
+													sChoiceId,
 													"True",
 													"100",
 													this.sFieldID,
@@ -493,7 +486,7 @@ namespace renlevik
 													this.arrComboValues[i],
 													dataRow[0].ToString()
 												};
-												dataBase6.InsertRow(table2, fields2, values2);
+												dataBase.InsertRow("TYPE_FIELD", fields2, values2);
 											}
 											dataBase5.Dispose();
 											dataBase5 = null;
