@@ -404,22 +404,22 @@ namespace renlevik
 										// choices gives F3_COMBO1, F3_COMBO2 and F3_COMBO3. WAR
 										// holds the same one-based number.
 										string sChoiceId = this.sFieldID + "_COMBO" + (i + 1).ToString();
-										string text2 = "0";
-										string str3 = "";
+										string sIsDefault = "0";
+										string sTable = "";
 										if (DB.sDatabaseLocalization == "Local")
 										{
-											str3 = "TYPE_FIELD";
+											sTable = "TYPE_FIELD";
 										}
 										else
 										{
-											str3 = "TYPE_FIELD_PATTERN";
+											sTable = "TYPE_FIELD_PATTERN";
 										}
-										dataBase3.UpdateTable(str3, "DEFAULTFIELD", this.iDefaultElement.ToString(), "NAME ='" + sID + "'");
+										dataBase3.UpdateTable(sTable, "DEFAULTFIELD", this.iDefaultElement.ToString(), "NAME ='" + sID + "'");
 										// The child row at iDefaultElement gets DEFAULTFIELD "1"
 										// and the other child rows get "0".
 										if (i == this.iDefaultElement)
 										{
-											text2 = "1";
+											sIsDefault = "1";
 										}
 										string[] fields = new string[]
 										{
@@ -441,11 +441,11 @@ namespace renlevik
 											"True",
 											"100",
 											this.sFieldID,
-											text2,
+											sIsDefault,
 											(i + 1).ToString(),
 											this.arrComboValues[i]
 										};
-										dataBase.InsertRow(str3, fields, values);
+										dataBase.InsertRow(sTable, fields, values);
 										// On shared setups, each choice is also inserted into
 										// TYPE_FIELD once for every login in USERTABLE. So N
 										// choices and U users add N times U rows here.
@@ -454,13 +454,13 @@ namespace renlevik
 											dataBase3.UpdateTable("TYPE_FIELD", "DEFAULTFIELD", this.iDefaultElement.ToString(), "NAME ='" + sID + "'");
 											if (i == this.iDefaultElement)
 											{
-												text2 = "1";
+												sIsDefault = "1";
 											}
 											DataBase dataBase5 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.UserGroup);
 											dataBase5.SelectRows("LOGIN", "USERTABLE");
 											foreach (DataRow dataRow in dataBase5.dtTable.Rows)
 											{
-												string[] fields2 = new string[]
+												string[] fieldsWithLogin = new string[]
 												{
 													"NAME",
 													"FIELDTYPE",
@@ -473,7 +473,7 @@ namespace renlevik
 													"USERNAME",
 													"LOGIN"
 												};
-												string[] values2 = new string[]
+												string[] valuesWithLogin = new string[]
 												{
 													"USERFIELD",
 													"c",
@@ -481,12 +481,12 @@ namespace renlevik
 													"True",
 													"100",
 													this.sFieldID,
-													text2,
+													sIsDefault,
 													(i + 1).ToString(),
 													this.arrComboValues[i],
 													dataRow[0].ToString()
 												};
-												dataBase.InsertRow("TYPE_FIELD", fields2, values2);
+												dataBase.InsertRow("TYPE_FIELD", fieldsWithLogin, valuesWithLogin);
 											}
 											dataBase5.Dispose();
 											dataBase5 = null;
