@@ -205,10 +205,10 @@ namespace renlevik
 				// Rows[0] is read without a count check, so a USERFIELD row with this exact ID
 				// must exist at this point.
 				dataBase.SelectRows("FIELDTYPE", "TYPE_FIELD", "FIELD='" + sID + "' AND NAME='USERFIELD'");
-				string text = dataBase.dtTable.Rows[0].ItemArray[0].ToString();
+				string sFieldType = dataBase.dtTable.Rows[0].ItemArray[0].ToString();
 				// For a list field only the exact ID row is deleted, and its "_COMBO" rows are
 				// kept.
-				if (text == "c")
+				if (sFieldType == "c")
 				{
 					dataBase.DeleteQuery("DELETE FROM TYPE_FIELD WHERE FIELD = '" + sID + "' AND NAME='USERFIELD'");
 					if (DB.sDatabaseLocalization == "Remote")
