@@ -324,11 +324,11 @@ namespace renlevik
 			{
 				this.bEditMode = false;
 				DataBase dataBase = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-				DataBase dataBase2 = new DataBase(Program.AppDir + "\\LANGDB.DAT", DataBase.DataBaseType.LangDB);
+				DataBase dbLang = new DataBase(Program.AppDir + "\\LANGDB.DAT", DataBase.DataBaseType.LangDB);
 				string sID = EscapeSql(this.sFieldID);
 				// The rename is rejected only when the new name is a language table entry and
 				// TYPE_FIELD also holds the new name; otherwise it goes ahead.
-				if (this.sFieldName != this.txtFieldName.Text && dataBase2.SelectRows("NAME", "LANG", frmMainForm2.sLang + " = '" + EscapeSql(this.txtFieldName.Text) + "'") != 0 && dataBase.SelectRows("FIELD", "TYPE_FIELD", "USERNAME = '" + EscapeSql(this.txtFieldName.Text) + "'") != 0)
+				if (this.sFieldName != this.txtFieldName.Text && dbLang.SelectRows("NAME", "LANG", frmMainForm2.sLang + " = '" + EscapeSql(this.txtFieldName.Text) + "'") != 0 && dataBase.SelectRows("FIELD", "TYPE_FIELD", "USERNAME = '" + EscapeSql(this.txtFieldName.Text) + "'") != 0)
 				{
 					AIMsg.Show(AIMsg.AIMsgIcons.Warning, DataLang.SelectLang("ERROR", "WRONGNAME"), AIMsg.AIMsgButtons.Ok);
 				}
@@ -456,9 +456,9 @@ namespace renlevik
 											{
 												sIsDefault = "1";
 											}
-											DataBase dataBase5 = new DataBase(DBName.sDBPath, DataBase.DataBaseType.UserGroup);
-											dataBase5.SelectRows("LOGIN", "USERTABLE");
-											foreach (DataRow dataRow in dataBase5.dtTable.Rows)
+											DataBase dbUserGroup = new DataBase(DBName.sDBPath, DataBase.DataBaseType.UserGroup);
+											dbUserGroup.SelectRows("LOGIN", "USERTABLE");
+											foreach (DataRow dataRow in dbUserGroup.dtTable.Rows)
 											{
 												string[] fieldsWithLogin = new string[]
 												{
@@ -488,8 +488,8 @@ namespace renlevik
 												};
 												dataBase.InsertRow("TYPE_FIELD", fieldsWithLogin, valuesWithLogin);
 											}
-											dataBase5.Dispose();
-											dataBase5 = null;
+											dbUserGroup.Dispose();
+											dbUserGroup = null;
 										}
 									}
 								}
@@ -512,8 +512,8 @@ namespace renlevik
 					dataBase3.Dispose();
 					dataBase3 = null;
 				}
-				dataBase2.Dispose();
-				dataBase2 = null;
+				dbLang.Dispose();
+				dbLang = null;
 				dataBase.Dispose();
 				dataBase = null;
 			}
