@@ -478,22 +478,22 @@ namespace renlevik
 				{
 					// Clears this binder from every table listed in TYPY. If that fails, an error
 					// is shown, but the binder row itself is still deleted.
-					DataBase czdb = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+					DataBase dbDelete = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 					strSQL = "NAME=" + "'" + (treeControl.SelectedNodes[0].Key).ToString() + "'";
 					try
 					{
 						db.SelectRows("NAME","TYPY");
 						for (int i = 0; i < db.dtTable.Rows.Count; i++)
 						{
-							czdb.DeleteRows(db.dtTable.Rows[i].ItemArray[0].ToString(), "BINDER=" + "'" + (treeControl.SelectedNodes[0].Key).ToString() + "'");
+							dbDelete.DeleteRows(db.dtTable.Rows[i].ItemArray[0].ToString(), "BINDER=" + "'" + (treeControl.SelectedNodes[0].Key).ToString() + "'");
 						}
 					}
 					catch
 					{
 						AIMsg.Show(AIMsg.AIMsgIcons.Error, DataLang.SelectLang("ERROR","CANNOTMAKEOPERATION"), AIMsg.AIMsgButtons.Ok);
 					}
-					czdb.Dispose();
-					czdb = null;
+					dbDelete.Dispose();
+					dbDelete = null;
 					db.ExecQuery("DELETE FROM " + ELEMENTS_TYPE + " WHERE " + "NAME=" + "'" + treeControl.SelectedNodes[0].Key + "'");
 					OperationHistory.AddToHistoryTable((treeControl.SelectedNodes[0].Key).ToString(), "DELBINDER", db.GetTime().ToString());
 				}
