@@ -524,13 +524,13 @@ namespace renlevik
 		/// </summary>
 		private void AddFolder(string parent)
 		{
-			DataBase gdb = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+			DataBase dbElements = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 			string ID = "";
-			if (gdb.SelectRows("*", ELEMENTS_TYPE) > 0)
+			if (dbElements.SelectRows("*", ELEMENTS_TYPE) > 0)
 			{
-				if (gdb.SelectRows("MAX(ID)", ELEMENTS_TYPE) > 0)
+				if (dbElements.SelectRows("MAX(ID)", ELEMENTS_TYPE) > 0)
 				{
-					ID = gdb.dtTable.Rows[0].ItemArray[0].ToString();
+					ID = dbElements.dtTable.Rows[0].ItemArray[0].ToString();
 				}
 				else
 				{
@@ -562,11 +562,11 @@ namespace renlevik
 			if (flag)
 			{
 				// The duplicate check compares the display name with quotes doubled. On a match,
-				// this returns early and disposes gdb on that path.
-				if (gdb.SelectRows("USERNAME", ELEMENTS_TYPE, "USERNAME='"+(Name ?? "").Replace("'", "''")+"'") > 0)
+				// this returns early and disposes dbElements on that path.
+				if (dbElements.SelectRows("USERNAME", ELEMENTS_TYPE, "USERNAME='"+(Name ?? "").Replace("'", "''")+"'") > 0)
 				{
-					gdb.Dispose();
-					gdb = null;
+					dbElements.Dispose();
+					dbElements = null;
 					Cursor.Current = Cursors.Arrow;
 					if (ELEMENTS_TYPE == FOLDERS)
 					{AIMsg.Show(AIMsg.AIMsgIcons.Warning, DataLang.SelectLang("FolderMngr","FOLDER_EXISTS"));}
@@ -582,24 +582,24 @@ namespace renlevik
 					{
 						parent = "0";
 					}
-					gdb.InsertRow(ELEMENTS_TYPE, 
+					dbElements.InsertRow(ELEMENTS_TYPE, 
 						new string[]{"ID","NAME","ICONFILE","USERNAME","PARENTID"}, 
 						new string[]{ID,ELEMENTS_TYPE+"_ITEM"+ID,"stdIco",Name,parent});
 					// Each folder owns a table named after its NAME. DropTable relies on this when
 					// the folder is deleted.
 					string commandText = "CREATE TABLE " + ELEMENTS_TYPE + "_ITEM"+ID+" (ID VARCHAR(10) NOT NULL, TNAME VARCHAR(50) NOT NULL)";
-					gdb.CreateTable(commandText);
+					dbElements.CreateTable(commandText);
 
-					OperationHistory.AddToHistoryTable(ELEMENTS_TYPE+"_ITEM"+ID, parent, "ADDFOLDER", gdb.GetTime().ToString());
+					OperationHistory.AddToHistoryTable(ELEMENTS_TYPE+"_ITEM"+ID, parent, "ADDFOLDER", dbElements.GetTime().ToString());
 					UserData.AddFolder(ELEMENTS_TYPE+"_ITEM"+ID);
 					fMainForm.folders.bRefresh = true;
 				}
 				else
 				{
-					gdb.InsertRow(ELEMENTS_TYPE, 
+					dbElements.InsertRow(ELEMENTS_TYPE, 
 						new string[]{"ID","NAME","ICONFILE","USERNAME"}, 
 						new string[]{ID,ELEMENTS_TYPE+"_ITEM"+ID,"stdIco",Name});
-					OperationHistory.AddToHistoryTable(ELEMENTS_TYPE+"_ITEM"+ID, "ADDBINDER", gdb.GetTime().ToString());
+					OperationHistory.AddToHistoryTable(ELEMENTS_TYPE+"_ITEM"+ID, "ADDBINDER", dbElements.GetTime().ToString());
 					UserData.AddBinder(ELEMENTS_TYPE+"_ITEM"+ID);
 				}
 				InsertToTypeField( ELEMENTS_TYPE+"_ITEM"+ID);
@@ -619,8 +619,8 @@ namespace renlevik
             }
 			Cursor.Current = Cursors.Arrow;
 
-			gdb.Dispose();
-			gdb = null;
+			dbElements.Dispose();
+			dbElements = null;
 		}
 		/// <summary>
 		/// Writes the six default field definitions for a new entry, numbered 1 to 6 in WAR. Local
