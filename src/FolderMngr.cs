@@ -835,8 +835,7 @@ namespace renlevik
 		/// </summary>
 		private void treeControl_NodeDragDrop(Crownwood.DotNetMagic.Controls.TreeControl tc, Crownwood.DotNetMagic.Controls.Node n, System.Windows.Forms.DragEventArgs e)
 		{
-			Node n2 = new Node();
-			n2 = n;
+			Node n2 = n;
 			bool flag =true;
 			while (n2 != null && n2.Parent != null)
 			{
@@ -877,8 +876,7 @@ namespace renlevik
 		/// </summary>
 		private void treeControl_DragLeave(object sender, System.EventArgs e)
 		{
-			Node n2 = new Node();
-			n2 = node2;
+			Node n2 = node2;
 			bool flag = true;
 			while (n2 != null && n2.Parent != null)
 			{
