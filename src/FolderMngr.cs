@@ -272,7 +272,7 @@ namespace renlevik
 
 				// This is checked once per child row, so a matching folder with no children is
 				// never expanded here. LoadFolders expands such top-level nodes itself.
-				if ((node.Key).ToString() == parent)
+				if (node.Key == parent)
 				{
 					node.Expand();
 					if (node.Parent != null)
@@ -322,7 +322,7 @@ namespace renlevik
 				subnode.Key = dr[0].ToString();
                 subnode.Image = ResizedImage.FixedSize(Personal_Archive.Properties.Resources.fileFiles115x183, 25, 30);
 				anode.Nodes.Add(subnode);
-				if (subnode.Key.ToString() == parent)
+				if (subnode.Key == parent)
 				{
 					subnode.Expand();
 				}
@@ -455,14 +455,14 @@ namespace renlevik
 				return;
 
 			DataBase db = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-			string ID = (treeControl.SelectedNodes[0].Key).ToString();
+			string ID = treeControl.SelectedNodes[0].Key;
 			bool flag = false;
 			if (ELEMENTS_TYPE == FOLDERS)
 				if (AIMsg.Show(AIMsg.AIMsgIcons.Warning, DataLang.SelectLang("ERROR","DELETEFOLDER"), AIMsg.AIMsgButtons.OkCancel) == (DialogResult.OK))
 				{
 					// Must come before the DELETE further down. Once those rows are gone, the
 					// descendants can no longer be found.
-					DropTable((treeControl.SelectedNodes[0].Key).ToString());
+					DropTable(treeControl.SelectedNodes[0].Key);
 					flag = true;
 				}
 			if (ELEMENTS_TYPE == BINDERS)
@@ -472,20 +472,20 @@ namespace renlevik
 				}
 			if (flag)
 			{
-				fMainForm.CloseTab((treeControl.SelectedNodes[0].Key).ToString());
+				fMainForm.CloseTab(treeControl.SelectedNodes[0].Key);
 				string strSQL = "";
 				if (ELEMENTS_TYPE == BINDERS)
 				{
 					// Clears this binder from every table listed in TYPY. If that fails, an error
 					// is shown, but the binder row itself is still deleted.
 					DataBase dbDelete = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-					strSQL = "NAME=" + "'" + (treeControl.SelectedNodes[0].Key).ToString() + "'";
+					strSQL = "NAME=" + "'" + treeControl.SelectedNodes[0].Key + "'";
 					try
 					{
 						db.SelectRows("NAME","TYPY");
 						for (int i = 0; i < db.dtTable.Rows.Count; i++)
 						{
-							dbDelete.DeleteRows(db.dtTable.Rows[i].ItemArray[0].ToString(), "BINDER=" + "'" + (treeControl.SelectedNodes[0].Key).ToString() + "'");
+							dbDelete.DeleteRows(db.dtTable.Rows[i].ItemArray[0].ToString(), "BINDER=" + "'" + treeControl.SelectedNodes[0].Key + "'");
 						}
 					}
 					catch
@@ -495,13 +495,13 @@ namespace renlevik
 					dbDelete.Dispose();
 					dbDelete = null;
 					db.ExecQuery("DELETE FROM " + ELEMENTS_TYPE + " WHERE " + "NAME=" + "'" + treeControl.SelectedNodes[0].Key + "'");
-					OperationHistory.AddToHistoryTable((treeControl.SelectedNodes[0].Key).ToString(), "DELBINDER", db.GetTime().ToString());
+					OperationHistory.AddToHistoryTable(treeControl.SelectedNodes[0].Key, "DELBINDER", db.GetTime().ToString());
 				}
 				else if (ELEMENTS_TYPE == FOLDERS)
 				{
 					// SubFolders has to run before the DELETE, for the same reason as DropTable.
 					strSQL = "NAME=" + "'" + treeControl.SelectedNodes[0].Key + "' ";
-					strSQL += SubFolders((treeControl.SelectedNodes[0].Key).ToString());
+					strSQL += SubFolders(treeControl.SelectedNodes[0].Key);
 					db.ExecQuery("DELETE FROM " + ELEMENTS_TYPE + " WHERE " + strSQL);
 				}
 				treeControl.SelectedNodes[0].Remove();
@@ -697,7 +697,7 @@ namespace renlevik
 			}
 			db.UpdateTable(ELEMENTS_TYPE, cols, values, "NAME='"+treeControl.SelectedNodes[0].Key+"'");
             fMainForm.folders.bRefresh = true;
-            OperationHistory.AddToHistoryTable((treeControl.SelectedNodes[0].Key).ToString(), "EDIT" + ELEMENTS_TYPE.Remove(ELEMENTS_TYPE.Length - 1, 1), db.GetTime().ToString());
+            OperationHistory.AddToHistoryTable(treeControl.SelectedNodes[0].Key, "EDIT" + ELEMENTS_TYPE.Remove(ELEMENTS_TYPE.Length - 1, 1), db.GetTime().ToString());
 			db.Dispose();
 			db = null;
 		}
@@ -726,7 +726,7 @@ namespace renlevik
             }
             if (ELEMENTS_TYPE == FOLDERS)
 			{
-				LoadFolders((treeControl.SelectedNodes[0].Key).ToString());
+				LoadFolders(treeControl.SelectedNodes[0].Key);
 			}
 			else
 			{
@@ -743,7 +743,7 @@ namespace renlevik
 		{
 			if(this.treeControl.SelectedNodes.Count > 0)
 			{
-				sChosenFolder = (treeControl.SelectedNodes[0].Key).ToString();
+				sChosenFolder = treeControl.SelectedNodes[0].Key;
 				sChosenFolderName = treeControl.SelectedNodes[0].Text;
 				this.DialogResult = DialogResult.OK;
 				this.Close();
@@ -760,7 +760,7 @@ namespace renlevik
 			if(this.treeControl.SelectedNodes.Count > 0)
 			{
 				sChosenFolderName = treeControl.SelectedNodes[0].Text;
-				sChosenFolder = (treeControl.SelectedNodes[0].Key).ToString();
+				sChosenFolder = treeControl.SelectedNodes[0].Key;
 				this.DialogResult = DialogResult.OK;
 				this.Hide();
 			}
@@ -780,7 +780,7 @@ namespace renlevik
 		{
 			if (treeControl.SelectedNodes.Count > 0)
 			{
-                if ((treeControl.SelectedNode.Key).ToString() == "allfolders")
+                if (treeControl.SelectedNode.Key == "allfolders")
                 {
                     bwsAddChildFolder.Enabled = true;
                     bwsDeleteFolder.Enabled = false;
@@ -805,7 +805,7 @@ namespace renlevik
 
 		private void bwsAddChildFolder_Click(object sender, System.EventArgs e)
 		{
-			AddFolder((treeControl.SelectedNode.Key).ToString());
+			AddFolder(treeControl.SelectedNode.Key);
 		}
 		#endregion
 		//this section is for functionality of drag'n'drop
@@ -851,17 +851,17 @@ namespace renlevik
 				DataBase db = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
 				{
 					// Dropping on the root makes the folder top level again, with PARENTID '0'.
-					if (n != null && (n.Key).ToString() == "allfolders")
+					if (n != null && n.Key == "allfolders")
 					{
-						db.UpdateTable("FOLDERS", "PARENTID", "0", "NAME='"+(node.Key).ToString()+"'");
+						db.UpdateTable("FOLDERS", "PARENTID", "0", "NAME='"+node.Key+"'");
 						LoadFolders("0");
                         fMainForm.folders.bRefresh = true;
 					}
 					else 
 						if (ELEMENTS_TYPE == FOLDERS && n != null && node.Key != n.Key)
 					{
-						db.UpdateTable("FOLDERS", "PARENTID", (n.Key).ToString(), "NAME='"+(node.Key).ToString()+"'");
-						LoadFolders((n.Key).ToString());
+						db.UpdateTable("FOLDERS", "PARENTID", n.Key, "NAME='"+node.Key+"'");
+						LoadFolders(n.Key);
                         fMainForm.folders.bRefresh = true;
 					}
 				}
@@ -893,14 +893,14 @@ namespace renlevik
 				{
 					if (node2 != null && (node2.Key).ToString() == "allfolders")
 					{
-						db.UpdateTable("FOLDERS", "PARENTID", "0", "NAME='"+(node.Key).ToString()+"'");
+						db.UpdateTable("FOLDERS", "PARENTID", "0", "NAME='"+node.Key+"'");
                         LoadFolders("0");
                         fMainForm.folders.bRefresh = true;
                     }
 					else
 						if (node2 != null && node.Key != node2.Key)
 					{
-						db.UpdateTable("FOLDERS", "PARENTID", (node2.Key).ToString(), "NAME='"+(node.Key).ToString()+"'");
+						db.UpdateTable("FOLDERS", "PARENTID", (node2.Key).ToString(), "NAME='"+node.Key+"'");
 						LoadFolders((node2.Key).ToString());
                         fMainForm.folders.bRefresh = true;
 					}
@@ -916,7 +916,7 @@ namespace renlevik
 			
 			if (treeControl.SelectedNodes.Count > 0)
 			{
-                if ((treeControl.SelectedNode.Key).ToString() == "allfolders")
+                if (treeControl.SelectedNode.Key == "allfolders")
                 {
                     bwsDeleteFolder.Enabled = false;
                     bwsAddChildFolder.Enabled = true;
