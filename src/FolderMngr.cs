@@ -278,9 +278,7 @@ namespace renlevik
 					if (node.Parent != null)
 
 					node.Parent.Expand();
-					Crownwood.DotNetMagic.Controls.Node n = new Crownwood.DotNetMagic.Controls.Node();
-
-					n = node;
+					Crownwood.DotNetMagic.Controls.Node n = node;
 
 					if (n != null) 
 						do 
