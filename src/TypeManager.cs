@@ -514,7 +514,7 @@ namespace renlevik
             }
             //Połączenie się z bazą danych
             DataBase db = null;
-            DataBase dbx = null;
+            DataBase dbTypes = null;
             if (tc.SelectedNode != node1)
             {
                 //Chcąc wyświetlić type m. in.
@@ -565,10 +565,10 @@ namespace renlevik
                     db.Dispose();
                     db = null;
                 }
-                if (dbx != null)
+                if (dbTypes != null)
                 {
-                    dbx.Dispose();
-                    dbx = null;
+                    dbTypes.Dispose();
+                    dbTypes = null;
                 }
                 return;
             }
@@ -613,13 +613,13 @@ namespace renlevik
             //Połączenie z LANGDB.DAT
             DataBase dbLang = new DataBase(Program.AppDir + @"\LANGDB.DAT", DataBase.DataBaseType.LangDB);
             //Połączenie do sprecklizowanej bazy danych.
-            dbx = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+            dbTypes = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
             // The lookup by USERNAME sets sSelected again for a node whose text is stored as
             // USERNAME.
-            dbx.SelectRows("NAME", "TYPY", "USERNAME = '" + SqlText(tmTreeControl.SelectedNode.Text) + "'");
-            if (dbx.dtTable.Rows.Count > 0)
+            dbTypes.SelectRows("NAME", "TYPY", "USERNAME = '" + SqlText(tmTreeControl.SelectedNode.Text) + "'");
+            if (dbTypes.dtTable.Rows.Count > 0)
             {
-                sSelected = dbx.dtTable.Rows[0].ItemArray[0].ToString();
+                sSelected = dbTypes.dtTable.Rows[0].ItemArray[0].ToString();
             }
             //Liczba dokumentów danego typu.
             int liCount = db.SelectRows("*", sSelected);
@@ -682,8 +682,8 @@ namespace renlevik
             dbFld = null;
             db.Dispose();
             db = null;
-            dbx.Dispose();
-            dbx = null;
+            dbTypes.Dispose();
+            dbTypes = null;
             dbLang.Dispose();
             dbLang = null;
             //Wyświetla ile wierszy zostało w polu "DocumentCount"
@@ -1724,7 +1724,7 @@ namespace renlevik
             {
                 //Połączenie z bazą danych.
                 DataBase db = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
-                DataBase dbx = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
+                DataBase dbTypes = new DataBase(DBName.sDBPath, DataBase.DataBaseType.Document);
                 DataBase dbLang = new DataBase(Program.AppDir + @"\LANGDB.DAT", DataBase.DataBaseType.LangDB);
                 string sDelName = "";
                 // Built-in types are found through their translation under CONTROL 'Typ' in
@@ -1733,9 +1733,9 @@ namespace renlevik
                 {
                     sDelName = dbLang.dtTable.Rows[0].ItemArray[0].ToString();
                 }
-                else if (dbx.SelectRows("NAME", "TYPY", "USERNAME = '" + SqlText(tmTreeControl.SelectedNode.Text) + "'") > 0)
+                else if (dbTypes.SelectRows("NAME", "TYPY", "USERNAME = '" + SqlText(tmTreeControl.SelectedNode.Text) + "'") > 0)
                 {
-                    sDelName = dbx.dtTable.Rows[0].ItemArray[0].ToString();
+                    sDelName = dbTypes.dtTable.Rows[0].ItemArray[0].ToString();
                 }
                 // Any open tab for this type is closed before its table is dropped.
                 fMainForm.CloseTab(sDelName);
@@ -1752,15 +1752,15 @@ namespace renlevik
                 db.SelectRows("NAME", "FOLDERS", true);
                 foreach (System.Data.DataRow _row in db.dtTable.Rows)
                 {
-                    dbx.ExecQuery("DELETE FROM " + _row[0].ToString() + " WHERE TNAME = '" + sDelName + "'");
+                    dbTypes.ExecQuery("DELETE FROM " + _row[0].ToString() + " WHERE TNAME = '" + sDelName + "'");
                 }
-                OperationHistory.AddToHistoryTable(sDelName, "DELTYPE", dbx.GetTime().ToString());
+                OperationHistory.AddToHistoryTable(sDelName, "DELTYPE", dbTypes.GetTime().ToString());
                 db.Dispose();
                 db = null;
                 dbLang.Dispose();
                 dbLang = null;
-                dbx.Dispose();
-                dbx = null;
+                dbTypes.Dispose();
+                dbTypes = null;
                 LoadOptions();
             }
         }
