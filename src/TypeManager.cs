@@ -1645,10 +1645,10 @@ namespace renlevik
                     }
                     for (int k = 0; k < sNewAddListValues.Length; k++)
                     {
-                        string isDefult = "0";
+                        string sIsDefault = "0";
                         if (k == iDefaultValue)
                         {
-                            isDefult = "1";
+                            sIsDefault = "1";
                         }
                         // Each list item becomes its own row: FIELD is USER_n_COMBOk with k
                         // counted from 1, and SPECIALOWNER holds the parent USER_n. DEFAULTFIELD
@@ -1657,7 +1657,7 @@ namespace renlevik
                         // USER_5_COMBO2 with "1".
                         db_parameters.InsertRow(sDatabaseTable,
                             new string[] { "NAME", "FIELDTYPE", "FIELD", "VIS", "WIDTH", "SPECIALOWNER", "DEFAULTFIELD", "WAR", "USERNAME" },
-                            new string[] { "USERFIELD", sFieldType, ("USER_" + iFieldID + "_COMBO" + (k + 1).ToString()), "True", "100", "USER_" + iFieldID, isDefult, "0", sNewAddListValues[k] });
+                            new string[] { "USERFIELD", sFieldType, ("USER_" + iFieldID + "_COMBO" + (k + 1).ToString()), "True", "100", "USER_" + iFieldID, sIsDefault, "0", sNewAddListValues[k] });
                         if (DB.sDatabaseLocalization == "Remote")
                         {
                             DataBase dbGroup = new DataBase(DB.sServerName + ":" + DB.sDirectory + "USERGROUP", DataBase.DataBaseType.UserGroup);
@@ -1666,7 +1666,7 @@ namespace renlevik
                             {
                                 db_parameters.InsertRow("TYPE_FIELD",
                                     new string[] { "NAME", "FIELDTYPE", "FIELD", "VIS", "WIDTH", "SPECIALOWNER", "DEFAULTFIELD", "WAR", "USERNAME", "LOGIN" },
-                                    new string[] { "USERFIELD", sFieldType, ("USER_" + iFieldID + "_COMBO" + (k + 1).ToString()), "True", "100", "USER_" + iFieldID, isDefult, "0", sNewAddListValues[k], _row[0].ToString() });
+                                    new string[] { "USERFIELD", sFieldType, ("USER_" + iFieldID + "_COMBO" + (k + 1).ToString()), "True", "100", "USER_" + iFieldID, sIsDefault, "0", sNewAddListValues[k], _row[0].ToString() });
                             }
                             dbGroup.Dispose();
                             dbGroup = null;
