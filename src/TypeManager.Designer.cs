@@ -733,7 +733,7 @@ namespace renlevik
             this.bwsCancel.Text = "   Cancel";
             this.bwsCancel.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.bwsCancel.UseVisualStyleBackColor = true;
-            this.bwsCancel.Click += new System.EventHandler(this.bwsCencel_Click);
+            this.bwsCancel.Click += new System.EventHandler(this.bwsCancel_Click);
             // 
             // scTypeManager
             // 

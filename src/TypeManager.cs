@@ -2029,7 +2029,7 @@ namespace renlevik
             }
         }
 
-        private void bwsCencel_Click(object sender, EventArgs e)
+        private void bwsCancel_Click(object sender, EventArgs e)
         {
             Close();
         }
