@@ -482,17 +482,17 @@ namespace renlevik
 				// loaded, which avoids duplicate USER_GROUP rows.
 				if (dgvUserOutsideGroup.Rows[i].Cells[0].Value.ToString() == "True" && !lstUserInGroup.Contains(dgvUserOutsideGroup.Rows[i].Cells[1].Value.ToString()))
 				{
-					string[] sCollumns = new string[2];
+					string[] sColumns = new string[2];
 
-					sCollumns[0] = "GROUP_ID";
-					sCollumns[1] = "USER_LOGIN";
+					sColumns[0] = "GROUP_ID";
+					sColumns[1] = "USER_LOGIN";
 					
 					string[] sValues = new string[2];
 
 					sValues[0] = dgvGroup.CurrentCell.Value.ToString();
 					sValues[1] = dgvUserOutsideGroup.Rows[i].Cells[1].Value.ToString();
 
-					dbUsers.InsertRow("USER_GROUP", sCollumns, sValues);
+					dbUsers.InsertRow("USER_GROUP", sColumns, sValues);
 
 					dgvUserInGroup.Rows.Add(false, dgvUserOutsideGroup.Rows[i].Cells[1].Value);
 
@@ -1138,10 +1138,10 @@ namespace renlevik
 			{
 				if (dgvOtherGroup.Rows[i].Cells[0].Value.ToString() == "True")
 				{
-					string[] sCollumns = new string[2];
+					string[] sColumns = new string[2];
 
-					sCollumns[0] = "GROUP_ID";
-					sCollumns[1] = "USER_LOGIN";
+					sColumns[0] = "GROUP_ID";
+					sColumns[1] = "USER_LOGIN";
 
 					string[] sValues = new string[2];
 
@@ -1150,7 +1150,7 @@ namespace renlevik
 
 					// Inserts a USER_GROUP row for each checked group, linked to the selected
 					// user. The grids are then reloaded from the database.
-					dbUsers.InsertRow("USER_GROUP", sCollumns, sValues);
+					dbUsers.InsertRow("USER_GROUP", sColumns, sValues);
 					
 					OperationHistory.AddToHistoryTable(dgvUsers.CurrentCell.Value.ToString(), dgvOtherGroup.Rows[i].Cells[1].Value.ToString(), "ADDUSERTOGROUP", dbUsers.GetTime().ToString());
 				}
