@@ -59,10 +59,10 @@ namespace renlevik
 
         private void bwsSave_Click(object sender, EventArgs e)
         {
-            DataBase base2 = new DataBase(DB.sServerName + ":" + DB.sDirectory + @"USERGROUP", DataBase.DataBaseType.UserGroup);
+            DataBase dbUserGroup = new DataBase(DB.sServerName + ":" + DB.sDirectory + @"USERGROUP", DataBase.DataBaseType.UserGroup);
             // Any existing row with this name blocks the save, even when editing: keeping the same
             // name also counts as taken.
-            if (base2.SelectRows("GROUP_NAME", "GROUPTABLE", "GROUP_NAME='" + EscapeSql(this.tbxGroupName.Text) + "'") > 0)
+            if (dbUserGroup.SelectRows("GROUP_NAME", "GROUPTABLE", "GROUP_NAME='" + EscapeSql(this.tbxGroupName.Text) + "'") > 0)
             {
                 this.lblInfo.Text = DataLang.SelectLang("AddGroup", "GroupNameExist");
             }
@@ -70,18 +70,18 @@ namespace renlevik
             {
                 if (this.bEdit)
                 {
-                    base2.UpdateTable("GROUPTABLE", "GROUP_NAME", this.tbxGroupName.Text, "GROUP_NAME='" + EscapeSql(this.sGroupName) + "'");
+                    dbUserGroup.UpdateTable("GROUPTABLE", "GROUP_NAME", this.tbxGroupName.Text, "GROUP_NAME='" + EscapeSql(this.sGroupName) + "'");
                 }
                 else
                 {
-                    base2.InsertRow("GROUPTABLE", new string[] { "GROUP_NAME" }, new string[] { this.tbxGroupName.Text });
+                    dbUserGroup.InsertRow("GROUPTABLE", new string[] { "GROUP_NAME" }, new string[] { this.tbxGroupName.Text });
                 }
                 this.sGroupName = this.tbxGroupName.Text;
                 base.DialogResult = DialogResult.OK;
             }
             // Runs on both paths, so the connection is closed whether or not a row was written.
-            base2.Dispose();
-            base2 = null;
+            dbUserGroup.Dispose();
+            dbUserGroup = null;
         }
 
         private static string EscapeSql(string value)
