@@ -1897,29 +1897,29 @@ namespace renlevik
                         // added to the type's table and the field is registered for the type.
                         if (db1.dtTable.Rows[i].ItemArray[0].ToString() == sLeftFields[j])
                         {
-                            String sex;
-                            sex = "ALTER TABLE " + sSelected + " ADD " + db1.dtTable.Rows[i].ItemArray[0].ToString();
+                            String sAlterSql;
+                            sAlterSql = "ALTER TABLE " + sSelected + " ADD " + db1.dtTable.Rows[i].ItemArray[0].ToString();
                             // Field codes map to column types as follows: n to VARCHAR(64), s and
                             // c to VARCHAR(512), and d to DATE. Any other code leaves the
                             // statement without a type.
                             if (db1.dtTable.Rows[i].ItemArray[1].ToString() == "n")
                             {
-                                sex += " VARCHAR(64)";
+                                sAlterSql += " VARCHAR(64)";
                             }
                             else if (db1.dtTable.Rows[i].ItemArray[1].ToString() == "s")
                             {
-                                sex += " VARCHAR(512)";
+                                sAlterSql += " VARCHAR(512)";
                             }
                             else if (db1.dtTable.Rows[i].ItemArray[1].ToString() == "c")
                             {
-                                sex += " VARCHAR(512)";
+                                sAlterSql += " VARCHAR(512)";
                             }
                             else if (db1.dtTable.Rows[i].ItemArray[1].ToString() == "d")
                             {
-                                sex += " DATE";
+                                sAlterSql += " DATE";
                             }
                             // The column is created before its definition row is inserted.
-                            db3.ExecQuery(sex);
+                            db3.ExecQuery(sAlterSql);
                             db3.InsertRow(sDatabaseTable,
                                 new string[] { "NAME", "FIELDTYPE", "FIELD", "VIS", "WIDTH", "SPECIALOWNER", "DEFAULTFIELD", "WAR", "USERNAME" },
                                 new string[] { sSelected, db1.dtTable.Rows[i].ItemArray[1].ToString(), sLeftFields[j], "True", "100", "USER", "0", (iDefaultWar + 1).ToString(), db1.dtTable.Rows[i].ItemArray[2].ToString() });
@@ -1969,8 +1969,8 @@ namespace renlevik
                             {
                                 db1.DeleteRows("TYPE_FIELD_PATTERN", "NAME ='" + sSelected + "' AND FIELD ='" + sRightFields[j2] + "'");
                             }
-                            String sex = "ALTER TABLE " + sSelected + " DROP " + sRightFields[j2];
-                            db3.ExecQuery(sex);
+                            String sAlterSql = "ALTER TABLE " + sSelected + " DROP " + sRightFields[j2];
+                            db3.ExecQuery(sAlterSql);
                         }
                     }
                 }
