@@ -2067,7 +2067,7 @@ namespace renlevik
                             // directory is remembered for the next pick.
                             if (conf.dtTable.Rows[0].ItemArray[0].ToString() == "LAST_FOLDER")
                             {
-                                conf.UpdateTable("PARAMS", "LASTATTACHMENTFOLDER", drInfo.Parent.FullName.ToString());
+                                conf.UpdateTable("PARAMS", "LASTATTACHMENTFOLDER", drInfo.Parent.FullName);
                             }
                             Boolean bDelFile = false;
                             // With iDelAttachment 1 the user is asked before the source file is
@@ -2195,7 +2195,7 @@ namespace renlevik
                                 lvAttachments.Items.Add(drInfo.Name, drInfo.Name, FileIcon);
                                 if (conf.dtTable.Rows[0].ItemArray[0].ToString() == "LAST_FOLDER")
                                 {
-                                    conf.UpdateTable("PARAMS", "LASTATTACHMENTFOLDER", drInfo.Parent.FullName.ToString());
+                                    conf.UpdateTable("PARAMS", "LASTATTACHMENTFOLDER", drInfo.Parent.FullName);
                                 }
                                 Boolean bDelFile = false;
                                 if ((Program.iDelAttachment == 1) && (AIMsg.Show(AIMsg.AIMsgIcons.Question, DataLang.SelectLang("addAttachment", "question"), AIMsg.AIMsgButtons.YesNo) == DialogResult.Yes))
