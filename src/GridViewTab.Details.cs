@@ -237,7 +237,7 @@ namespace renlevik
             // Fits sourceImage into an iWidth x iHeight bitmap, keeping its aspect ratio and
             // centring it. The caller owns the returned bitmap, and sourceImage is not disposed.
             float fScale = 0.0f;
-            float sourceWidth = iWidth, sourceHeight = iHeight;
+            float boxWidth = iWidth, boxHeight = iHeight;
             float destX = 0, destY = 0;
             float destWidth = 0, destHeight = 0;
             Bitmap bitmap = new Bitmap(iWidth, iHeight);
@@ -252,8 +252,8 @@ namespace renlevik
             // destY 19.
             if (sourceImage.Width >= (0.7 * sourceImage.Height))
             {
-                fScale = sourceWidth / sourceImage.Width;
-                destWidth = sourceWidth;
+                fScale = boxWidth / sourceImage.Width;
+                destWidth = boxWidth;
                 destHeight = sourceImage.Height * fScale;
                 destY = (iHeight - destHeight) / 2;
             }
@@ -261,8 +261,8 @@ namespace renlevik
             {
                 // Narrower images are scaled to the full height and centred horizontally. For
                 // 60x80, 600x1000 gives scale 0.08, width 48 and destX 6.
-                fScale = sourceHeight / sourceImage.Height;
-                destHeight = sourceHeight;
+                fScale = boxHeight / sourceImage.Height;
+                destHeight = boxHeight;
                 destWidth = sourceImage.Width * fScale;
                 destX = (iWidth - destWidth) / 2;
             }
