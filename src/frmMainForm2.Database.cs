@@ -843,10 +843,10 @@ namespace renlevik
         {
 
             float fScale = 0;
-            float labelPointWidth = iWidth;
-            float labelPointHeight = iHeight;
-            float x = 0;
-            float y = 0;
+            float destWidth = iWidth;
+            float destHeight = iHeight;
+            float destX = 0;
+            float destY = 0;
 
             Bitmap draw = new Bitmap(iWidth, iHeight);
             System.Drawing.Graphics graph = System.Drawing.Graphics.FromImage(draw);
@@ -858,17 +858,17 @@ namespace renlevik
 
             if (sourceImage.Width >= 0.7 * sourceImage.Height)
             {
-                fScale = labelPointWidth / sourceImage.Width;
-                labelPointHeight = sourceImage.Height * fScale;
-                y = (iHeight - labelPointHeight) / 2;
+                fScale = destWidth / sourceImage.Width;
+                destHeight = sourceImage.Height * fScale;
+                destY = (iHeight - destHeight) / 2;
             }
             else if (sourceImage.Width < 0.7 * sourceImage.Height)
             {
-                fScale = labelPointHeight / sourceImage.Height;
-                labelPointWidth = sourceImage.Width * fScale;x = (iWidth - labelPointWidth) / 2;
+                fScale = destHeight / sourceImage.Height;
+                destWidth = sourceImage.Width * fScale;destX = (iWidth - destWidth) / 2;
  
             }
-            graph.DrawImage(sourceImage, new Rectangle((int)x, (int)y, (int)labelPointWidth, (int)labelPointHeight), 0, 0,
+            graph.DrawImage(sourceImage, new Rectangle((int)destX, (int)destY, (int)destWidth, (int)destHeight), 0, 0,
                 sourceImage.Width, sourceImage.Height, GraphicsUnit.Pixel, imgAttribs);
            
             imgAttribs.Dispose();
