@@ -454,7 +454,7 @@ namespace renlevik
             bwsYES.BackgroundImage = Personal_Archive.Properties.Resources.gorny_panel;
             bwsYES.FlatStyle = FlatStyle.Popup;
             bwsYES.ForeColor = System.Drawing.Color.White;
-            bwsYES.Text = "  " + DataLang.SelectLang("ArchiveItMessage", "MessageYES"); ;
+            bwsYES.Text = "  " + DataLang.SelectLang("ArchiveItMessage", "MessageYES");
             bwsYES.Image = Personal_Archive.Properties.Resources.btn_yes;
             bwsYES.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             bwsYES.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -510,7 +510,7 @@ namespace renlevik
             DBconfig.Dispose(); DBconfig = null;
 
             System.Drawing.Font returnfont = new System.Drawing.Font(fontname, fontsize, fontstyle);
-            return returnfont; ;
+            return returnfont;
         }
         /**************************************************
         * Uzupelnia numer zerami z lewej strony
