@@ -662,7 +662,7 @@ namespace renlevik
             lblSelected.Dock = System.Windows.Forms.DockStyle.Fill;
             lblSelected.Text = "   nowa półka";
             lblSelected.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            lblSelected.Font = new Font("Tahoma", (float)9, FontStyle.Bold); //Tahoma
+            lblSelected.Font = new Font("Tahoma", 9, FontStyle.Bold); //Tahoma
             lblSelected.ForeColor = Color.White;
 
             Label lb = new Label();
