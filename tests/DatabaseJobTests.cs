@@ -261,7 +261,17 @@ namespace Personal_Archive.Tests
                     Assert.Equal(0, db.SelectRows("ID", "TUSER_0"));
                     db.Dispose();
 
+                    // A rename typed and cancelled is not applied when the type is edited again and
+                    // saved unchanged.
                     TreeControl tree = Field<TreeControl>(typeManager, "tmTreeControl");
+                    tree.Nodes[0].Nodes.Cast<Node>().Single(node => node.Text == "Receipts").Select();
+                    Call(typeManager, "bwsEditType_Click", null, EventArgs.Empty);
+                    Field<Panel>(typeManager, "tmPanel").Controls.OfType<TextBox>().Single().Text = "Bills";
+                    Call(typeManager, "bwsCancelEditType_Click", null, EventArgs.Empty);
+                    Call(typeManager, "bwsEditType_Click", null, EventArgs.Empty);
+                    Call(typeManager, "bwsSaveEditType_Click", null, EventArgs.Empty);
+                    Assert.Equal("Receipts", Select(sPath, "USERNAME", "TYPY", "NAME='TUSER_0'").Rows[0][0].ToString());
+
                     tree.Nodes[0].Nodes.Cast<Node>().Single(node => node.Text == "Receipts").Select();
                     Call(typeManager, "bwsDeleteType_Click", null, EventArgs.Empty);
                     Assert.Equal(2, fixture.lstDialogTexts.Count);
