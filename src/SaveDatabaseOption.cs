@@ -819,12 +819,7 @@ namespace renlevik
                         bwsCreate.Enabled = true;
                 }
                 else
-                {
-                    bPasswordEquals = (tbxConfirmPassword.Text == tbxPassword.Text);
-                    bwsCreate.Enabled = bPasswordEquals && bDatabaseNameOK;
-                    if (bPasswordEquals)
-                        sPassword = tbxConfirmPassword.Text;
-                }
+                    tbxConfirmPassword_TextChanged(sender, e);
             }
         }
 
