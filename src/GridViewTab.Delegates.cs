@@ -74,8 +74,8 @@ namespace renlevik
                     // when required.
                     if (pDetailsPreview.InvokeRequired)
                     {
-                        pDetailsPreview.Invoke(new SetSizeInvoke(SetSizeMethod), pDetailsPreview, panelLeft.Size.Width, tlpDetailsPreview.Size.Height - 58);
                         pDetailsPreview.Invoke(new SetMaximumSizeInvoke(SetMaximumSizeMethod), pDetailsPreview, panelLeft.Size.Width, tlpDetailsPreview.Size.Height - 58);
+                        pDetailsPreview.Invoke(new SetSizeInvoke(SetSizeMethod), pDetailsPreview, panelLeft.Size.Width, tlpDetailsPreview.Size.Height - 58);
                     }
                     else
                     {
@@ -89,8 +89,8 @@ namespace renlevik
                 {
                     if (pDetailsPreview.InvokeRequired)
                     {
-                        pDetailsPreview.Invoke(new SetSizeInvoke(SetSizeMethod), pDetailsPreview, panelLeft.Size.Width, tlpDetailsPreview.Size.Height - 75);
                         pDetailsPreview.Invoke(new SetMaximumSizeInvoke(SetMaximumSizeMethod), pDetailsPreview, panelLeft.Size.Width, tlpDetailsPreview.Size.Height - 75);
+                        pDetailsPreview.Invoke(new SetSizeInvoke(SetSizeMethod), pDetailsPreview, panelLeft.Size.Width, tlpDetailsPreview.Size.Height - 75);
                     }
                     else
                     {
@@ -103,8 +103,8 @@ namespace renlevik
             {
                 if (pDetailsPreview.InvokeRequired)
                 {
-                    pDetailsPreview.Invoke(new SetSizeInvoke(SetSizeMethod), pDetailsPreview, panelLeft.Size.Width, tlpDetailsPreview.Size.Height + 12);
                     pDetailsPreview.Invoke(new SetMaximumSizeInvoke(SetMaximumSizeMethod), pDetailsPreview, panelLeft.Size.Width, tlpDetailsPreview.Size.Height + 12);
+                    pDetailsPreview.Invoke(new SetSizeInvoke(SetSizeMethod), pDetailsPreview, panelLeft.Size.Width, tlpDetailsPreview.Size.Height + 12);
                 }
                 else
                 {
