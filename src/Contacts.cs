@@ -910,11 +910,25 @@ namespace renlevik
  
             if (contact.imageLogo != null)
             {
-                lblLogo.Image = ResizedImage.FixedSize(contact.imageLogo, 179, 44);
+                if (lblLogo.InvokeRequired)
+                {
+                    lblLogo.Invoke(new SetImageInvoke(SetImageMethod), new object[] { lblLogo, ResizedImage.FixedSize(contact.imageLogo, 179, 44) });
+                }
+                else
+                {
+                    lblLogo.Image = ResizedImage.FixedSize(contact.imageLogo, 179, 44);
+                }
             }
             else
             {
-                lblLogo.Image = Personal_Archive.Properties.Resources.fileit;
+                if (lblLogo.InvokeRequired)
+                {
+                    lblLogo.Invoke(new SetImageInvoke(SetImageMethod), new object[] { lblLogo, Personal_Archive.Properties.Resources.fileit });
+                }
+                else
+                {
+                    lblLogo.Image = Personal_Archive.Properties.Resources.fileit;
+                }
             }
 
             if (contact.sName != "" || contact.sSurname != "")
@@ -1385,7 +1399,7 @@ namespace renlevik
 
                 // The values array has no LOGO entry. The logo bytes go in separately through
                 // bImageFile, which may be null.
-                db.InsertRow("CONTRAHENTS", new string[] { "ID", "NAME", "SURNAME", "COMPANY", "ADDRESS", "CITY", "POSTALCODE", "EMAIL", "TEL1", "TEL2", "OWNER", "LOGO" }, new string[] { contact.sId, contact.sName, contact.sSurname, contact.sCompany, contact.sAddress, contact.sCity, contact.sPostalCode, contact.sEmail, contact.sTel1, contact.sTel2, UserData.sUserLogin }, bImageFile);
+                db.InsertRow("CONTRAHENTS", new string[] { "ID", "NAME", "SURNAME", "COMPANY", "ADDRESS", "CITY", "POSTALCODE", "EMAIL", "TEL1", "TEL2", "OWNER", "LOGO" }, new string[] { contact.sId, contact.sName, contact.sSurname, contact.sCompany, contact.sAddress, contact.sCity, contact.sPostalCode, contact.sEmail, contact.sTel1, contact.sTel2, contact.sOwner }, bImageFile);
 
                 // The history row is written in the same transaction, so a failure rolls back both
                 // the insert and the history entry.
