@@ -45,7 +45,7 @@ namespace renlevik
             try
             {
                 // Open connection
-                Stream str = Client.OpenRead("http://updates.example/register/update_download.php");
+                Stream str = Client.OpenRead("https://updates.example/register/update_download.php");
                 // Open file to save
                 FileStream writeFile = new FileStream(filePath + "\\" + fileName, FileMode.Create);  // Open the file to save                
                 int BufferSize = 2048;
