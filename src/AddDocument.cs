@@ -228,10 +228,12 @@ namespace renlevik
 
         #region Standard constructors
         /// <summary>
-        /// iCID preselects a contact for the new document. -1 means none.
+        /// iCID preselects a contact for the new document. -1 means none. The main window is found
+        /// among the open forms.
         /// </summary>
         public AddDocument(int iCID)
         {
+            fMainForm = (frmMainForm2)Application.OpenForms["frmMainForm2"];
             AddDoc(iCID);
         }
 
@@ -243,6 +245,7 @@ namespace renlevik
 
         public AddDocument()
         {
+            fMainForm = (frmMainForm2)Application.OpenForms["frmMainForm2"];
             AddDoc(-1);
         }
 

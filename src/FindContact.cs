@@ -393,6 +393,7 @@ namespace renlevik
                                 "OR MOBILE LIKE '%" + sFind + "%' " +
                                 "OR TAXID LIKE '" + sFind + "%' " +
                                 "OR FAX LIKE '%" + sFind + "%')");
+            // The grid has ten columns: MOBILE, FAX and TAXID only serve the match.
             foreach (DataRow dr1 in dbData.dtTable.Rows)
             {
                 this.dgvContrahents.Rows.Add(dr1[0].ToString(),
@@ -404,10 +405,7 @@ namespace renlevik
                                              dr1[6].ToString(),
                                              dr1[7].ToString(),
                                              dr1[8].ToString(),
-                                             dr1[9].ToString(),
-                                             dr1[10].ToString(),
-                                             dr1[11].ToString(),
-                                             dr1[12].ToString());
+                                             dr1[9].ToString());
             }
             dbData.Dispose();
             dbData = null;

@@ -370,6 +370,34 @@ namespace Personal_Archive.Tests
             });
             Assert.Equal(new[] { sKey }, lstKeys);
 
+            // Add document from the contacts list opens the contact finder, which lists the
+            // contact. The finder opens over the new document, so a timer of its own closes it.
+            List<string> lstFound = new List<string>();
+            fixture.ResetDialogs();
+            fixture.Handle(form =>
+            {
+                Timer timerFinder = new Timer { Interval = 100 };
+                timerFinder.Tick += (o, a) =>
+                {
+                    foreach (Form finder in Application.OpenForms.Cast().Where(f => f is FindContact && f.Visible).ToList())
+                    {
+                        lstFound.AddRange(ArchiveWindowFixture.Field<DataGridView>(finder, "dgvContrahents").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                        finder.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timerFinder.Start();
+                ArchiveWindowFixture.Call(form, "bwsFindContrahent_Click", form, EventArgs.Empty);
+                timerFinder.Dispose();
+            });
+            fixture.Run(() =>
+            {
+                ArchiveWindowFixture.Call(fixture.frmMain, "sbWSShowContact_Click", fixture.frmMain, EventArgs.Empty);
+                DataGridView dgvContacts = ArchiveWindowFixture.Field<DataGridView>(fixture.frmMain.cgvtContacts, "dgvGrid");
+                dgvContacts.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ID"].Value.ToString() == sContact).Selected = true;
+                ArchiveWindowFixture.Call(fixture.frmMain.cgvtContacts, "tsmiAddDoc_Click", fixture.frmMain, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { sContact }, lstFound);
+
             // A contact with documents is not deleted.
             fixture.Answer(DialogResult.Yes);
             fixture.Run(() =>
