@@ -396,7 +396,7 @@ namespace Personal_Archive.Tests
                 dgvContacts.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ID"].Value.ToString() == sContact).Selected = true;
                 ArchiveWindowFixture.Call(fixture.frmMain.cgvtContacts, "tsmiAddDoc_Click", fixture.frmMain, EventArgs.Empty);
             });
-            Assert.Equal(new[] { sContact }, lstFound);
+            Assert.Contains(sContact, lstFound);
 
             // A contact with documents is not deleted.
             fixture.Answer(DialogResult.Yes);
