@@ -243,10 +243,8 @@ namespace renlevik
             AddDoc(-1);
         }
 
-        public AddDocument()
+        public AddDocument() : this(-1)
         {
-            fMainForm = (frmMainForm2)Application.OpenForms["frmMainForm2"];
-            AddDoc(-1);
         }
 
         /// <summary>

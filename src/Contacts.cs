@@ -908,27 +908,23 @@ namespace renlevik
             Label lblContact3 = (Label)panelContact.Controls[3];
             Label lblContact4 = (Label)panelContact.Controls[4];
  
+            Image imageLogo;
             if (contact.imageLogo != null)
             {
-                if (lblLogo.InvokeRequired)
-                {
-                    lblLogo.Invoke(new SetImageInvoke(SetImageMethod), new object[] { lblLogo, ResizedImage.FixedSize(contact.imageLogo, 179, 44) });
-                }
-                else
-                {
-                    lblLogo.Image = ResizedImage.FixedSize(contact.imageLogo, 179, 44);
-                }
+                imageLogo = ResizedImage.FixedSize(contact.imageLogo, 179, 44);
             }
             else
             {
-                if (lblLogo.InvokeRequired)
-                {
-                    lblLogo.Invoke(new SetImageInvoke(SetImageMethod), new object[] { lblLogo, Personal_Archive.Properties.Resources.fileit });
-                }
-                else
-                {
-                    lblLogo.Image = Personal_Archive.Properties.Resources.fileit;
-                }
+                imageLogo = Personal_Archive.Properties.Resources.fileit;
+            }
+
+            if (lblLogo.InvokeRequired)
+            {
+                lblLogo.Invoke(new SetImageInvoke(SetImageMethod), new object[] { lblLogo, imageLogo });
+            }
+            else
+            {
+                lblLogo.Image = imageLogo;
             }
 
             if (contact.sName != "" || contact.sSurname != "")
